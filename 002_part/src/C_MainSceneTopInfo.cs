@@ -1,0 +1,53 @@
+using System;
+using haxe.lang;
+[System.Serializable]
+public class C_MainSceneTopInfo : ControlBase
+{
+	public C_MainSceneTopInfo() : base()
+	{
+		
+	}
+	
+	private M_MainSceneTopInfo model;
+	
+	public override  void  Build(NotificationCenter _perDefinedMsger)
+	{
+		this.name = "M_MainSceneTopInfo";
+		this.viewer = this.BuildView("V_MainSceneTopInfo", 7);
+		this.modeler = this.BuildModel("M_MainSceneTopInfo");
+		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
+		this.model = ((M_MainSceneTopInfo) this.modeler.GetComponent<M_MainSceneTopInfo>() );
+		this.model.Viewer = ((V_MainSceneTopInfo) this.viewer.GetComponent<V_MainSceneTopInfo>() );
+		this.model.Msger = newmsger;
+	}
+	
+	/// <summary>
+	/// Active sets x to 0 and inactive sets x to 10000, pushing the view off screen; y and z are
+	/// kept.
+	/// </summary>
+	public override  void  SetViewerActive(bool _active)
+	{
+		if (_active)
+		{
+			int _init = 0;
+			UnityEngine.Vector3 localPos;
+			UnityEngine.Vector3 position = this.viewer.transform.localPosition;
+			position.x = ((float) _init );
+			localPos = position;
+			this.viewer.transform.localPosition = localPos;
+		}
+		else
+		{
+			int _init = 10000;
+			UnityEngine.Vector3 localPos1;
+			UnityEngine.Vector3 position = this.viewer.transform.localPosition;
+			position.x = ((float) _init );
+			localPos1 = position;
+			this.viewer.transform.localPosition = localPos1;
+		}
+		
+		// The background object is toggled separately, because moving the view alone does not hide
+		// it.
+		this.model.Viewer.Bg.active = _active;
+	}
+}

@@ -1,0 +1,299 @@
+using System;
+using haxe.lang;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+/// <summary>
+/// Tab controller. curState 0 is ship, 1 is plunder and 2 is capture, and only the child view for
+/// the current tab is kept alive.
+/// </summary>
+[Serializable]
+public class M_BlackShipTab : MonoBehaviour
+{
+	public M_BlackShipTab () { }
+	public V_BlackShipTab Viewer;
+	public NotificationCenter Msger;
+	private int curState;
+	private C_BlackShip c_BlackShip;
+	private C_BlackShipPlunder c_BlackShipPlunder;
+	private C_BlackShipCapture c_BlackShipCapture;
+	private bool cDot;
+	private bool pDot;
+	public virtual void Init ()
+	{
+		M_BlackShipTab s = this;
+		NotificationCenter.DefaultCenter().AddObserver(this, "on_HxBlackShopShowClose");
+		Msger.AddObserver(this,"guideClosePos");
+		Msger.AddObserver(this,"guideCloseClick");
+		// Buttons and observers are wired before the first StateSwitch so the default ship tab is
+		// ready to react.
+		s.AddButtonEvent();
+		s.StateSwitch((int)0);
+	}
+	private void AddButtonEvent ()
+	{
+		NotificationCenter.DefaultCenter().AddObserver(this, "on_HxGripServant_Init");
+		NotificationCenter.DefaultCenter().AddObserver(this, "on_HxBlackShopIndustry");
+		NotificationCenter.DefaultCenter().AddObserver(this, "on_HxBlackShopDotTips");
+		NotificationCenter.DefaultCenter().AddObserver(this, "on_HxPlayer_Info");
+		Viewer.CloseBtn.onClick.Add(new EventDelegate(this, "on_click", new MVCPassObject(this, "CloseBtn")));
+		Viewer.BlackShipBtn.onClick.Add(new EventDelegate(this, "on_click", new MVCPassObject(this, "BlackShipBtn")));
+		Viewer.PlunderBtn.onClick.Add(new EventDelegate(this, "on_click", new MVCPassObject(this, "PlunderBtn")));
+		Viewer.CaptureBtn.onClick.Add(new EventDelegate(this, "on_click", new MVCPassObject(this, "CaptureBtn")));
+		// Hides the main core UI while this screen is open. The close button shows it again.
+		NotificationCenter.DefaultCenter().PostNotification(this, "show_hide_maincore", false);
+		NotificationCenter.DefaultCenter().PostNotification(this, "CreatePerfabDone");
+	}
+	private void on_HxGripServant_Init (Notification e)
+	{
+		M_BlackShipTab s = this;
+		object EventThingsName = Reflect.field(e.data,"EventThingsName");
+		if (((object)(EventThingsName as string)) == null) EventThingsName = RuntimeServices.Coerce(EventThingsName, typeof(string));
+		string name = (string)EventThingsName;
+		// An external "Init" jumps straight to the capture tab and sets curState first, so a later
+		// click on the same tab is ignored.
+		if (name == "Init")
+        {
+			this.curState = (int)2;
+			s.StateSwitch((int)2);
+        }
+	}
+
+	private void guideClosePos(Notification e)
+    {
+		NotificationCenter.DefaultCenter().PostNotification(this,"setGuidePos",this.Viewer.CloseBtn.transform.position);
+    }
+
+	private void guideCloseClick(Notification e)
+    {
+		M_BlackShipTab s = this;
+		s.on_click(new MVCPassObject(this, "CloseBtn"));
+    }
+
+	private void on_HxBlackShopShowClose (Notification e)
+	{
+		object EventThingsName = Reflect.field(e.data,"EventThingsName");
+		// "Show" is deliberately ignored. Only "Hide" switches the window state.
+		if (RuntimeServices.EqualityOperator(EventThingsName, "Show")) return;
+		if (RuntimeServices.EqualityOperator(EventThingsName, "Hide"))
+		{
+			NotificationCenter.DefaultCenter().PostNotification(this,"SwitchState",WIN_ID.BLACKSTORE);
+		}
+	}
+	public virtual void on_HxBlackShopIndustry (Notification e)
+	{
+		object EventThingsName = Reflect.field(e.data,"EventThingsName");
+		if (((object)(EventThingsName as string)) == null) EventThingsName = RuntimeServices.Coerce(EventThingsName, typeof(string));
+		string name = (string)EventThingsName;
+		string i1 = name;
+		if (i1 == "onBlackShopIndustry")
+		{
+			M_BlackShipTab s = this;
+			object eventData = e.data;
+			if (((object)(eventData as DynamicObject)) == null) eventData = RuntimeServices.Coerce(eventData, typeof(DynamicObject));
+			DynamicObject _e = (DynamicObject)eventData;
+			s.TopBarInit(_e);
+		}
+	}
+	public virtual void on_HxBlackShopDotTips (Notification e)
+	{
+		// EventParam is an array: index 0 is the plunder dot flag and index 1 is the capture dot
+		// flag.
+		object EventParam = Reflect.field(e.data,"EventParam");
+		M_BlackShipTab s = this;
+		object captureParam = EventParam;
+		if (((object)(captureParam as Array)) == null) captureParam = RuntimeServices.Coerce(captureParam, typeof(Array));
+		s.cDot = (bool)RuntimeServices.UnboxBoolean(HxArray.getChildByIndex(((Array)captureParam),(int)1));
+		M_BlackShipTab s_ = this;
+		object plunderParam = EventParam;
+		if (((object)(plunderParam as Array)) == null) plunderParam = RuntimeServices.Coerce(plunderParam, typeof(Array));
+		s_.pDot = (bool)RuntimeServices.UnboxBoolean(HxArray.getChildByIndex(((Array)plunderParam),(int)0));
+		this.Viewer.CaptureBtnTipsObj.SetActive(cDot);
+		this.Viewer.PlunderBtnTipsObj.SetActive(pDot);
+	}
+	private void on_click (MVCPassObject e)
+	{
+		M_BlackShipTab s = this;
+		DynamicObject dyno = new DynamicObject();
+		switch (e.name)
+		{
+			//close button
+			case "CloseBtn":
+			{
+				// Children are destroyed before the hide event is posted. Their fields are not
+				// nulled here.
+				this.ChildDestroy();
+				Reflect.setField(dyno,"EventFrom","UIBlackShopHide");
+				Reflect.setField(dyno,"EventType","click");
+				Reflect.setField(dyno,"EventNode","BlackShop");
+				Reflect.setField(dyno,"EventParam",null);
+				Reflect.setField(dyno,"EventThingsName","Hide");
+				NotificationCenter.DefaultCenter().AsynPostNotification(this,"main_on_event",dyno);
+
+				NotificationCenter.DefaultCenter().PostNotification(this,"show_hide_maincore",true);
+				break;
+			}
+			case "BlackShipBtn":
+			{
+				// Re-clicking the current tab does nothing, so child views are not rebuilt.
+				if (this.curState != (int)0)
+				{
+					this.curState = (int)0;
+					s.StateSwitch(this.curState);
+				}
+				break;
+			}
+			case "PlunderBtn":
+			{
+				if (this.curState != (int)1)
+				{
+					this.curState = (int)1;
+					Reflect.setField(dyno,"EventFrom","UIBlackShopPlunder");
+					Reflect.setField(dyno,"EventType","click");
+					Reflect.setField(dyno,"EventNode","BlackShop");
+					Reflect.setField(dyno,"EventParam",null);
+					Reflect.setField(dyno,"EventThingsName","Show");
+					NotificationCenter.DefaultCenter().AsynPostNotification(this,"main_on_event",dyno);
+
+					s.StateSwitch(this.curState);
+				}
+				break;
+			}
+			case "CaptureBtn":
+            {
+				// The capture tab needs level 40 or above. Below that, only a tip is shown and the
+				// state stays unchanged.
+				int level = UtilTools.GetUserLevel();
+				if(level >= 40)
+                {
+					if (this.curState != (int)2)
+					{
+						this.curState = (int)2;
+						Reflect.setField(dyno,"EventFrom","UIGripServant");
+						Reflect.setField(dyno,"EventType","click");
+						Reflect.setField(dyno,"EventNode","GripServant");
+						Reflect.setField(dyno,"EventParam",null);
+						Reflect.setField(dyno,"EventThingsName","Init");
+						NotificationCenter.DefaultCenter().AsynPostNotification(this,"main_on_event",dyno);
+						s.StateSwitch(this.curState);
+					}
+				}
+				else
+                {
+					NotificationCenter.DefaultCenter().PostNotification(this,"system_tip_show_text", "[ffff00]40级开启雇佣");
+				}
+				break;
+			}
+		}
+	}
+	/// <summary>
+	/// Fills the top bar from the power, gold and copper fields. on_HxPlayer_Info fills the same
+	/// labels from differently named fields.
+	/// </summary>
+	private void TopBarInit (DynamicObject e)
+	{
+		object EventParam = Reflect.field(e,"EventParam");
+		object power = Reflect.field(EventParam,"power");
+		object gold = Reflect.field(EventParam,"gold");
+		object copper = Reflect.field(EventParam,"copper");
+		this.Viewer.FightValue.text = RuntimeServices.op_Addition((string)"总战力: ", power);
+		this.Viewer.DiaNum.text = RuntimeServices.op_Addition(gold, string.Empty);
+		this.Viewer.MoneyNum.text = RuntimeServices.op_Addition(copper, string.Empty);
+	}
+	private void StateSwitch (int state)
+	{
+		Viewer.BlackShipBtnPic.spriteName = "a001";
+		Viewer.PlunderBtnPic.spriteName = "a002";
+		Viewer.CaptureBtnPic.spriteName = "a003";
+		switch (state)
+		{
+			case 0:
+			{
+				// Each case destroys the other two child views and builds its own only if absent,
+				// so switching never stacks views.
+				if (!RuntimeServices.EqualityOperator(c_BlackShipPlunder, null))
+				{
+					((ControlBase)c_BlackShipPlunder).Destroy();
+					c_BlackShipPlunder = null;
+				}
+				if (!RuntimeServices.EqualityOperator(c_BlackShipCapture, null))
+				{
+					c_BlackShipCapture.Destroy();
+					c_BlackShipCapture = null;
+				}
+				if (RuntimeServices.EqualityOperator(c_BlackShip, null))
+				{
+					c_BlackShip = new C_BlackShip();
+					c_BlackShip.Build(Msger);
+				}
+
+				Viewer.BlackShipBtnText.color = Color.white;
+				this.Viewer.LightCircle.localPosition = this.Viewer.BlackShipBtn.transform.localPosition;
+				break;
+			}
+
+			case 1:
+			{
+				if (!RuntimeServices.EqualityOperator(c_BlackShip, null))
+				{
+					c_BlackShip.Destroy();
+					c_BlackShip = null;
+				}
+				if (!RuntimeServices.EqualityOperator(c_BlackShipCapture, null))
+				{
+					c_BlackShipCapture.Destroy();
+					c_BlackShipCapture = null;
+				}
+				if (RuntimeServices.EqualityOperator(c_BlackShipPlunder, null))
+				{
+					c_BlackShipPlunder = new C_BlackShipPlunder();
+					c_BlackShipPlunder.Build(Msger);
+				}
+
+				Viewer.PlunderBtnText.color = Color.white;
+				this.Viewer.LightCircle.localPosition = this.Viewer.PlunderBtn.transform.localPosition;
+				break;
+			}
+
+			case 2:
+			{
+				if (!RuntimeServices.EqualityOperator(c_BlackShip, null))
+				{
+					c_BlackShip.Destroy();
+					c_BlackShip = null;
+				}
+				if (!RuntimeServices.EqualityOperator(c_BlackShipPlunder, null))
+				{
+					((ControlBase)c_BlackShipPlunder).Destroy();
+					c_BlackShipPlunder = null;
+				}
+				if (RuntimeServices.EqualityOperator(c_BlackShipCapture, null))
+				{
+					c_BlackShipCapture = new C_BlackShipCapture();
+					c_BlackShipCapture.Build(Msger);
+				}
+
+				Viewer.CaptureBtnText.color = Color.white;
+				this.Viewer.LightCircle.localPosition = this.Viewer.CaptureBtn.transform.localPosition;
+				break;
+			}
+		}
+	}
+	public virtual void ChildDestroy ()
+	{
+		if (!RuntimeServices.EqualityOperator(c_BlackShipPlunder, null)) ((ControlBase)c_BlackShipPlunder).Destroy();
+		if (!RuntimeServices.EqualityOperator(c_BlackShip, null)) c_BlackShip.Destroy();
+		if (!RuntimeServices.EqualityOperator(c_BlackShipCapture, null)) c_BlackShipCapture.Destroy();
+	}
+	public virtual void on_HxPlayer_Info (Notification e)
+	{
+		object dyno = e.data;
+		object EventParam = Reflect.field(dyno,"EventParam");
+		object Money = Reflect.field(EventParam,"Money");
+		object Gold = Reflect.field(EventParam,"Gold");
+		object Power = Reflect.field(EventParam,"Power");
+		this.Viewer.FightValue.text = RuntimeServices.op_Addition((string)"总战力: ", Power);
+		this.Viewer.DiaNum.text = RuntimeServices.op_Addition(Gold, string.Empty);
+		this.Viewer.MoneyNum.text = RuntimeServices.op_Addition(Money, string.Empty);
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+[System.Serializable]
+public class V_Item : MonoBehaviour
+{
+	public UILabel[] label;
+    public MVCEventTrigger BgBtn;
+
+	public override void Main(){
+    }
+}

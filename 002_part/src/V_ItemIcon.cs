@@ -1,0 +1,13 @@
+using UnityEngine;
+
+[System.Serializable]
+public class V_ItemIcon : MonoBehaviour
+{
+	public MVCEventTrigger BgBtn;
+	public UILabel label;
+	public UISprite icon;
+	public UILabel Amount;
+
+	public override void Main(){
+	}
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+[System.Serializable]
+public class V_NewGuide : MonoBehaviour
+{
+	public Transform Guide;
+	public MVCEventTrigger BgBtn;
+	public Transform TipObj;
+	public UILabel Tips;
+}

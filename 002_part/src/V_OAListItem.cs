@@ -1,0 +1,27 @@
+using UnityEngine;
+   
+
+    [System.Serializable]
+    public class V_OAListItem : ViewBase
+    {
+        public UILabel Name;
+        public UILabel Des;
+        public MVCEventTrigger DesBtn;
+        public MVCEventTrigger RecieveBtn;
+        
+        public UIButton RecieveUIBtn;
+        
+		
+        public UILabel RecieveText;
+        
+		
+        public UISprite RecieveSprite;
+        
+		
+        /// <summary>
+        /// Calls the base Awake so ViewBase setup still runs.
+        /// </summary>
+        public override void Awake(){
+            base.Awake();
+        }
+    }

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+[System.Serializable]
+public class V_OpenActivityContent : ViewBase
+{
+    public override void Awake()
+    {
+        base.Awake();
+    }
+}
