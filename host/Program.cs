@@ -7,7 +7,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
-using System.Text.Json;
 using UnityEngine;
 
 public class Host
@@ -20,7 +19,10 @@ public class Host
 		this.output = output;
 		Engine.Reset();
 		NotificationCenter.ResetDefaultCenter();
-		NotificationCenter.Posted = (center, n) => output.WriteLine("posted " + n.name + (n.data == null ? "" : " " + Format(n.data)));
+		foreach (string field in new[] { "EventFrom", "EventNode", "EventType", "EventThingsName", "EventParam" }) haxe.lang.Runtime.hash(field);
+		NotificationCenter.Posted = (center, n) => { if (n.name != "on_event_out") output.WriteLine("posted " + n.name + (n.data == null ? "" : " " + Format(n.data))); };
+		GameServer.requests.Clear();
+		GameServer.Sent = content => output.WriteLine("request " + content);
 		main = new GameObject("Main").AddComponent<GameMain>();
 		Engine.Frame();
 	}
@@ -52,6 +54,7 @@ public class Host
 				case "call": Call(rest); break;
 				case "click": Click(rest); break;
 				case "post": Post(rest); break;
+				case "reply": Reply(rest); break;
 				case "wait": Engine.Advance(float.Parse(rest, CultureInfo.InvariantCulture)); break;
 				case "show": Show(rest); return;
 				default: output.WriteLine("unknown command: " + command); return;
@@ -91,6 +94,12 @@ public class Host
 		string name = space < 0 ? rest : rest.Substring(0, space);
 		object data = space < 0 ? null : Args(rest.Substring(space + 1))[0];
 		NotificationCenter.DefaultCenter().PostNotification(main, name, data);
+	}
+
+	void Reply(string rest)
+	{
+		int space = rest.IndexOf(' ');
+		GameServer.Reply(space < 0 ? rest : rest.Substring(0, space), space < 0 ? null : Args(rest.Substring(space + 1))[0]);
 	}
 
 	public static GameObject Find(string path)
@@ -134,13 +143,13 @@ public class Host
 			if (text[i] == '"' || text[i] == '{' || text[i] == '[')
 			{
 				i = JsonEnd(text, i);
-				args.Add(FromJson(JsonDocument.Parse(text.Substring(start, i - start)).RootElement));
+				args.Add(haxe.Json.parse(text.Substring(start, i - start)));
 				continue;
 			}
 			while (i < text.Length && !char.IsWhiteSpace(text[i])) i++;
 			string word = text.Substring(start, i - start);
 			if (word == "true" || word == "false" || word == "null" || char.IsDigit(word[0]) || word[0] == '-')
-				args.Add(FromJson(JsonDocument.Parse(word).RootElement));
+				args.Add(haxe.Json.parse(word));
 			else args.Add(word);
 		}
 		return args;
@@ -163,27 +172,6 @@ public class Host
 			else if ((c == '}' || c == ']') && --depth == 0) return i + 1;
 		}
 		return text.Length;
-	}
-
-	/// <summary>JSON as the Haxe side holds it: objects become DynamicObject, arrays Array.</summary>
-	public static object FromJson(JsonElement e)
-	{
-		switch (e.ValueKind)
-		{
-			case JsonValueKind.Object:
-				var o = new haxe.lang.DynamicObject();
-				foreach (var p in e.EnumerateObject()) Reflect.setField(o, p.Name, FromJson(p.Value));
-				return o;
-			case JsonValueKind.Array:
-				var a = new Array<object>();
-				foreach (var item in e.EnumerateArray()) a.push(FromJson(item));
-				return a;
-			case JsonValueKind.String: return e.GetString();
-			case JsonValueKind.Number: return e.TryGetInt32(out int n) ? n : (object)e.GetDouble();
-			case JsonValueKind.True: return true;
-			case JsonValueKind.False: return false;
-			default: return null;
-		}
 	}
 
 	public static string Format(object data)

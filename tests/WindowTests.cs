@@ -18,7 +18,7 @@ click UIRoot/V_GoldTips/CancelBtn");
 		UILabel tips = Host.Find("UIRoot/V_GoldTips/Tips").GetComponent<UILabel>();
 		Assert.Equal("Spend 50 gold?", tips.text);
 		Assert.Equal(22, tips.fontSize);
-		Assert.Equal("posted GoldTipsConfirm true\nposted GoldTipsCancel\n", output.ToString().Replace("\r", ""));
+		Assert.EndsWith("posted GoldTipsConfirm true\nposted GoldTipsCancel\n", output.ToString().Replace("\r", ""));
 	}
 
 	[Fact]

@@ -29,6 +29,14 @@ public class ControlBase
 	{
 	}
 
+	public virtual void Build(NotificationCenter _perDefinedMsger, Transform _modelParent, Transform _viewParent, DynamicObject _data)
+	{
+	}
+
+	public virtual void Build(NotificationCenter _perDefinedMsger, DynamicObject _data)
+	{
+	}
+
 	/// <summary>
 	/// Makes the view from its prefab under the UI root; layer is the UI depth the window opens at.
 	/// </summary>

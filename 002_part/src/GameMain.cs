@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using haxe.lang;
 
 /// <summary>
-/// The start: the one script the scene holds. It builds the UI root and opens windows by their
-/// controller's class name, as the game's navigation does.
+/// The start: the one script the scene holds. It builds the UI root, joins the logic controllers
+/// to the windows (it is their root: event_out posts each message as "on_" + EventFrom), routes
+/// the windows' main_on_event to the controllers, registers their server replies, and opens and
+/// closes windows for them.
 /// </summary>
 public class GameMain : MonoBehaviour
 {
@@ -14,12 +17,47 @@ public class GameMain : MonoBehaviour
 
 	public Dictionary<string, ControlBase> windows = new Dictionary<string, ControlBase>();
 
+	private object creating;
+
 	public void Start()
 	{
 		instance = this;
 		uiRoot = new GameObject("UIRoot");
 		uiRoot.tag = "UIRoot";
 		uiRoot.AddComponent<UIRoot>();
+		HxGuessActivity guess = HxGuessActivity.instance();
+		HxPointHero pointHero = HxPointHero.instance();
+		guess.root = pointHero.root = HxOpenActivity.instance().root = HxMainMenu.instance().root = HxActivity.instance().root = this;
+		HxMessageManager server = HxMessageManager.instance();
+		server.addHandler(HxMessageCode.U_INIT_GUESS_NEW, guess.DinitGuessAcivity);
+		server.addHandler(HxMessageCode.U_GUESS, guess.D_Guess);
+		server.addHandler(HxMessageCode.POINTHERO_INIT, pointHero.DinitPointHero);
+		server.addHandler(HxMessageCode.POINTHERO_START, pointHero.DstartPointHero);
+		server.addHandler(HxMessageCode.POINTHERO_CHANGE, pointHero.DchangePointHero);
+		server.addHandler(HxMessageCode.POINTHERO_REWARD, pointHero.DreceiveReward);
+		HxDataManager.instance().loadFinished = pointHero.DataReady;
+		guess.init();
+		guess.initGuessAcivity(default(Null<bool>));
+		pointHero.init();
+		HxOpenActivity.instance().init();
+		NotificationCenter center = NotificationCenter.DefaultCenter();
+		center.AddObserver(this, "main_on_event");
+		center.AddObserver(this, "CreatePerfabDone");
+		center.AddObserver(this, "on_HxAnswer");
+	}
+
+	public void event_out(object msg)
+	{
+		NotificationCenter.DefaultCenter().PostNotification(this, "on_" + Reflect.field(msg, "EventFrom"), msg);
+		NotificationCenter.DefaultCenter().PostNotification(this, "on_event_out", msg);
+	}
+
+	private void main_on_event(Notification e)
+	{
+		HxMainMenu.instance().event_in(e.data);
+		HxGuessActivity.instance().event_in(e.data);
+		HxPointHero.instance().event_in(e.data);
+		HxOpenActivity.instance().event_in(e.data);
 	}
 
 	/// <summary>
@@ -31,5 +69,72 @@ public class GameMain : MonoBehaviour
 		control.Build(null);
 		windows[_controller] = control;
 		return control;
+	}
+
+	/// <summary>
+	/// HxCreate: opens the window WinId for Own, whose UICreated runs once the window is done.
+	/// </summary>
+	public void Create(object param)
+	{
+		creating = Reflect.field(param, "Own");
+		double winId = Runtime.toDouble(Reflect.field(param, "WinId"));
+		if (winId == HxWinIds.WIN_PointHero)
+		{
+			GameObject view = (GameObject)Instantiate(Resources.Load("V_Divine"));
+			view.name = "V_Divine";
+			view.transform.parent = uiRoot.transform;
+			M_Divine model = new GameObject("M_Divine").AddComponent<M_Divine>();
+			model.Viewer = view.GetComponent<V_Divine>();
+			model.Msger = new NotificationCenter();
+			model.init();
+		}
+		else if (winId == HxWinIds.WIN_ServicePacks)
+		{
+			Open("C_OpenActivityContent");
+		}
+	}
+
+	private void CreatePerfabDone(Notification e)
+	{
+		object own = creating;
+		creating = null;
+		if (own != null)
+		{
+			Runtime.callField(own, "UICreated", 944129524, new Array<object>(new object[] { null }));
+		}
+	}
+
+	/// <summary>
+	/// The quiz window: built on the quiz's Init, shown and hidden by Show and Hide; its own hide
+	/// event goes back to the quiz.
+	/// </summary>
+	private void on_HxAnswer(Notification e)
+	{
+		object thingsName = Reflect.field(e.data, "EventThingsName");
+		ControlBase quiz;
+		windows.TryGetValue("C_IQChallenge", out quiz);
+		if (Runtime.eq(thingsName, "Init"))
+		{
+			if (quiz == null)
+			{
+				quiz = Open("C_IQChallenge");
+				quiz.msger.AddObserver(this, "IQChallengeHideEvent");
+			}
+			((C_IQChallenge)quiz).SetInfo(Reflect.field(e.data, "EventParam"));
+		}
+		else if (quiz != null)
+		{
+			quiz.SetViewerActive(Runtime.eq(thingsName, "Show"));
+		}
+	}
+
+	private void IQChallengeHideEvent(Notification e)
+	{
+		DynamicObject hide = new DynamicObject();
+		Reflect.setField(hide, "EventType", "click");
+		Reflect.setField(hide, "EventNode", "Answer");
+		Reflect.setField(hide, "EventFrom", "UIAnswer");
+		Reflect.setField(hide, "EventThingsName", "Hide");
+		NotificationCenter.DefaultCenter().PostNotification(this, "main_on_event", hide);
 	}
 }

@@ -52,7 +52,7 @@ public class M_Divine : MVC_Script
         // Positions must be cached before any Init message can arrive and spawn effects.
         level_script.initPos();
         NotificationCenter.DefaultCenter().AddObserver(this, "on_HxPlayer_Info");
-        NotificationCenter.DefaultCenter().AddObserver(this, "on_HxCheckHero_Init");
+        NotificationCenter.DefaultCenter().AddObserver(this, "on_HxPointHero");
         // Observers are registered before this is posted, so an Init sent in reply is not missed.
         NotificationCenter.DefaultCenter().PostNotification(this, "CreatePerfabDone");
         
@@ -182,7 +182,7 @@ public class M_Divine : MVC_Script
         Viewer.UserCoin.text = Reflect.field(eventParam, "Money") + String.Empty;
     }
     
-    private void  on_HxCheckHero_Init(Notification e)
+    private void  on_HxPointHero(Notification e)
     {
         var level_script = this;
         
@@ -243,7 +243,7 @@ public class M_Divine : MVC_Script
     /// Must run before resetState clears IconState: the effect choice at the top reads the marks
     /// from the redraw that was just answered.
     /// </summary>
-    public override void  DivineInit(object _DevineInfo)
+    public virtual void  DivineInit(object _DevineInfo)
     {
         var level_script = this;
         // After a redraw only the marked slots get a new effect; on a fresh draw all five do.
@@ -432,7 +432,7 @@ public class M_Divine : MVC_Script
         IsChange = false;
     }
     
-    override public void  Destroy()
+    virtual public void  Destroy()
     {
         
     }

@@ -11,7 +11,7 @@ public class V_IQChallenge : MonoBehaviour {
     public UILabel[] Answers;
 	public UILabel TimeText;
 	
-	public override void Main ()
+	public virtual void Main ()
 	{
 		
 	}

@@ -59,9 +59,9 @@ namespace UnityEngine
 			if (obj is GameObject go)
 			{
 				foreach (Transform child in go.transform.children.ToArray()) DestroyImmediate(child.gameObject);
-				foreach (Component c in go.components.ToArray()) DestroyImmediate(c);
 				go.transform.parent = null;
 				Engine.roots.Remove(go);
+				foreach (Component c in go.components.ToArray()) DestroyImmediate(c);
 			}
 			else if (obj is Component c)
 			{

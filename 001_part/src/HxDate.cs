@@ -1,0 +1,25 @@
+using System;
+using haxe.lang;
+
+/// <summary>
+/// Time: now in seconds, and durations as text.
+/// </summary>
+public class HxDate : HxObject
+{
+	private static double start = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+
+	public static double timestamp_utc
+	{
+		get { return start + UnityEngine.Time.time; }
+	}
+
+	/// <summary>
+	/// A duration in seconds as text: HH, mm and ss in the format are replaced by the hours,
+	/// minutes and seconds.
+	/// </summary>
+	public static string time_to_string_format(double seconds, string format)
+	{
+		int total = (int) Math.Floor(seconds);
+		return format.Replace("HH", (total / 3600).ToString("00")).Replace("mm", (total / 60 % 60).ToString("00")).Replace("ss", (total % 60).ToString("00"));
+	}
+}

@@ -1,0 +1,14 @@
+using System;
+using haxe.lang;
+
+/// <summary>
+/// Ids of the windows the logic asks HxCreate to open.
+/// </summary>
+public class HxWinIds : HxObject
+{
+	public static double WIN_Answer = 1;
+
+	public static double WIN_PointHero = 2;
+
+	public static double WIN_ServicePacks = 3;
+}
