@@ -30,6 +30,8 @@ public class FeatureTests
 		host.Run("reply U_GUESS {\"code\":0,\"content\":{\"id\":1,\"start\":true,\"answered\":false,\"correct\":true,\"currentQuestion\":\"3\",\"endTime\":30,\"rewardsResult\":{\"copper\":100}}}");
 		Assert.Contains("posted Notice \"Right answer!\"\nposted Notice \"+100 copper\"", output.ToString());
 		Assert.EndsWith("How many legs does a spider have?", Text("UIRoot/V_IQChallenge/Contents"));
+		host.Run("click UIRoot/V_IQChallenge/HideClickEvent");
+		Assert.False(Host.Find("UIRoot/V_IQChallenge").activeSelf);
 	}
 
 	[Theory]
