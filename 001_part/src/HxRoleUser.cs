@@ -2,13 +2,21 @@ using System;
 using haxe.lang;
 
 /// <summary>
-/// The player: the purse as the server last sent it.
+/// The player: id, level, VIP level, geste, and the purse as the server last sent it.
 /// </summary>
 public class HxRoleUser : HxObject
 {
 	public static HxRoleUser m_instance;
 
 	public DynamicObject purse = new DynamicObject();
+
+	public string userId = "";
+
+	public int level = 1;
+
+	public int m_viplevel;
+
+	public int geste;
 
 	public static HxRoleUser instance()
 	{
@@ -17,6 +25,11 @@ public class HxRoleUser : HxObject
 			m_instance = new HxRoleUser();
 		}
 		return m_instance;
+	}
+
+	public virtual int getLevel()
+	{
+		return this.level;
 	}
 
 	public virtual void refreshPurse(object newPurse)

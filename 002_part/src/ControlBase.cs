@@ -37,6 +37,10 @@ public class ControlBase
 	{
 	}
 
+	public virtual void Build(NotificationCenter _perDefinedMsger, object _data)
+	{
+	}
+
 	/// <summary>
 	/// Makes the view from its prefab under the UI root; layer is the UI depth the window opens at.
 	/// </summary>

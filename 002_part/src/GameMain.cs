@@ -19,6 +19,17 @@ public class GameMain : MonoBehaviour
 
 	private object creating;
 
+	/// <summary>
+	/// The window each WIN_ID opens, by its controller's class name.
+	/// </summary>
+	public static Dictionary<WIN_ID, string> states = new Dictionary<WIN_ID, string>
+	{
+		{ (WIN_ID)60, "C_MagicSource" },
+		{ (WIN_ID)61, "C_MagicStrength" },
+	};
+
+	private string state;
+
 	public void Start()
 	{
 		instance = this;
@@ -44,6 +55,13 @@ public class GameMain : MonoBehaviour
 		center.AddObserver(this, "main_on_event");
 		center.AddObserver(this, "CreatePerfabDone");
 		center.AddObserver(this, "on_HxAnswer");
+		center.AddObserver(this, "SwitchState");
+		center.AddObserver(this, "DestroyNormalControl");
+	}
+
+	public void Update()
+	{
+		NotificationCenter.DefaultCenter().PostPending();
 	}
 
 	public void event_out(object msg)
@@ -91,6 +109,34 @@ public class GameMain : MonoBehaviour
 		else if (winId == HxWinIds.WIN_ServicePacks)
 		{
 			Open("C_OpenActivityContent");
+		}
+	}
+
+	/// <summary>
+	/// Leaves the window open now for the one of the WIN_ID posted.
+	/// </summary>
+	private void SwitchState(Notification e)
+	{
+		if (state != null)
+		{
+			Close(state);
+		}
+		state = states[(WIN_ID)e.data];
+		Open(state);
+	}
+
+	private void DestroyNormalControl(Notification e)
+	{
+		Close(states[(WIN_ID)e.data]);
+	}
+
+	private void Close(string _controller)
+	{
+		ControlBase control;
+		if (windows.TryGetValue(_controller, out control))
+		{
+			control.Destroy();
+			windows.Remove(_controller);
 		}
 	}
 

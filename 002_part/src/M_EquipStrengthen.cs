@@ -24,7 +24,7 @@ public class M_EquipStrengthen : MonoBehaviour
  /// the default center and Msger. EquipStrengthenCreateDone is posted last, so anything reacting to
  /// it finds the handlers already registered.
  /// </summary>
- public override void  AddEvent (){
+ public virtual void  AddEvent (){
 		this.Viewer.HideClickEvent.onClick.Add(new EventDelegate(this,"on_click",new MVCPassObject(this,"HideClick")));
 		this.Viewer.TenTimesClickEvent.onClick.Add(new EventDelegate(this,"on_click",new MVCPassObject(this,"TenTimesClick")));
 		this.Viewer.OneTimesClickEvent.onClick.Add(new EventDelegate(this,"on_click",new MVCPassObject(this,"OneTimesClick")));
@@ -38,11 +38,11 @@ public class M_EquipStrengthen : MonoBehaviour
 		this.Msger.AddObserver(this,"GoldTipsCancel");
 		this.Msger.PostNotification(this,"EquipStrengthenCreateDone");
 	}
-    public override void Start()
+    public virtual void Start()
     {
         AddEvent();
     }
-	public override Vector3 getPos (){
+	public virtual Vector3 getPos (){
 		return this.Viewer.TenTimesClickEvent.transform.position;
 	}
 	//消息回调
@@ -72,7 +72,7 @@ public class M_EquipStrengthen : MonoBehaviour
 		this.c_tips = null;
 	}
  	//点击回调
-	public override void on_click ( MVCPassObject _v  ){
+	public virtual void on_click ( MVCPassObject _v  ){
 		if(("HideClick" == _v.name)){
 			this.sendMessage(this.Viewer.UseGoldToggle.value,"Strengthen","StrengthenFrame","Hide");
 			this.Msger.PostNotification(this,"EquipStrengthenHideClickEvent");

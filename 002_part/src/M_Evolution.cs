@@ -30,7 +30,7 @@ public class M_Evolution : MonoBehaviour
 	public string BeforeId;
 	public string AfterId;
 
-	public override void  init (){
+	public virtual void  init (){
 		Viewer.EvoBtn.onClick.Add(new EventDelegate(this,"on_click",new MVCPassObject(this,"Evolution")));
 		Viewer.EvoClose.onClick.Add(new EventDelegate(this,"on_click",new MVCPassObject(this,"EvoClose")));
    }
@@ -38,7 +38,7 @@ public class M_Evolution : MonoBehaviour
  	/// Only the first entry of evoInfo is read. Each call builds two new puppets under the model
  	/// parents.
  	/// </summary>
- 	public override void  SetInfo ( object _info  ){
+ 	public virtual void  SetInfo ( object _info  ){
 		object _protoInfo = Reflect.field(_info,"protoInfo");
 		object _evoInfo = Reflect.field(_info,"evoInfo");
 		Array evoInfoArray = (Array)(_evoInfo is Array ? _evoInfo : global::Boo.Lang.Runtime.RuntimeServices.Coerce(_evoInfo,typeof(Array)));
@@ -91,7 +91,7 @@ public class M_Evolution : MonoBehaviour
 		this.M_PuppetBefore.Play("idle");
 		this.M_PuppetAfter.Play("idle");
 	}
-	public override void  on_click ( MVCPassObject _v  ){
+	public virtual void  on_click ( MVCPassObject _v  ){
 		if(_v.name == "Evolution"){
 			// The user's geste is checked against CostLock from the last SetInfo.
 			// on_envolution_com is posted in both branches, so the panel closes whether or not the
@@ -121,7 +121,7 @@ public class M_Evolution : MonoBehaviour
 	/// <summary>
 	/// Intentionally empty; the puppets built in SetInfo are not released here.
 	/// </summary>
-	public override void  Destroy (){
+	public virtual void  Destroy (){
 	}
 	private static string UnboxStr ( object value  ){
 		if(!(value is string)){

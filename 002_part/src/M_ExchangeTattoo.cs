@@ -14,7 +14,7 @@ public class M_ExchangeTattoo : MonoBehaviour
 	object type;
 	object tattooId;
 
- public override void  AddEvent (){
+ public virtual void  AddEvent (){
 		this.Viewer.Close.onClick.Add(new EventDelegate(this,"on_click",new MVCPassObject(this,"Close")));
 		this.Viewer.Plus.onClick.Add(new EventDelegate(this,"on_click",new MVCPassObject(this,"Plus")));
 		this.Viewer.Reduce.onClick.Add(new EventDelegate(this,"on_click",new MVCPassObject(this,"Reduce")));
@@ -23,7 +23,7 @@ public class M_ExchangeTattoo : MonoBehaviour
 		this.Msger.PostNotification(this,"ExchangeTattooCreated",null);
 		NotificationCenter.DefaultCenter().AddObserver(this,"on_HxTattooShopInfo");
 	}
-    public override void Start()
+    public virtual void Start()
     {
         AddEvent();
     }

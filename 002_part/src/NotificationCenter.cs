@@ -16,6 +16,8 @@ public class NotificationCenter
 
 	private Dictionary<string, List<Component>> notifications = new Dictionary<string, List<Component>>();
 
+	private List<Notification> pending = new List<Notification>();
+
 	public static NotificationCenter DefaultCenter()
 	{
 		if (defaultCenter == null)
@@ -58,6 +60,24 @@ public class NotificationCenter
 	public void PostNotification(Component aSender, string aName, object aData)
 	{
 		PostNotification(new Notification(aSender, aName, aData));
+	}
+
+	/// <summary>
+	/// Posts on the next frame (PostPending), after what is running now has finished.
+	/// </summary>
+	public void AsynPostNotification(Component aSender, string aName, object aData)
+	{
+		pending.Add(new Notification(aSender, aName, aData));
+	}
+
+	public void PostPending()
+	{
+		List<Notification> posting = pending;
+		pending = new List<Notification>();
+		foreach (Notification n in posting)
+		{
+			PostNotification(n);
+		}
 	}
 
 	public void PostNotification(Notification aNotification)

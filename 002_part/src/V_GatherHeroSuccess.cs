@@ -18,7 +18,7 @@ public class V_GatherHeroSuccess : MonoBehaviour
     /// <summary>
     /// Left empty; this view only exposes references for a controller to fill.
     /// </summary>
-    public override void Main()
+    public virtual void Main()
     {
 
     }

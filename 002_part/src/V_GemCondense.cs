@@ -27,7 +27,7 @@ public class V_GemCondense : MonoBehaviour {
 	/// <summary>
 	/// Left empty; behaviour lives in the controller.
 	/// </summary>
-	public override void Main ()
+	public virtual void Main ()
 	{
 	}
 }

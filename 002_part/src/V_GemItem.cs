@@ -17,6 +17,6 @@ public class V_GemItem : MonoBehaviour
 	public UIToggle GemSellToggle;
 	public Transform PerfectEffect;
 	
-	public override void Main(){
+	public virtual void Main(){
     }
 }

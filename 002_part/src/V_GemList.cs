@@ -11,7 +11,7 @@ public class V_GemList : MonoBehaviour
 	public Transform GemListItem;
 	public Transform GemList;
 	
-	public override void Main(){
+	public virtual void Main(){
 
 	}
 }

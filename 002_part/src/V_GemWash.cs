@@ -56,7 +56,7 @@ public class V_GemWash : MonoBehaviour
 	public Transform NodeBgBut;
 	public MVCEventTrigger CloseTipsClick;
 
-	public override void Main ()
+	public virtual void Main ()
 	{
 	}
 }

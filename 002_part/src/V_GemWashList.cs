@@ -13,7 +13,7 @@ public class V_GemWashList : MonoBehaviour
     public Transform ScrollView;
     public GameObject EmptyObj;
 
-    public override void Main()
+    public virtual void Main()
     {
 
     }

@@ -34,7 +34,7 @@ public class V_GhostCheapter : MonoBehaviour {
     public GameObject shine;
 
 
-    public override void Main(){
+    public virtual void Main(){
         
 		
     }

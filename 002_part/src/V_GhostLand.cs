@@ -144,6 +144,6 @@ public class V_GhostLand : MonoBehaviour {
     /// </summary>
     public GameObject RewardAni;
 
-    public  override void Main(){
+    public  virtual void Main(){
     }
 }

@@ -104,7 +104,7 @@ using System;
      public UILabel ItemAmount;
      
      
-        public override void Main(){
+        public virtual void Main(){
 
         }
     }

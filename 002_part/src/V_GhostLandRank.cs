@@ -3,17 +3,17 @@ using UnityEngine;
 [System.Serializable]
 public class V_GhostLandRank : MonoBehaviour{
     
-     public override void Start(){
+     public virtual void Start(){
      }
 		
         //Use this for initialization
         
 	
-     public override void Update(){
+     public virtual void Update(){
      }
         //Update is called once per frame
         
 	
-     public override void Main(){
+     public virtual void Main(){
      }
     }

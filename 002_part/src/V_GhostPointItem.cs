@@ -41,7 +41,7 @@ public class V_GhostPointItem : MonoBehaviour {
     /// <summary>
     /// NormalState and PassedState are the two looks of a point; the controller shows one of them.
     /// </summary>
-    public override void Main() 
+    public virtual void Main() 
     {
     }
 }

@@ -28,7 +28,7 @@ public class V_GhostRankItem : MonoBehaviour {
     /// </summary>
     public UILabel StarNum;
 
-    public override void Main()
+    public virtual void Main()
     {
     }
 }

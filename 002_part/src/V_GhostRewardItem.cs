@@ -33,7 +33,7 @@ public class V_GhostRewardItem : MonoBehaviour {
     /// </summary>
     public UILabel BtnTest;
 
-    public override void Main()
+    public virtual void Main()
     {
     }
 }

@@ -27,7 +27,7 @@ public class V_Grouppurchase : MonoBehaviour
 	public SetGrey set_grey;
 	public UILabel label;
 	public UILabel RewardText;
-	public override void Main ()
+	public virtual void Main ()
 	{
 		
 	}

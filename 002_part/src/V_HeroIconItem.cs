@@ -32,7 +32,7 @@ public class V_HeroIconItem : MonoBehaviour
 	/// </summary>
 	public SetGrey SetGrey;
 	
-	public override void Main ()
+	public virtual void Main ()
 	{
 	}
 }

@@ -17,7 +17,7 @@ public class V_HeroList : MonoBehaviour
 	public UISprite kuang;
 	public UILabel Career;
 		
-		public override void Main ()
+		public virtual void Main ()
 		{
 		}
 }

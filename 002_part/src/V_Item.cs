@@ -6,6 +6,6 @@ public class V_Item : MonoBehaviour
 	public UILabel[] label;
     public MVCEventTrigger BgBtn;
 
-	public override void Main(){
+	public virtual void Main(){
     }
 }

@@ -8,6 +8,6 @@ public class V_ItemIcon : MonoBehaviour
 	public UISprite icon;
 	public UILabel Amount;
 
-	public override void Main(){
+	public virtual void Main(){
 	}
 }

@@ -8,7 +8,7 @@ public class V_LimitActivities : MonoBehaviour
 	public Transform LimitActivityItem;
 	public Transform LimitActivityScrollView;
 	
-	public override void Main(){
+	public virtual void Main(){
 
 	}
 }

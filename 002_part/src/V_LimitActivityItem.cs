@@ -11,7 +11,7 @@ public class V_LimitActivityItem : MonoBehaviour {
 	public UISprite ActivityIcon;
 	public Transform ActivityUncom;
 
-	public override void Main ()
+	public virtual void Main ()
 	{
 
 	}

@@ -23,7 +23,7 @@ public class V_MagicSource : MonoBehaviour {
 	/// </summary>
 	public UISlider Percent;
 
-	public override void Main ()
+	public virtual void Main ()
 	{
 	}
 }

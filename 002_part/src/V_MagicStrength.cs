@@ -22,7 +22,7 @@ public class V_MagicStrength : MonoBehaviour
 	
 
 	
-	public override void Main ()
+	public virtual void Main ()
 	{
 
 	}

@@ -172,7 +172,7 @@ public class V_Maze : MonoBehaviour
 
     public UILabel ClearTimelabel;
 	
-	public override void Main ()
+	public virtual void Main ()
 	{
 	}
 }

@@ -10,7 +10,7 @@ public class V_MemberInfo : MonoBehaviour {
 	public UILabel ProgressLevel;
 	public UILabel StatusLabel;
 
-	public override void Main ()
+	public virtual void Main ()
 	{
 
 	}

@@ -78,3 +78,15 @@ namespace UnityScript.Lang
 		public void Push(object value) { Add(value); }
 	}
 }
+
+public static class Extensions
+{
+	public static int get_length(System.Array array) { return array.Length; }
+}
+
+public static class UnityRuntimeServices
+{
+	public static IEnumerator GetEnumerator(object value) { return ((IEnumerable)value).GetEnumerator(); }
+
+	public static void Update(IEnumerator enumerator, object value) { }
+}
