@@ -4,7 +4,6 @@ using System;
 using UnityScript.Lang;
 using Boo.Lang;
 using Boo.Lang.Runtime;
-using Array = UnityScript.Lang.Array;
 
 [Serializable]
 public class M_GhostLand : MonoBehaviour

@@ -78,6 +78,7 @@ public class UITexture : UIWidget
 public class UIButton : MonoBehaviour
 {
 	public string normalSprite = "";
+	public Color defaultColor = Color.white;
 	public bool isEnabled = true;
 	public List<EventDelegate> onClick = new List<EventDelegate>();
 

@@ -237,7 +237,7 @@ namespace UnityEngine
 			}
 		}
 
-		static void Fill(Component widget, int depth)
+		internal static void Fill(Component widget, int depth)
 		{
 			if (depth > 3) return;
 			foreach (FieldInfo f in widget.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
@@ -260,11 +260,11 @@ namespace UnityEngine
 
 		static object Child(Component owner, string name, Type type, int depth)
 		{
-			var go = new GameObject(name);
+			var go = new GameObject(name) { blank = true };
 			go.transform.parent = owner.transform;
 			if (type == typeof(GameObject)) return go;
 			if (type == typeof(Transform)) return go.transform;
-			Component c = go.GetComponent(type) ?? go.AddComponent(type);
+			Component c = go.AddComponent(type);
 			Fill(c, depth + 1);
 			return c;
 		}

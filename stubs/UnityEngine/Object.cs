@@ -77,6 +77,16 @@ namespace UnityEngine
 	public class GameObject : Object
 	{
 		internal List<Component> components = new List<Component>();
+		/// <summary>A blank child of a placeholder prefab (or its copy): it carries whatever component the code asks it for, as the real prefab's object would.</summary>
+		internal bool blank;
+
+		Component Blank(Type type)
+		{
+			if (!blank || !typeof(Component).IsAssignableFrom(type) || type.IsAbstract) return null;
+			Component c = AddComponent(type);
+			Resources.Fill(c, 0);
+			return c;
+		}
 		internal bool activeSelfFlag = true;
 		public int layer;
 		public string tag = "Untagged";
@@ -130,13 +140,13 @@ namespace UnityEngine
 		public T GetComponent<T>() where T : class
 		{
 			foreach (Component c in components) if (c is T t) return t;
-			return null;
+			return Blank(typeof(T)) as T;
 		}
 
 		public Component GetComponent(Type type)
 		{
 			foreach (Component c in components) if (type.IsInstanceOfType(c)) return c;
-			return null;
+			return Blank(type);
 		}
 
 		public Component GetComponent(string type)
