@@ -85,6 +85,11 @@ public class GameMain : MonoBehaviour
 	{
 		ControlBase control = (ControlBase)Activator.CreateInstance(Type.GetType(_controller, true));
 		control.Build(null);
+		if (control.viewer == null && control.GetType().GetMethod("Build", new[] { typeof(NotificationCenter), typeof(GameObject), typeof(Transform) }).DeclaringType != typeof(ControlBase))
+		{
+			// An item window is built into a copy of its prefab, as the window holding it does.
+			control.Build(null, control.BuildView("V" + _controller.Substring(1), 0), uiRoot.transform);
+		}
 		windows[_controller] = control;
 		return control;
 	}

@@ -7,7 +7,7 @@ public class V_Grouppurchase : MonoBehaviour
 	public MVCEventTrigger Instructionbtn;
 	public MVCEventTrigger Hidebtn;
 	public MVCEventTrigger Receivebtn;
-	public Transform HeroItem;
+	[Prefab(Link = "V_HeroList")] public Transform HeroItem;
 	public Transform ScrollView;
 	/// <summary>
 	/// Accgold and Curgold show accumulated and current gold.
@@ -15,7 +15,7 @@ public class V_Grouppurchase : MonoBehaviour
 	public UILabel Accgold;
 	public UILabel Curgold;
 	public GameObject InstructionPanel;
-	public Transform rank_item;
+	[Prefab(Link = "Rank_List")] public Transform rank_item;
 	public Transform rank_ScrollViewItem;
 	public MVCEventTrigger rankbtn;
 	public GameObject RankPanel;

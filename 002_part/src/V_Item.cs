@@ -3,7 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public class V_Item : MonoBehaviour
 {
-	public UILabel[] label;
+	[Prefab(Count = 11)] public UILabel[] label;
     public MVCEventTrigger BgBtn;
 
 	public virtual void Main(){

@@ -213,6 +213,18 @@ namespace UnityEngine
 		static object MemberwiseClone(object o) { return memberwise.Invoke(o, null); }
 	}
 
+	/// <summary>
+	/// What the asset holds for a view's widget field (there are no asset files): Link, the prefab that
+	/// a template field links to (its placeholder is a placeholder of that prefab); Count, the number of
+	/// entries of an array field.
+	/// </summary>
+	[AttributeUsage(AttributeTargets.Field)]
+	public class PrefabAttribute : Attribute
+	{
+		public string Link;
+		public int Count = Engine.arrayWidgets;
+	}
+
 	public static class Resources
 	{
 		public static Object Load(string path) { return Load(path, typeof(Object)); }
@@ -223,6 +235,7 @@ namespace UnityEngine
 			string name = path.Substring(path.LastIndexOf('/') + 1);
 			Type type = Engine.TypeNamed(name);
 			if (type == null || !typeof(Component).IsAssignableFrom(type)) return null;
+			bool loading = Engine.loadingAsset;
 			Engine.loadingAsset = true;
 			try
 			{
@@ -233,7 +246,7 @@ namespace UnityEngine
 			}
 			finally
 			{
-				Engine.loadingAsset = false;
+				Engine.loadingAsset = loading;
 			}
 		}
 
@@ -243,11 +256,19 @@ namespace UnityEngine
 			foreach (FieldInfo f in widget.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
 			{
 				Type ft = f.FieldType;
+				var asset = f.GetCustomAttribute<PrefabAttribute>() ?? new PrefabAttribute();
 				if (ft.IsArray && IsWidget(ft.GetElementType()))
 				{
-					var items = System.Array.CreateInstance(ft.GetElementType(), Engine.arrayWidgets);
+					var items = System.Array.CreateInstance(ft.GetElementType(), asset.Count);
 					for (int i = 0; i < items.Length; i++) items.SetValue(Child(widget, f.Name + "[" + i + "]", ft.GetElementType(), depth), i);
 					f.SetValue(widget, items);
+				}
+				else if (asset.Link != null)
+				{
+					var go = (GameObject)Load(asset.Link);
+					go.name = f.Name;
+					go.transform.parent = widget.transform;
+					f.SetValue(widget, ft == typeof(GameObject) ? go : go.GetComponent(ft));
 				}
 				else if (IsWidget(ft) && f.GetValue(widget) == null) f.SetValue(widget, Child(widget, f.Name, ft, depth));
 			}
