@@ -11,7 +11,7 @@ namespace UnityEngine
 	public static class Engine
 	{
 		public const float frameTime = 0.05f;
-		public const int arrayWidgets = 8;
+		public const int arrayWidgets = 12;
 		public static float now;
 		internal static readonly List<GameObject> roots = new List<GameObject>();
 		internal static readonly List<Timer> timers = new List<Timer>();
@@ -223,6 +223,7 @@ namespace UnityEngine
 			string name = path.Substring(path.LastIndexOf('/') + 1);
 			Type type = Engine.TypeNamed(name);
 			if (type == null || !typeof(Component).IsAssignableFrom(type)) return null;
+			bool loading = Engine.loadingAsset;
 			Engine.loadingAsset = true;
 			try
 			{
@@ -233,7 +234,7 @@ namespace UnityEngine
 			}
 			finally
 			{
-				Engine.loadingAsset = false;
+				Engine.loadingAsset = loading;
 			}
 		}
 

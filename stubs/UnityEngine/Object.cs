@@ -152,7 +152,8 @@ namespace UnityEngine
 		public Component GetComponent(string type)
 		{
 			foreach (Component c in components) if (c.GetType().Name == type) return c;
-			return null;
+			Type named = Engine.TypeNamed(type);
+			return named == null ? null : Blank(named);
 		}
 
 		public T[] GetComponents<T>() where T : class
