@@ -3,7 +3,6 @@ using Boo.Lang.Runtime;
 using haxe.lang;
 using UnityEngine;
 using UnityScript.Lang;
-using Array = UnityScript.Lang.Array;
 
 
 /// <summary>

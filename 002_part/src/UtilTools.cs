@@ -9,6 +9,11 @@ public class UtilTools
 {
 	public static int manualHeight = 640;
 
+	public static int getBarScaleData(float _current, float _max, int _width)
+	{
+		return ( _max <= 0 ) ? 0 : (int)(_current * _width / _max);
+	}
+
 	public static bool GangLi;
 
 	public static bool GangWei;

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+[System.Serializable]
+public class V_BlackShipVipTips : ViewBase
+{
+	public MVCEventTrigger CloseBtn;
+}
