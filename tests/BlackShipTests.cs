@@ -117,13 +117,6 @@ post on_HxBlackShopPlunder {""EventThingsName"":""PlunderOther"",""EventParam"":
 	/// The parts of the capture prefab that the blank stand-in has not got: the scroll view on the
 	/// list and the help row template carrying its view.
 	/// </summary>
-	static void CapturePrefab()
-	{
-		V_BlackShipCapture view = Host.Find("UIRoot/V_BlackShipCapture").GetComponent<V_BlackShipCapture>();
-		view.ScrollList.gameObject.AddComponent<UIScrollView>();
-		view.HelpItem = ((GameObject)Resources.Load("V_BlackShipHelpItem")).transform;
-	}
-
 	[Fact]
 	public void CaptureOpensFromLevel40AndListsServantsAndHelpRequests()
 	{
@@ -139,7 +132,6 @@ post on_HxGripServant_Init {""EventThingsName"":""Init"",""EventParam"":{""Ident
 		Assert.Equal("[ffcc00]今日可解救数: [ffffff]3[ffcc00]/5", Text(Cap + "ReleaseNumText"));
 		Assert.False(Shown(Cap + "AskHelpBtn"));
 		Assert.NotNull(Host.Find(Cap + "V_BlackShipMyCapture"));
-		CapturePrefab();
 		host.Run(@"click " + Cap + @"ListBtn
 post on_HxGripServant_ServantList {""EventThingsName"":""ServantList"",""EventParam"":[{""name"":""Bob"",""level"":41,""playerId"":8,""slaveSize"":2,""slaveIdentity"":""SLAVE"",""gender"":1}]}
 click " + Cap + @"ScrollList/V_BlackShipCaptureItem/CaptureBtn");
@@ -149,9 +141,9 @@ click " + Cap + @"ScrollList/V_BlackShipCaptureItem/CaptureBtn");
 		Assert.EndsWith("EventParam: 8, EventThingsName: Dekaron}\n", output.ToString());
 		host.Run(@"click " + Cap + @"ReleaseBtn
 post on_HxGripServant_ServantList {""EventThingsName"":""HelpList"",""EventParam"":[{""name"":""Cid"",""level"":40,""playerId"":9}]}
-click " + Cap + "ScrollList/V_BlackShipHelpItem(Clone)/SaveBtn");
+click " + Cap + "ScrollList/HelpItem(Clone)/SaveBtn");
 		Assert.Null(Host.Find(Cap + "ScrollList/V_BlackShipCaptureItem"));
-		Assert.Equal("Cid", Text(Cap + "ScrollList/V_BlackShipHelpItem(Clone)/Name"));
+		Assert.Equal("Cid", Text(Cap + "ScrollList/HelpItem(Clone)/Name"));
 		Assert.Contains("EventParam: , EventThingsName: HelpList}", output.ToString());
 		Assert.EndsWith("EventParam: 9, EventThingsName: Save}\n", output.ToString());
 	}
@@ -167,7 +159,6 @@ wait 10");
 		Assert.Equal("冷却时间: 00:01:29", Text(Cap + "CoolingTimeText"));
 		Assert.Equal("[ffcc00]今日可求救数: [ffffff]1[ffcc00]/3", Text(Cap + "ReleaseNumText"));
 		Assert.False(Shown(Cap + "ListBtn"));
-		CapturePrefab();
 		host.Run(@"click " + Cap + @"AskHelpBtn
 post on_HxGripServant_ServantList {""EventThingsName"":""SaveList"",""EventParam"":[{""name"":""Ann"",""level"":45,""playerId"":7}]}
 click " + Cap + "ScrollList/V_SaveListItem/HelpBtn");
