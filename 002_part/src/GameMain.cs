@@ -26,6 +26,7 @@ public class GameMain : MonoBehaviour
 	{
 		{ (WIN_ID)60, "C_MagicSource" },
 		{ (WIN_ID)61, "C_MagicStrength" },
+		{ WIN_ID.WIN_ID_SENCE_DIALOG, "C_Dialogue" },
 	};
 
 	private string state;

@@ -1,6 +1,7 @@
 // Stand-in for the Unity player loop: the frame driver that the host and tests call (run frames,
 // advance simulated time), Invoke timers, coroutines, Instantiate's cloning and Resources.Load's
-// blank placeholder prefabs (there are no asset files to read).
+// blank placeholder prefabs (there are no asset files to read); a blank child that the code asks for
+// a component (a template row, an animated node) takes it on, as the prefab it stands for carries it.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -237,6 +238,16 @@ namespace UnityEngine
 			}
 		}
 
+		internal static Component Shape(GameObject blank, Type type)
+		{
+			Engine.loadingAsset = true;
+			Component c;
+			try { Fill(c = blank.AddComponent(type), 1); }
+			finally { Engine.loadingAsset = false; }
+			Engine.WakeTree(blank);
+			return c;
+		}
+
 		static void Fill(Component widget, int depth)
 		{
 			if (depth > 3) return;
@@ -262,6 +273,7 @@ namespace UnityEngine
 		{
 			var go = new GameObject(name);
 			go.transform.parent = owner.transform;
+			go.blank = type == typeof(GameObject) || type == typeof(Transform);
 			if (type == typeof(GameObject)) return go;
 			if (type == typeof(Transform)) return go.transform;
 			Component c = go.GetComponent(type) ?? go.AddComponent(type);

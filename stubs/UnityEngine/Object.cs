@@ -77,6 +77,8 @@ namespace UnityEngine
 	public class GameObject : Object
 	{
 		internal List<Component> components = new List<Component>();
+		/// <summary>A placeholder's Transform or GameObject field: it carries what the code asks of it.</summary>
+		internal bool blank;
 		internal bool activeSelfFlag = true;
 		public int layer;
 		public string tag = "Untagged";
@@ -130,13 +132,13 @@ namespace UnityEngine
 		public T GetComponent<T>() where T : class
 		{
 			foreach (Component c in components) if (c is T t) return t;
-			return null;
+			return blank ? GetComponent(typeof(T)) as T : null;
 		}
 
 		public Component GetComponent(Type type)
 		{
 			foreach (Component c in components) if (type.IsInstanceOfType(c)) return c;
-			return null;
+			return blank && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract ? Resources.Shape(this, type) : null;
 		}
 
 		public Component GetComponent(string type)
@@ -154,8 +156,7 @@ namespace UnityEngine
 
 		public T GetComponentInChildren<T>() where T : class
 		{
-			T own = GetComponent<T>();
-			if (own != null) return own;
+			foreach (Component c in components) if (c is T own) return own;
 			foreach (Transform child in transform.children)
 			{
 				T found = child.gameObject.GetComponentInChildren<T>();
