@@ -1,6 +1,7 @@
 // Stand-in for the Unity player loop: the frame driver that the host and tests call (run frames,
 // advance simulated time), Invoke timers, coroutines, Instantiate's cloning and Resources.Load's
-// blank placeholder prefabs (there are no asset files to read).
+// blank placeholder prefabs (there are no asset files to read); a blank child that the code asks for
+// a component (a template row, an animated node) takes it on, as the prefab it stands for carries it.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -236,6 +237,17 @@ namespace UnityEngine
 			{
 				Engine.loadingAsset = loading;
 			}
+		}
+
+		internal static Component Shape(GameObject blank, Type type)
+		{
+			bool loading = Engine.loadingAsset;
+			Engine.loadingAsset = true;
+			Component c;
+			try { Fill(c = blank.AddComponent(type), 1); }
+			finally { Engine.loadingAsset = loading; }
+			Engine.WakeTree(blank);
+			return c;
 		}
 
 		internal static void Fill(Component widget, int depth)

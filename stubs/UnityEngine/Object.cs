@@ -82,10 +82,8 @@ namespace UnityEngine
 
 		Component Blank(Type type)
 		{
-			if (!blank || !typeof(Component).IsAssignableFrom(type) || type.IsAbstract) return null;
-			Component c = AddComponent(type);
-			Resources.Fill(c, 0);
-			return c;
+			if (!blank || type == null || !typeof(Component).IsAssignableFrom(type) || type.IsAbstract) return null;
+			return Resources.Shape(this, type);
 		}
 		internal bool activeSelfFlag = true;
 		public int layer;
@@ -152,8 +150,7 @@ namespace UnityEngine
 		public Component GetComponent(string type)
 		{
 			foreach (Component c in components) if (c.GetType().Name == type) return c;
-			Type named = Engine.TypeNamed(type);
-			return named == null ? null : Blank(named);
+			return Blank(Engine.TypeNamed(type));
 		}
 
 		public T[] GetComponents<T>() where T : class
@@ -165,8 +162,7 @@ namespace UnityEngine
 
 		public T GetComponentInChildren<T>() where T : class
 		{
-			T own = GetComponent<T>();
-			if (own != null) return own;
+			foreach (Component c in components) if (c is T own) return own;
 			foreach (Transform child in transform.children)
 			{
 				T found = child.gameObject.GetComponentInChildren<T>();
