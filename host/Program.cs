@@ -77,9 +77,19 @@ public class Host
 		MethodInfo m = control.GetType().GetMethods().First(x => x.Name == method && x.GetParameters().Length == args.Length);
 		ParameterInfo[] ps = m.GetParameters();
 		for (int i = 0; i < args.Length; i++)
-			if (ps[i].ParameterType != typeof(object) && args[i] != null && !ps[i].ParameterType.IsInstanceOfType(args[i]))
+			if (args[i] is haxe.lang.DynamicObject json && ps[i].ParameterType.IsValueType) args[i] = Value(json, ps[i].ParameterType);
+			else if (ps[i].ParameterType != typeof(object) && args[i] != null && !ps[i].ParameterType.IsInstanceOfType(args[i]))
 				args[i] = Convert.ChangeType(args[i], ps[i].ParameterType, CultureInfo.InvariantCulture);
 		m.Invoke(control, args);
+	}
+
+	/// <summary>A value such as a Color or a Vector3 from a JSON object of its fields: {"r":1,"g":0,"b":0,"a":1}.</summary>
+	static object Value(haxe.lang.DynamicObject json, Type type)
+	{
+		object value = Activator.CreateInstance(type);
+		foreach (FieldInfo f in type.GetFields())
+			if (Reflect.hasField(json, f.Name)) f.SetValue(value, Convert.ChangeType(Reflect.field(json, f.Name), f.FieldType, CultureInfo.InvariantCulture));
+		return value;
 	}
 
 	void Click(string path)

@@ -60,6 +60,7 @@ public class UIWidget : MonoBehaviour
 public class UILabel : UIWidget
 {
 	public string text = "";
+	public Color effectColor = new Color(0, 0, 0);
 	public int fontSize = 20;
 	public int lineHeight;
 	public Color gradientTop = Color.white, gradientBottom = Color.white;

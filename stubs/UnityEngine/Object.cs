@@ -390,6 +390,19 @@ namespace UnityEngine
 	public class Animation : Behaviour
 	{
 		public readonly List<string> clips = new List<string>();
+		readonly List<AnimationState> states = new List<AnimationState>();
+
+		/// <summary>The state of a clip by name; a placeholder's clips are blank and last one second.</summary>
+		public AnimationState this[string name]
+		{
+			get
+			{
+				AnimationState state = states.Find(s => s.name == name);
+				if (state == null) states.Add(state = new AnimationState { name = name, clip = new AnimationClip { name = name, length = 1f } });
+				if (!clips.Contains(name)) clips.Add(name);
+				return state;
+			}
+		}
 		public string playing;
 
 		public bool Play(string animation)
@@ -404,6 +417,18 @@ namespace UnityEngine
 		public bool IsPlaying(string animation) { return playing == animation; }
 
 		public void Stop() { playing = null; }
+	}
+
+	public class AnimationClip : Object
+	{
+		public float length;
+	}
+
+	[Serializable]
+	public class AnimationState
+	{
+		public string name;
+		public AnimationClip clip;
 	}
 
 	public class Texture : Object { }
