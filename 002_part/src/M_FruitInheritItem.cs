@@ -10,7 +10,7 @@ public class M_FruitInheritItem : MonoBehaviour
 {
 	public V_FruitInheritItem Viewer;
 	public NotificationCenter Msger;
-	private object id;
+	private string id;
 
 	public virtual void init()
 	{
@@ -22,7 +22,7 @@ public class M_FruitInheritItem : MonoBehaviour
 	/// </summary>
 	public virtual void SetInfo(int _index, object _info)
 	{
-		id = Reflect.field(_info, "Id");
+		id = Reflect.field(_info, "Id").ToString();
 		Viewer.Icon.spriteName = Reflect.field(_info, "Point").ToString();
 		Viewer.Name.text = global::Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, Reflect.field(_info, "Name"));
 		Viewer.Level.text = global::Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, Reflect.field(_info, "Conditions"));
@@ -38,7 +38,7 @@ public class M_FruitInheritItem : MonoBehaviour
 		Msger.PostNotification(this, "HideShine");
 		SetSelectFrame(true);
 		haxe.lang.DynamicObject param = new haxe.lang.DynamicObject();
-		Reflect.setField(param, "Id", id.ToString());
+		Reflect.setField(param, "Id", id);
 		Reflect.setField(param, "isInherit", true);
 		haxe.lang.DynamicObject sendData = new haxe.lang.DynamicObject();
 		Reflect.setField(sendData, "EventType", "click");
