@@ -26,6 +26,7 @@ public class GameMain : MonoBehaviour
 	{
 		{ (WIN_ID)60, "C_MagicSource" },
 		{ (WIN_ID)61, "C_MagicStrength" },
+		{ WIN_ID.Main, "C_MainSceneTopInfo" },
 	};
 
 	private string state;

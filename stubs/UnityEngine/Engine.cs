@@ -262,6 +262,10 @@ namespace UnityEngine
 		{
 			var go = new GameObject(name);
 			go.transform.parent = owner.transform;
+			// A row template (an object field X) carries its row's view: V_X, or for an "...Item"
+			// with no V_X the view's own row view V_<view>_Item.
+			Type row = type == typeof(GameObject) || type == typeof(Transform) ? Engine.TypeNamed("V_" + name) ?? (name.EndsWith("Item") ? Engine.TypeNamed(owner.GetType().Name + "_Item") : null) : null;
+			if (row != null && typeof(Component).IsAssignableFrom(row)) Fill(go.AddComponent(row), depth + 1);
 			if (type == typeof(GameObject)) return go;
 			if (type == typeof(Transform)) return go.transform;
 			Component c = go.GetComponent(type) ?? go.AddComponent(type);

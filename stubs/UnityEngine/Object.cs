@@ -141,7 +141,9 @@ namespace UnityEngine
 
 		public Component GetComponent(string type)
 		{
-			foreach (Component c in components) if (c.GetType().Name == type) return c;
+			// A component of the class of that name or of a class derived from it, as GetComponent(Type).
+			foreach (Component c in components)
+				for (Type t = c.GetType(); t != null; t = t.BaseType) if (t.Name == type) return c;
 			return null;
 		}
 

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+/// <summary>
+/// The main menu bar's model: currentTab is the menu tab chosen (0 the main page).
+/// </summary>
+[System.Serializable]
+public class M_GameMenu : MonoBehaviour
+{
+	public V_GameMenu Viewer;
+
+	public NotificationCenter Msger;
+
+	public static int currentTab;
+}
