@@ -28,6 +28,7 @@ public class GameMain : MonoBehaviour
 		{ (WIN_ID)61, "C_MagicStrength" },
 		{ WIN_ID.BLACKSTORE, "C_BlackShipTab" },
 		{ WIN_ID.WIN_ID_SENCE_DIALOG, "C_Dialogue" },
+		{ WIN_ID.Main, "C_MainSceneTopInfo" },
 	};
 
 	private string state;
