@@ -74,13 +74,19 @@ public class Host
 		string window = (string)words[0], method = (string)words[1];
 		if (!main.windows.TryGetValue(window, out ControlBase control)) throw new ArgumentException(window + " is not open");
 		object[] args = words.Skip(2).ToArray();
-		MethodInfo m = control.GetType().GetMethods().First(x => x.Name == method && x.GetParameters().Length == args.Length);
+		object target = control;
+		MethodInfo m = control.GetType().GetMethods().FirstOrDefault(x => x.Name == method && x.GetParameters().Length == args.Length);
+		if (m == null)
+		{
+			target = control.modeler.GetComponent(window);
+			m = target.GetType().GetMethods().First(x => x.Name == method && x.GetParameters().Length == args.Length);
+		}
 		ParameterInfo[] ps = m.GetParameters();
 		for (int i = 0; i < args.Length; i++)
 			if (args[i] is haxe.lang.DynamicObject json && ps[i].ParameterType.IsValueType) args[i] = Value(json, ps[i].ParameterType);
 			else if (ps[i].ParameterType != typeof(object) && args[i] != null && !ps[i].ParameterType.IsInstanceOfType(args[i]))
 				args[i] = Convert.ChangeType(args[i], ps[i].ParameterType, CultureInfo.InvariantCulture);
-		m.Invoke(control, args);
+		m.Invoke(target, args);
 	}
 
 	/// <summary>A value such as a Color or a Vector3 from a JSON object of its fields: {"r":1,"g":0,"b":0,"a":1}.</summary>

@@ -14,7 +14,7 @@ public class BlackShipTests
 	{
 		HxRoleUser.m_instance = null;
 		var host = new Host(output);
-		host.Run("open C_BlackShipTab");
+		host.Run("open M_BlackShipTab");
 		return host;
 	}
 
@@ -189,7 +189,7 @@ click " + Cap + "BuyTimes");
 	{
 		var output = new StringWriter();
 		var host = new Host(output);
-		host.Run("open C_BlackShipVipTips\nclick UIRoot/V_BlackShipVipTips/CloseBtn");
+		host.Run("open M_BlackShipVipTips\nclick UIRoot/V_BlackShipVipTips/CloseBtn");
 		Assert.True(Shown("UIRoot/V_BlackShipVipTips/CloseBtn"));
 		Assert.DoesNotContain("posted", output.ToString());
 	}

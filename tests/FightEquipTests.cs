@@ -28,7 +28,7 @@ public class FightEquipTests
 	public void FightShowsSceneRoundAndTheBigSkillDollForTwoSeconds()
 	{
 		var host = new Host(TextWriter.Null);
-		host.Run(@"open C_Fight
+		host.Run(@"open M_Fight
 post Fight3DScene false
 post SetFightScenePic 4
 post SetFightSceneBrightness true
@@ -59,7 +59,7 @@ post Fight2DBigEffect {""Action"":""Play"",""SkillName"":""Dragon Fist"",""RoleP
 	public void SkipButtonAsksTheFightForItsResult()
 	{
 		var output = new StringWriter();
-		new Host(output).Run("open C_FightSkipBtn\nclick UIRoot/V_FightSkipBtn/SkipBtn");
+		new Host(output).Run("open M_FightSkipBtn\nclick UIRoot/V_FightSkipBtn/SkipBtn");
 		Assert.EndsWith("posted main_on_event {EventNode: UIFighter, EventType: animation, EventFrom: UIFighter, EventThingsName: ViewResult, EventParam: }\n", Out(output));
 	}
 
@@ -68,7 +68,7 @@ post Fight2DBigEffect {""Action"":""Play"",""SkillName"":""Dragon Fist"",""RoleP
 	{
 		var output = new StringWriter();
 		var host = new Host(output);
-		host.Run("open C_FightSpeed2xBtn\ncall C_FightSpeed2xBtn Init true");
+		host.Run("open M_FightSpeed2xBtn\ncall M_FightSpeed2xBtn Init true");
 		Assert.Equal("bu_0001_x2-2", Sprite("UIRoot/V_FightSpeed2xBtn/SpeedBtnSprite"));
 		host.Run("click UIRoot/V_FightSpeed2xBtn/SpeedBtn");
 		Assert.Equal("bu_0000_x2-1", Sprite("UIRoot/V_FightSpeed2xBtn/SpeedBtnSprite"));
@@ -80,7 +80,7 @@ post Fight2DBigEffect {""Action"":""Play"",""SkillName"":""Dragon Fist"",""RoleP
 	public void HpDropShowsItsNumberAndGoesWhenItsClipEnds()
 	{
 		var host = new Host(TextWriter.Null);
-		host.Run("open C_FightDrop\ncall C_FightDrop Init \"-120\" {\"r\":1,\"g\":0,\"b\":0,\"a\":1}");
+		host.Run("open M_FightDrop\ncall M_FightDrop Init \"-120\" {\"r\":1,\"g\":0,\"b\":0,\"a\":1}");
 		UILabel hp = Find("UIRoot/V_FightDrop/HpText").GetComponent<UILabel>();
 		Assert.Equal("-120", hp.text);
 		Assert.Equal(Color.red, hp.color);
@@ -94,11 +94,11 @@ post Fight2DBigEffect {""Action"":""Play"",""SkillName"":""Dragon Fist"",""RoleP
 	[Fact]
 	public void EffectTextShowsOnlyItsKindForTheClipsLength()
 	{
-		var host = Open("C_EffectText", TextWriter.Null);
+		var host = Open("M_EffectText", TextWriter.Null);
 		var view = View<V_EffectText>("V_EffectText");
 		foreach (GameObject kind in new[] { view.baoji, view.ceji, view.poji, view.shanbi }) kind.SetActive(false);
 		view.EffectAnim["NewEffectText"].clip.length = 0.5f;
-		host.Run("call C_EffectText Init \"ceji\"");
+		host.Run("call M_EffectText Init \"ceji\"");
 		Assert.True(view.ceji.activeSelf);
 		Assert.False(view.baoji.activeSelf || view.poji.activeSelf || view.shanbi.activeSelf);
 		host.Run("wait 0.5");
@@ -117,7 +117,7 @@ post Fight2DBigEffect {""Action"":""Play"",""SkillName"":""Dragon Fist"",""RoleP
 		Assert.False(effect);
 	}
 
-	const string Evolution = "call C_Evolution SetInfo {\"protoInfo\":{\"name\":\"Luffy\",\"healthMulti\":10,\"attackMulti\":12,\"armorMulti\":8,\"speedMulti\":9,\"resourcePath\":\"card_luffy\",\"id\":\"345\"},"
+	const string Evolution = "call M_Evolution SetInfo {\"protoInfo\":{\"name\":\"Luffy\",\"healthMulti\":10,\"attackMulti\":12,\"armorMulti\":8,\"speedMulti\":9,\"resourcePath\":\"card_luffy\",\"id\":\"345\"},"
 		+ "\"evoInfo\":[{\"name\":\"Luffy G2\",\"healthMulti\":14,\"attackMulti\":16,\"armorMulti\":10,\"speedMulti\":11,\"resourcePath\":\"card_luffy2\",\"id\":\"346\",\"point2\":\"5\",\"gesteCount\":200}]}";
 
 	[Fact]
@@ -128,7 +128,7 @@ post Fight2DBigEffect {""Action"":""Play"",""SkillName"":""Dragon Fist"",""RoleP
 		HxRoleUser.instance().geste = 200;
 		var output = new StringWriter();
 		var host = new Host(output);
-		host.Run("open C_Evolution\n" + Evolution);
+		host.Run("open M_Evolution\n" + Evolution);
 		const string E = "UIRoot/V_Evolution/";
 		Assert.Equal("10", Text(E + "BeforeHp"));
 		Assert.Equal("16", Text(E + "AfterAt"));
@@ -149,7 +149,7 @@ post Fight2DBigEffect {""Action"":""Play"",""SkillName"":""Dragon Fist"",""RoleP
 	public void FruitInheritListsAcceptedFruitsByPointAndConfirmsTheInherit()
 	{
 		var output = new StringWriter();
-		var host = Open("C_FruitInherit", output);
+		var host = Open("M_FruitInherit", output);
 		View<V_FruitInherit>("V_FruitInherit").InheritFruitItem = Prefab("V_FruitInheritItem");
 		host.Run("post on_HxInherit_AcceptInheritList {\"EventParam\":[{\"Id\":7,\"Point\":\"1020\",\"Name\":\"Ice\",\"Conditions\":\"Lv.3\"},"
 			+ "{\"Id\":8,\"Point\":\"1010\",\"Name\":\"Wind\",\"Conditions\":\"Lv.2\"},{\"Id\":9,\"Point\":\"1005\",\"Name\":\"Rock\",\"Conditions\":\"[ff0000]需要等级20\"}]}");
@@ -177,7 +177,7 @@ post Fight2DBigEffect {""Action"":""Play"",""SkillName"":""Dragon Fist"",""RoleP
 	public void EquipStrengthenShowsTheGearStrengthensAndShowsTheResult()
 	{
 		var output = new StringWriter();
-		var host = Open("C_EquipStrengthen", output);
+		var host = Open("M_EquipStrengthen", output);
 		var view = View<V_EquipStrengthen>("V_EquipStrengthen");
 		view.StrengthenBounsObj = Prefab("StrengthenSuccess");
 		host.Run(Equip + "\"StrengthenLevel\":3,\"IsCanDeify\":false}}\nclick UIRoot/V_EquipStrengthen/OneTimesClickEvent");
@@ -206,7 +206,7 @@ post Fight2DBigEffect {""Action"":""Play"",""SkillName"":""Dragon Fist"",""RoleP
 	{
 		var output = new StringWriter();
 		var host = new Host(output);
-		host.Run("open C_EquipStrengthen\n" + Equip + "\"StrengthenLevel\":15,\"IsCanDeify\":false}}\nclick UIRoot/V_EquipStrengthen/OneTimesClickEvent");
+		host.Run("open M_EquipStrengthen\n" + Equip + "\"StrengthenLevel\":15,\"IsCanDeify\":false}}\nclick UIRoot/V_EquipStrengthen/OneTimesClickEvent");
 		Assert.DoesNotContain("EventThingsName: Strengthen", Out(output));
 	}
 
@@ -214,7 +214,7 @@ post Fight2DBigEffect {""Action"":""Play"",""SkillName"":""Dragon Fist"",""RoleP
 	public void TattooBoxListsTattoosOpensABatchAndShowsTheReward()
 	{
 		var output = new StringWriter();
-		var host = Open("C_TattooBox", output);
+		var host = Open("M_TattooBox", output);
 		var view = View<V_TattooBox>("V_TattooBox");
 		view.TattooItem = Prefab("V_TattooItem");
 		view.TattooBoxEffect = Prefab("TattooBoxEffect");
@@ -248,7 +248,7 @@ post Fight2DBigEffect {""Action"":""Play"",""SkillName"":""Dragon Fist"",""RoleP
 	[Fact]
 	public void TattooTierChangeSlidesTheBoxesTheTappedWay()
 	{
-		var host = Open("C_TattooBox", TextWriter.Null);
+		var host = Open("M_TattooBox", TextWriter.Null);
 		var view = View<V_TattooBox>("V_TattooBox");
 		Animation shown = view.BoxIcon2.gameObject.AddComponent<Animation>(), next = view.BoxIcon.gameObject.AddComponent<Animation>();
 		const string Init = "post on_HxTattooTurnAccept {\"EventThingsName\":\"TattooInit\",\"EventParam\":{\"Type\":\"NITIAN\",\"Own\":{},\"LeftBtn\":true,\"RightBtn\":true,\"Tattoo\":[]}}";
@@ -263,7 +263,7 @@ post Fight2DBigEffect {""Action"":""Play"",""SkillName"":""Dragon Fist"",""RoleP
 	{
 		var output = new StringWriter();
 		var host = new Host(output);
-		host.Run("open C_ExchangeTattoo\npost on_HxTattooShopInfo {\"EventParam\":{\"Id\":\"t12\",\"Max\":5,\"Map\":\"tat_12\",\"Name\":\"Dragon\",\"Type\":\"兑换钻石积分\",\"Point\":20,\"NeedActivate\":false,\"Quality\":\"Red\"}}");
+		host.Run("open M_ExchangeTattoo\npost on_HxTattooShopInfo {\"EventParam\":{\"Id\":\"t12\",\"Max\":5,\"Map\":\"tat_12\",\"Name\":\"Dragon\",\"Type\":\"兑换钻石积分\",\"Point\":20,\"NeedActivate\":false,\"Quality\":\"Red\"}}");
 		const string X = "UIRoot/V_ExchangeTattoo/";
 		Assert.Equal("兑换钻石积分：20", Text(X + "Point"));
 		Assert.Equal(Color.red, Find(X + "Name").GetComponent<UILabel>().color);

@@ -29,7 +29,7 @@ public class GemsShopsTests
 	[Fact]
 	public void GemWashShowsRunesListsGemsAndSendsThePickedGemAndWash()
 	{
-		string output = Run(@"open C_GemWash
+		string output = Run(@"open M_GemWash
 post On_HxGemWashInit {""EventThingsName"":""ValueInit"",""EventParam"":{""Gold"":5,""SelectFuIndex"":1,""Animation"":false," + Fu + @"}}
 click UIRoot/V_GemWash/AddClickEvent
 post On_HxGemWashInit {""EventThingsName"":""GemWashAddList"",""EventParam"":{""Gems"":[{""Map"":""gem_red"",""Index"":1},{""Map"":""gem_blue"",""Index"":2}]}}
@@ -53,7 +53,7 @@ click UIRoot/V_GemWash/WashBtnClickEvent");
 	public void GemWashAnimationShowsTheValuesAfterTheEffectWithTheRuneMultiplier()
 	{
 		var host = new Host(TextWriter.Null);
-		host.Run("open C_GemWash\npost On_HxGemWashInit {\"EventThingsName\":\"SelectFu\",\"EventParam\":{\"Gold\":5,\"SelectFuIndex\":3,\"Animation\":true," + Fu + "}}");
+		host.Run("open M_GemWash\npost On_HxGemWashInit {\"EventThingsName\":\"SelectFu\",\"EventParam\":{\"Gold\":5,\"SelectFuIndex\":3,\"Animation\":true," + Fu + "}}");
 		Assert.True(Shown("UIRoot/V_GemWash/Animation"));
 		Assert.Equal("", Text("UIRoot/V_GemWash/AnimationNums[1]"));
 		host.Run("wait 1");
@@ -67,7 +67,7 @@ click UIRoot/V_GemWash/WashBtnClickEvent");
 	[Fact]
 	public void DiscountStoreListsGoodsSoonestEndingFirstAndBuysTheCountPicked()
 	{
-		string output = Run("open C_DiscountStores\n" + Goods + @"
+		string output = Run("open M_DiscountStores\n" + Goods + @"
 click UIRoot/V_DiscountStores/GoodsScrollView/DiscountGoodsItem(Clone)/BuySpecialBtn
 post On_HxDiscountShopShowHide {""EventThingsName"":""discountInfo"",""EventParam"":{""IteamPrice"":200,""Content"":""Gems"",""point"":""box""}}
 click UIRoot/V_DiscountStores/BuyMore
@@ -86,7 +86,7 @@ click UIRoot/V_DiscountStores/BuyComfirmBtn");
 		var host = new Host(TextWriter.Null);
 		HxRoleUser.m_instance = null;
 		Reflect.setField(HxRoleUser.instance().purse, "gold", 10000);
-		host.Run("open C_DiscountStores\n" + Goods);
+		host.Run("open M_DiscountStores\n" + Goods);
 		Transform box = Host.Find("UIRoot/V_DiscountStores/GoodsScrollView").transform.GetChild(1);
 		Assert.Equal("倒计时:1天1时1分", box.Find("RemainTime").GetComponent<UILabel>().text);
 		host.Run("wait 2");

@@ -29,7 +29,7 @@ public class GhostTollgateTests
 	static Host OpenLand(StringWriter output, string chapter, string chapters)
 	{
 		var host = new Host(output);
-		host.Run("open C_GhostLand\npost on_HxGhostlands_Init {\"EventThingsName\":\"Init\",\"EventParam\":{\"chapter\":" + chapter + ",\"passInfos\":" + chapters
+		host.Run("open M_GhostLand\npost on_HxGhostlands_Init {\"EventThingsName\":\"Init\",\"EventParam\":{\"chapter\":" + chapter + ",\"passInfos\":" + chapters
 			+ ",\"rewardVo\":{\"canDraw\":true,\"hasDraw\":false},\"totalStarLv\":9,\"leftbuyCount\":2,\"rank\":15,\"starReward\":false,\"leftenterCount\":3,\"inprogress\":false}}\nwait 0.1");
 		return host;
 	}
@@ -148,7 +148,7 @@ public class GhostTollgateTests
 	{
 		var output = new StringWriter();
 		var host = new Host(output);
-		host.Run("open C_TollgatePoint\n" + TollInit);
+		host.Run("open M_TollgatePoint\n" + TollInit);
 		Assert.Equal("Dark Wood", Text(Toll + "StageName"));
 		Assert.Equal("b_0002_bigstar", Sprite(Toll + "StarState[0]"));
 		Assert.False(Shown(Toll + "StarState[2]"));
@@ -165,7 +165,7 @@ public class GhostTollgateTests
 	{
 		var output = new StringWriter();
 		var host = new Host(output);
-		host.Run("open C_TollgatePoint\n" + TollInit);
+		host.Run("open M_TollgatePoint\n" + TollInit);
 		string row = Toll + "PointList/PointItem(Clone)/";
 		Assert.Equal("Goblin gob", Text(row + "EnemyName") + " " + Sprite(row + "HeadIcon"));
 		Assert.True(Shown(row + "PassObj"));
@@ -180,15 +180,15 @@ public class GhostTollgateTests
 	{
 		var output = new StringWriter();
 		var host = new Host(output);
-		host.Run("open C_TollgateStage\ncall C_TollgateStage Init {\"CurrentStar\":2,\"MaxStar\":2,\"MapName\":\"map_3\",\"GateNewTag\":true,\"IsLock\":false,\"GateId\":\"g3\",\"Name\":\"Dark Wood\"}");
+		host.Run("open M_TollgateStage\ncall M_TollgateStage Init {\"CurrentStar\":2,\"MaxStar\":2,\"MapName\":\"map_3\",\"GateNewTag\":true,\"IsLock\":false,\"GateId\":\"g3\",\"Name\":\"Dark Wood\"}");
 		const string stage = "UIRoot/V_TollgateStage/";
 		Assert.Equal("Dark Wood 2/2 map_3", Text(stage + "StageName") + " " + Text(stage + "ProgressText") + " " + Sprite(stage + "StageBG"));
 		Assert.True(Shown(stage + "PassObjs[1]") && !Shown(stage + "Hard") && Shown(stage + "NewTag"));
 		Out(output);
 		host.Run("click " + stage + "BgBtn\nclick " + stage + "GangLiIconBtn");
 		Assert.Equal(Sent("GameLevels", "UIGameLevels", "g3", "EnterScene") + Sent("GameMenu", "UIGangAddition", "g3", "Click"), Out(output));
-		host.main.windows["C_TollgateStage"].Destroy();
-		host.Run("open C_TollgateStage\ncall C_TollgateStage Init {\"CurrentStar\":0,\"MaxStar\":3,\"IsLock\":true,\"GateId\":\"g4\"}\nclick " + stage + "BgBtn");
+		host.main.windows["M_TollgateStage"].Destroy();
+		host.Run("open M_TollgateStage\ncall M_TollgateStage Init {\"CurrentStar\":0,\"MaxStar\":3,\"IsLock\":true,\"GateId\":\"g4\"}\nclick " + stage + "BgBtn");
 		Assert.True(Shown(stage + "Lock"));
 		Assert.Equal("", Out(output));
 	}

@@ -10,7 +10,7 @@ public class HeroesItemsTests
 		+ "{\"Quality\":\"Orange\",\"HeroName\":\"Guan Yu\",\"GesteBuy\":300,\"HeadPoint\":\"head_1\",\"SampleId\":\"g:1\",\"Career\":\"Warrior\",\"BuyStatus\":0},"
 		+ "{\"Quality\":\"Purple\",\"HeroName\":\"Zhang Fei\",\"GesteBuy\":200,\"HeadPoint\":\"head_2\",\"SampleId\":\"g:2\",\"Career\":\"Tank\",\"BuyStatus\":2}]}}";
 
-	const string Artifact = "open C_Artifact\npost on_HxArtifact_Init {\"EventThingsName\":\"Init\",\"EventParam\":{\"Desc\":\"Cost 10\",\"Name\":\"Lv.3\",\"CurPhase\":2,\"MagicValue\":30,\"MaxMagicValue\":120,\"ItemNum\":5,\"LevelStatue\":[1,2,0,1,0,0]}}";
+	const string Artifact = "open M_Artifact\npost on_HxArtifact_Init {\"EventThingsName\":\"Init\",\"EventParam\":{\"Desc\":\"Cost 10\",\"Name\":\"Lv.3\",\"CurPhase\":2,\"MagicValue\":30,\"MaxMagicValue\":120,\"ItemNum\":5,\"LevelStatue\":[1,2,0,1,0,0]}}";
 
 	static string Text(string path) { return Host.Find(path).GetComponent<UILabel>().text; }
 
@@ -155,7 +155,7 @@ public class HeroesItemsTests
 	[Fact]
 	public void RankingItemOfAGuildBoardShowsTheGuildAndPostsItsName()
 	{
-		string output = Run("open C_RankingItem\ncall C_RankingItem SetType 6\ncall C_RankingItem SetInfo [2,\"Wei\",\"Cao Cao\",5,30,0,0,0,0,1,\"icon\"] [\"White\",\"Orange\",\"Purple\",\"Red\",\"White\"]\nclick UIRoot/V_RankingItem/ViewClickEvent");
+		string output = Run("open M_RankingItem\ncall M_RankingItem SetType 6\ncall M_RankingItem SetInfo [2,\"Wei\",\"Cao Cao\",5,30,0,0,0,0,1,\"icon\"] [\"White\",\"Orange\",\"Purple\",\"Red\",\"White\"]\nclick UIRoot/V_RankingItem/ViewClickEvent");
 		Assert.Equal("[cc00ff][盟主]Cao Cao", Text("UIRoot/V_RankingItem/Name"));
 		Assert.Equal("[ffff00]联盟名称：[ffa500]Wei", Text("UIRoot/V_RankingItem/Des1"));
 		Assert.Equal(Color.yellow, Host.Find("UIRoot/V_RankingItem/RankingCountBg").GetComponent<UISprite>().color);
@@ -167,7 +167,7 @@ public class HeroesItemsTests
 	{
 		var output = new StringWriter();
 		var host = new Host(output);
-		host.Run("open C_Backpack_baoshi_details\ncall C_Backpack_baoshi_details SetInfo {\"Identity\":{\"Id\":\"gem1\",\"Index\":4},\"isPerfect\":true,\"Tips\":{\"Map\":\"gem_red\",\"Value\":\"+50\",\"name\":\"Ruby\",\"Desc\":\"Red\"}}"
+		host.Run("open M_Backpack_baoshi_details\ncall M_Backpack_baoshi_details SetInfo {\"Identity\":{\"Id\":\"gem1\",\"Index\":4},\"isPerfect\":true,\"Tips\":{\"Map\":\"gem_red\",\"Value\":\"+50\",\"name\":\"Ruby\",\"Desc\":\"Red\"}}"
 			+ "\nclick UIRoot/V_Backpack_baoshi_details/XilianBtnClickeEvent\nclick UIRoot/V_Backpack_baoshi_details/SoldBtnClickeEvent");
 		Assert.Equal("Ruby", Text("UIRoot/V_Backpack_baoshi_details/Item_name"));
 		Assert.True(Host.Find("UIRoot/V_Backpack_baoshi_details/PerfectGem").activeSelf);

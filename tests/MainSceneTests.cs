@@ -220,7 +220,7 @@ click " + Item + "GetRewardEvent");
 	[Fact]
 	public void SystemNoticeScrollsNoticesOnlyWhileSwitchedOn()
 	{
-		Run(@"open C_SystemNotice
+		Run(@"open M_SystemNotice
 post on_HxChat_Page_Fly {'Prior':true,'Content':'Dropped'}
 post on_Notice_Control {'OtherNotice':true}
 post on_HxChat_Page_Fly {'Prior':true,'Content':'First'}

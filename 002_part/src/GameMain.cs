@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using UnityEngine;
 using haxe.lang;
 
@@ -26,8 +27,8 @@ public class GameMain : MonoBehaviour
 	{
 		{ (WIN_ID)60, "C_MagicSource" },
 		{ (WIN_ID)61, "C_MagicStrength" },
-		{ WIN_ID.BLACKSTORE, "C_BlackShipTab" },
-		{ WIN_ID.WIN_ID_SENCE_DIALOG, "C_Dialogue" },
+		{ WIN_ID.BLACKSTORE, "M_BlackShipTab" },
+		{ WIN_ID.WIN_ID_SENCE_DIALOG, "M_Dialogue" },
 		{ WIN_ID.Main, "C_MainSceneTopInfo" },
 	};
 
@@ -82,12 +83,36 @@ public class GameMain : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Builds the window of the controller class named, on a messenger of its own.
+	/// Builds the window of the controller class named, on a messenger of its own; a window that
+	/// has only a model (M_) is built from its model and the view its Viewer field names.
 	/// </summary>
 	public ControlBase Open(string _controller)
 	{
-		ControlBase control = (ControlBase)Activator.CreateInstance(Type.GetType(_controller, true));
-		control.Build(null);
+		Type type = Type.GetType(_controller, true);
+		ControlBase control = typeof(ControlBase).IsAssignableFrom(type) ? (ControlBase)Activator.CreateInstance(type) : new ControlBase();
+		if (control.GetType() == typeof(ControlBase))
+		{
+			FieldInfo viewer = type.GetField("Viewer");
+			control.name = _controller;
+			control.viewer = control.BuildView(viewer.FieldType.Name, 5);
+			control.modeler = control.BuildModel(_controller);
+			Component model = control.modeler.GetComponent(type);
+			viewer.SetValue(model, control.viewer.GetComponent(viewer.FieldType));
+			FieldInfo msger = type.GetField("Msger");
+			if (msger != null)
+			{
+				msger.SetValue(model, control.BuildMsger(null));
+			}
+			MethodInfo init = type.GetMethod("init", Type.EmptyTypes) ?? type.GetMethod("Init", Type.EmptyTypes);
+			if (init != null)
+			{
+				init.Invoke(model, null);
+			}
+		}
+		else
+		{
+			control.Build(null);
+		}
 		if (control.viewer == null && control.GetType().GetMethod("Build", new[] { typeof(NotificationCenter), typeof(GameObject), typeof(Transform) }).DeclaringType != typeof(ControlBase))
 		{
 			// An item window is built into a copy of its prefab, as the window holding it does.
@@ -106,13 +131,7 @@ public class GameMain : MonoBehaviour
 		double winId = Runtime.toDouble(Reflect.field(param, "WinId"));
 		if (winId == HxWinIds.WIN_PointHero)
 		{
-			GameObject view = (GameObject)Instantiate(Resources.Load("V_Divine"));
-			view.name = "V_Divine";
-			view.transform.parent = uiRoot.transform;
-			M_Divine model = new GameObject("M_Divine").AddComponent<M_Divine>();
-			model.Viewer = view.GetComponent<V_Divine>();
-			model.Msger = new NotificationCenter();
-			model.init();
+			Open("M_Divine");
 		}
 		else if (winId == HxWinIds.WIN_ServicePacks)
 		{
@@ -143,6 +162,10 @@ public class GameMain : MonoBehaviour
 		ControlBase control;
 		if (windows.TryGetValue(_controller, out control))
 		{
+			if (control.GetType() == typeof(ControlBase))
+			{
+				control.modeler.SendMessage("Destroy", null);
+			}
 			control.Destroy();
 			windows.Remove(_controller);
 		}
