@@ -13,8 +13,6 @@ public class FightEquipTests
 	static T View<T>(string name) where T : Component { return Find("UIRoot/" + name).GetComponent<T>(); }
 
 	/// <summary>What a prefab reference of a view holds in the game: the prefab of that component (the placeholders' are blank).</summary>
-	static Transform Prefab(string name) { return ((GameObject)Resources.Load(name)).transform; }
-
 	static string Out(StringWriter output) { return output.ToString().Replace("\r", ""); }
 
 	static Host Open(string controller, TextWriter output)
@@ -150,7 +148,6 @@ post Fight2DBigEffect {""Action"":""Play"",""SkillName"":""Dragon Fist"",""RoleP
 	{
 		var output = new StringWriter();
 		var host = Open("M_FruitInherit", output);
-		View<V_FruitInherit>("V_FruitInherit").InheritFruitItem = Prefab("V_FruitInheritItem");
 		host.Run("post on_HxInherit_AcceptInheritList {\"EventParam\":[{\"Id\":7,\"Point\":\"1020\",\"Name\":\"Ice\",\"Conditions\":\"Lv.3\"},"
 			+ "{\"Id\":8,\"Point\":\"1010\",\"Name\":\"Wind\",\"Conditions\":\"Lv.2\"},{\"Id\":9,\"Point\":\"1005\",\"Name\":\"Rock\",\"Conditions\":\"[ff0000]需要等级20\"}]}");
 		Transform list = Find("UIRoot/V_FruitInherit/ShowAcceptInheritFruit").transform;
@@ -179,7 +176,6 @@ post Fight2DBigEffect {""Action"":""Play"",""SkillName"":""Dragon Fist"",""RoleP
 		var output = new StringWriter();
 		var host = Open("M_EquipStrengthen", output);
 		var view = View<V_EquipStrengthen>("V_EquipStrengthen");
-		view.StrengthenBounsObj = Prefab("StrengthenSuccess");
 		host.Run(Equip + "\"StrengthenLevel\":3,\"IsCanDeify\":false}}\nclick UIRoot/V_EquipStrengthen/OneTimesClickEvent");
 		Assert.Equal("eq_sword", Sprite("UIRoot/V_EquipStrengthen/EquipIcon"));
 		Assert.Equal("+3", Text("UIRoot/V_EquipStrengthen/StrengthenLevel2"));
@@ -216,8 +212,6 @@ post Fight2DBigEffect {""Action"":""Play"",""SkillName"":""Dragon Fist"",""RoleP
 		var output = new StringWriter();
 		var host = Open("M_TattooBox", output);
 		var view = View<V_TattooBox>("V_TattooBox");
-		view.TattooItem = Prefab("V_TattooItem");
-		view.TattooBoxEffect = Prefab("TattooBoxEffect");
 		host.Run("post on_HxTattooTurnAccept {\"EventThingsName\":\"TattooInit\",\"EventParam\":{\"Type\":\"JINGZHI\",\"RouletteTips\":\"Rare inside\",\"Take\":\"20\",\"Own\":{\"Points\":\"340\"},"
 			+ "\"LeftBtn\":false,\"RightBtn\":true,\"Tattoo\":[{\"Map\":\"tat_1\"},{\"Map\":\"tat_2\"},{\"Map\":\"tat_3\"},{\"Map\":\"tat_4\"},{\"Map\":\"tat_5\"},{\"Map\":\"tat_6\"},{\"Map\":\"tat_7\"}]}}");
 		Assert.Equal("w_0008_haizei", view.BoxName.spriteName);
