@@ -92,7 +92,7 @@ public class GameMain : MonoBehaviour
 		ControlBase control = typeof(ControlBase).IsAssignableFrom(type) ? (ControlBase)Activator.CreateInstance(type) : new ControlBase();
 		if (control.GetType() == typeof(ControlBase))
 		{
-			FieldInfo viewer = type.GetField("Viewer");
+			FieldInfo viewer = type.GetField("Viewer") ?? throw new ArgumentException(_controller + " is not a window");
 			control.name = _controller;
 			control.viewer = control.BuildView(viewer.FieldType.Name, 5);
 			control.modeler = control.BuildModel(_controller);
