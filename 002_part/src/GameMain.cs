@@ -140,7 +140,8 @@ public class GameMain : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Leaves the window open now for the one of the WIN_ID posted.
+	/// Leaves the window open now for the one of the WIN_ID posted (none, for a window this client
+	/// does not hold).
 	/// </summary>
 	private void SwitchState(Notification e)
 	{
@@ -148,13 +149,20 @@ public class GameMain : MonoBehaviour
 		{
 			Close(state);
 		}
-		state = states[(WIN_ID)e.data];
-		Open(state);
+		state = null;
+		if (states.TryGetValue((WIN_ID)e.data, out state))
+		{
+			Open(state);
+		}
 	}
 
 	private void DestroyNormalControl(Notification e)
 	{
-		Close(states[(WIN_ID)e.data]);
+		string window;
+		if (states.TryGetValue((WIN_ID)e.data, out window))
+		{
+			Close(window);
+		}
 	}
 
 	private void Close(string _controller)
