@@ -115,8 +115,8 @@ post Fight2DBigEffect {""Action"":""Play"",""SkillName"":""Dragon Fist"",""RoleP
 		Assert.False(effect);
 	}
 
-	const string Evolution = "call M_Evolution SetInfo {\"protoInfo\":{\"name\":\"Luffy\",\"healthMulti\":10,\"attackMulti\":12,\"armorMulti\":8,\"speedMulti\":9,\"resourcePath\":\"card_luffy\",\"id\":\"345\"},"
-		+ "\"evoInfo\":[{\"name\":\"Luffy G2\",\"healthMulti\":14,\"attackMulti\":16,\"armorMulti\":10,\"speedMulti\":11,\"resourcePath\":\"card_luffy2\",\"id\":\"346\",\"point2\":\"5\",\"gesteCount\":200}]}";
+	const string Evolution = "call M_Evolution SetInfo {\"protoInfo\":{\"name\":\"Rook\",\"healthMulti\":10,\"attackMulti\":12,\"armorMulti\":8,\"speedMulti\":9,\"resourcePath\":\"card_rook\",\"id\":\"345\"},"
+		+ "\"evoInfo\":[{\"name\":\"Rook G2\",\"healthMulti\":14,\"attackMulti\":16,\"armorMulti\":10,\"speedMulti\":11,\"resourcePath\":\"card_rook2\",\"id\":\"346\",\"point2\":\"5\",\"gesteCount\":200}]}";
 
 	[Fact]
 	public void EvolutionShowsBothFormsAndSendsTheEvolveWhenGesteIsEnough()
@@ -130,12 +130,12 @@ post Fight2DBigEffect {""Action"":""Play"",""SkillName"":""Dragon Fist"",""RoleP
 		const string E = "UIRoot/V_Evolution/";
 		Assert.Equal("10", Text(E + "BeforeHp"));
 		Assert.Equal("16", Text(E + "AfterAt"));
-		Assert.Equal("在[00ff00]第5章[ffffff]解锁Luffy G2", Text(E + "EvoLock"));
+		Assert.Equal("在[00ff00]第5章[ffffff]解锁Rook G2", Text(E + "EvoLock"));
 		Assert.Equal("消耗[ffff00]声望200", Text(E + "EvoRequire"));
-		GameObject after = Find(E + "AfterModelParent/card_luffy2");
+		GameObject after = Find(E + "AfterModelParent/card_rook2");
 		Assert.Equal(new Vector3(150, 150, 150), after.transform.localScale);
-		Assert.Equal(new Vector3(0, 145, 0), Find(E + "AfterModelParent/card_luffy2/Model3D").transform.eulerAngles);
-		Assert.Equal("idle", Find(E + "BeforeModelParent/card_luffy/ModelAnim").GetComponent<Animation>().playing);
+		Assert.Equal(new Vector3(0, 145, 0), Find(E + "AfterModelParent/card_rook2/Model3D").transform.eulerAngles);
+		Assert.Equal("idle", Find(E + "BeforeModelParent/card_rook/ModelAnim").GetComponent<Animation>().playing);
 		host.Run("click " + E + "EvoBtn");
 		Assert.EndsWith("posted main_on_event {EventType: click, EventNode: PeopleProperty, EventFrom: UIPeopleEvolution, EventThingsName: EvoComfirm, EventParam: 12345}\nposted on_envolution_com\n", Out(output));
 		HxRoleUser.instance().geste = 199;

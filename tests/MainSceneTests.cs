@@ -10,7 +10,12 @@ public class MainSceneTests
 
 	Host host;
 
-	public MainSceneTests() { host = new Host(output); }
+	// The main scene reads the player's level: each test starts from a new player.
+	public MainSceneTests()
+	{
+		HxRoleUser.m_instance = null;
+		host = new Host(output);
+	}
 
 	// Scripts are written with ' for " to keep the JSON short.
 	string Run(string script)
