@@ -140,8 +140,6 @@ public class UITweener : MonoBehaviour
 
 	protected virtual void Sample(float factor) { }
 
-	public void ResetToBeginning() { elapsed = 0; }
-
 	public void PlayForward()
 	{
 		elapsed = 0;

@@ -70,8 +70,6 @@ namespace UnityEngine
 			}
 			obj.destroyed = true;
 		}
-
-		public static void DontDestroyOnLoad(Object target) { }
 	}
 
 	public class GameObject : Object
@@ -211,13 +209,6 @@ namespace UnityEngine
 			}
 			return null;
 		}
-
-		public static GameObject Find(string path)
-		{
-			foreach (GameObject root in Engine.roots.ToArray())
-				if (root.name == path) return root;
-			return null;
-		}
 	}
 
 	public class Component : Object
@@ -323,8 +314,6 @@ namespace UnityEngine
 
 		public Coroutine StartCoroutine(string methodName) { return StartCoroutine((IEnumerator)Call(methodName)); }
 
-		public void StopAllCoroutines() { Engine.coroutines.RemoveAll(c => c.owner == this); }
-
 		public void Invoke(string methodName, float time)
 		{
 			Engine.timers.Add(new Engine.Timer { owner = this, method = methodName, due = Time.time + time, repeat = -1 });
@@ -336,13 +325,7 @@ namespace UnityEngine
 			if (time <= 0) Engine.RunTimers();
 		}
 
-		public void CancelInvoke() { Engine.timers.RemoveAll(t => t.owner == this); }
-
 		public void CancelInvoke(string methodName) { Engine.timers.RemoveAll(t => t.owner == this && t.method == methodName); }
-
-		public bool IsInvoking(string methodName) { return Engine.timers.Exists(t => t.owner == this && t.method == methodName); }
-
-		public static void print(object message) { Debug.Log(message); }
 	}
 
 	public class Transform : Component, IEnumerable
@@ -389,10 +372,6 @@ namespace UnityEngine
 			return at;
 		}
 
-		public Transform FindChild(string path) { return Find(path); }
-
-		public void SetParent(Transform p) { parent = p; }
-
 		public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
 	}
 
@@ -412,6 +391,7 @@ namespace UnityEngine
 				return state;
 			}
 		}
+
 		public string playing;
 
 		public bool Play(string animation)
@@ -420,12 +400,6 @@ namespace UnityEngine
 			playing = animation;
 			return true;
 		}
-
-		public bool Play() { return playing != null; }
-
-		public bool IsPlaying(string animation) { return playing == animation; }
-
-		public void Stop() { playing = null; }
 	}
 
 	public class AnimationClip : Object
@@ -447,7 +421,5 @@ namespace UnityEngine
 	public static class Debug
 	{
 		public static void Log(object message) { Console.Error.WriteLine(message); }
-		public static void LogWarning(object message) { Log(message); }
-		public static void LogError(object message) { Log(message); }
 	}
 }

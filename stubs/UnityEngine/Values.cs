@@ -43,7 +43,6 @@ namespace UnityEngine
 		public static Color blue => new Color(0, 0, 1);
 		public static Color yellow => new Color(1, 0.92156863f, 0.015686275f);
 		public static Color grey => new Color(0.5f, 0.5f, 0.5f);
-		public static Color gray => grey;
 
 		public static bool operator ==(Color a, Color b) { return a.r == b.r && a.g == b.g && a.b == b.b && a.a == b.a; }
 		public static bool operator !=(Color a, Color b) { return !(a == b); }
@@ -62,7 +61,6 @@ namespace UnityEngine
 	{
 		public static float time => Engine.now;
 		public static float deltaTime => Engine.frameTime;
-		public static float realtimeSinceStartup => Engine.now;
 	}
 }
 

@@ -74,8 +74,6 @@ namespace UnityScript.Lang
 		}
 
 		public int length => Count;
-
-		public void Push(object value) { Add(value); }
 	}
 }
 
