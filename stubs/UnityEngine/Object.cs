@@ -150,7 +150,7 @@ namespace UnityEngine
 			// A component of the class of that name or of a class derived from it, as GetComponent(Type).
 			foreach (Component c in components)
 				for (Type t = c.GetType(); t != null; t = t.BaseType) if (t.Name == type) return c;
-			return Blank(Engine.TypeNamed(type));
+			return blank ? Blank(Engine.TypeNamed(type)) : null;
 		}
 
 		public T[] GetComponents<T>() where T : class

@@ -149,6 +149,13 @@ namespace haxe.lang
 			return r;
 		}
 
+		/// <summary>The hash the caller passed, with its field name kept for printing.</summary>
+		static int learn(string name, int hash)
+		{
+			lock (names) names[hash] = name;
+			return hash;
+		}
+
 		public static string nameOf(int hash)
 		{
 			lock (names) return names.TryGetValue(hash, out string n) ? n : "#" + hash;
@@ -161,7 +168,7 @@ namespace haxe.lang
 				if (throwErrors) throw new NullReferenceException("Cannot access field " + field + " of null");
 				return null;
 			}
-			if (obj is HxObject hx) return hx.__hx_getField(field, hash(field), throwErrors, false, false);
+			if (obj is HxObject hx) return hx.__hx_getField(field, learn(field, fieldHash), throwErrors, false, false);
 			if (obj is string s && field == "length") return s.Length;
 			var t = obj.GetType();
 			var f = t.GetField(field);
@@ -174,13 +181,13 @@ namespace haxe.lang
 
 		public static double getField_f(object obj, string field, int fieldHash, bool throwErrors)
 		{
-			if (obj is HxObject hx) return hx.__hx_getField_f(field, hash(field), throwErrors, false);
+			if (obj is HxObject hx) return hx.__hx_getField_f(field, learn(field, fieldHash), throwErrors, false);
 			return toDouble(getField(obj, field, fieldHash, throwErrors));
 		}
 
 		public static object setField(object obj, string field, int fieldHash, object value)
 		{
-			if (obj is HxObject hx) return hx.__hx_setField(field, hash(field), value, false);
+			if (obj is HxObject hx) return hx.__hx_setField(field, learn(field, fieldHash), value, false);
 			var t = obj.GetType();
 			var f = t.GetField(field);
 			if (f != null) f.SetValue(obj, value);
@@ -190,8 +197,8 @@ namespace haxe.lang
 
 		public static object callField(object obj, string field, int fieldHash, global::Array args)
 		{
-			if (obj is DynamicObject d && d.fields.TryGetValue(hash(field), out object fn)) return callFunction(fn, args);
-			if (obj is HxObject hx) return hx.__hx_invokeField(field, hash(field), args);
+			if (obj is DynamicObject d && d.fields.TryGetValue(learn(field, fieldHash), out object fn)) return callFunction(fn, args);
+			if (obj is HxObject hx) return hx.__hx_invokeField(field, fieldHash, args);
 			var m = obj.GetType().GetMethod(field);
 			if (m == null) throw new MissingMethodException(obj.GetType().Name, field);
 			var ps = m.GetParameters();
