@@ -1,3 +1,4 @@
+using static Screen;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -5,8 +6,6 @@ using Xunit;
 public class BlackShipTests
 {
 	const string Tab = "UIRoot/V_BlackShipTab/", Ship = "UIRoot/V_BlackShip/", Cap = "UIRoot/V_BlackShipCapture/";
-
-	static string Text(string path) { return Host.Find(path).GetComponent<UILabel>().text; }
 
 	static bool Shown(string path) { return Host.Find(path).activeSelf; }
 

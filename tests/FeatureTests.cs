@@ -1,3 +1,4 @@
+using static Screen;
 using System.IO;
 using System.Linq;
 using UnityEngine;
@@ -6,8 +7,6 @@ using Xunit;
 public class FeatureTests
 {
 	const string OpenQuiz = "{\"code\":0,\"content\":[{\"id\":1,\"start\":true,\"answered\":false,\"currentQuestion\":\"2\",\"endTime\":30}]}";
-
-	static string Text(string path) { return Host.Find(path).GetComponent<UILabel>().text; }
 
 	static string LastRequest() { return GameServer.requests.Last(); }
 

@@ -1,3 +1,4 @@
+using static Screen;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -5,8 +6,6 @@ using Xunit;
 public class FightEquipTests
 {
 	static GameObject Find(string path) { return Host.Find(path); }
-
-	static string Text(string path) { return Find(path).GetComponent<UILabel>().text; }
 
 	static string Sprite(string path) { return Find(path).GetComponent<UISprite>().spriteName; }
 

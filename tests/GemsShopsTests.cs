@@ -1,3 +1,4 @@
+using static Screen;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -7,8 +8,6 @@ public class GemsShopsTests
 	const string Fu = "\"Fu\":[{\"Map\":\"fu1\",\"Amount\":2},{\"Map\":\"fu2\",\"Amount\":0},{\"Map\":\"fu3\",\"Amount\":1},{\"Map\":\"fu4\",\"Amount\":0},{\"Map\":\"fu5\",\"Amount\":3}],\"Values\":[7,12,3,40,5,9]";
 
 	const string Goods = "post On_HxDiscountShopInit {\"EventThingsName\":\"init\",\"EventParam\":{\"GoodList\":[{\"id\":7,\"name\":\"Gem box\",\"oldprice\":300,\"newprice\":200,\"lefttime\":90061,\"num\":3,\"point\":\"box\",\"newsale\":\"1\"},{\"id\":8,\"name\":\"Key\",\"lefttime\":-1,\"num\":0}]}}";
-
-	static string Text(string path) { return Host.Find(path).GetComponent<UILabel>().text; }
 
 	static string Sprite(string path) { return Host.Find(path).GetComponent<UISprite>().spriteName; }
 

@@ -1,3 +1,4 @@
+using static Screen;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -11,8 +12,6 @@ public class GhostTollgateTests
 	const string TollInit = "post on_HxGameLevelsSelect_Init {\"EventThingsName\":\"Init\",\"EventParam\":{\"Difficult\":2,\"PassState\":1,\"CurrentDiff\":\"EASY\",\"SelectIndex\":1,\"ScenceName\":\"Dark Wood\","
 		+ "\"TollgateReward\":[{\"headPoint\":\"hero_7\",\"Profession\":\"Mage\",\"quality\":6},{\"goodPoint\":\"item_3\",\"quality\":\"Purple\"}],\"IsNew\":false,"
 		+ "\"PeopleList\":[{\"id\":\"e1\",\"idx\":0,\"EnemyName\":\"Goblin\",\"lineupRes\":\"gob\",\"IsNewly\":false,\"posX\":-100,\"rotY\":50},{\"id\":\"e2\",\"idx\":1,\"EnemyName\":\"Troll\",\"lineupRes\":\"troll\",\"IsNewly\":true,\"posX\":100,\"rotY\":-80}]}}";
-
-	static string Text(string path) { return Host.Find(path).GetComponent<UILabel>().text; }
 
 	static string Sprite(string path) { return Host.Find(path).GetComponent<UISprite>().spriteName; }
 

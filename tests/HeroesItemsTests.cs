@@ -1,3 +1,4 @@
+using static Screen;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -11,8 +12,6 @@ public class HeroesItemsTests
 		+ "{\"Quality\":\"Purple\",\"HeroName\":\"Zhang Fei\",\"GesteBuy\":200,\"HeadPoint\":\"head_2\",\"SampleId\":\"g:2\",\"Career\":\"Tank\",\"BuyStatus\":2}]}}";
 
 	const string Artifact = "open M_Artifact\npost on_HxArtifact_Init {\"EventThingsName\":\"Init\",\"EventParam\":{\"Desc\":\"Cost 10\",\"Name\":\"Lv.3\",\"CurPhase\":2,\"MagicValue\":30,\"MaxMagicValue\":120,\"ItemNum\":5,\"LevelStatue\":[1,2,0,1,0,0]}}";
-
-	static string Text(string path) { return Host.Find(path).GetComponent<UILabel>().text; }
 
 	static string Run(string script)
 	{

@@ -1,3 +1,4 @@
+using static Screen;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -24,8 +25,6 @@ public class MainSceneTests
 		host.Run(script.Replace('\'', '"'));
 		return output.ToString();
 	}
-
-	static string Text(string path) { return Host.Find(path).GetComponent<UILabel>().text; }
 
 	static bool Shown(string path) { return Host.Find(path) != null && Host.Find(path).activeInHierarchy; }
 

@@ -1,3 +1,4 @@
+using static Screen;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -12,8 +13,6 @@ public class OpeningEventTests
 
 	const string Pages = "reply OPENACTIVITY_INIT {\"code\":0,\"content\":{\"Activities\":[[{\"Title\":\"A1\",\"Items\":[{\"Id\":\"101\",\"Name\":\"Gold\",\"Des\":\"100 gold\",\"VipDes\":\"200 gold\",\"Vip\":1,\"State\":1}]}],"
 		+ "[{\"Title\":\"A2\"}],[{\"Title\":\"A3\"}],[{\"Title\":\"A4\"}],[{\"Title\":\"A5\",\"Card\":\"\",\"State\":1}],[{\"Title\":\"A6\"}]]}}";
-
-	static string Text(string path) { return Host.Find(path).GetComponent<UILabel>().text; }
 
 	static string Post(string id, string param) { return "post main_on_event {\"EventNode\":\"ServicePacks\",\"EventFrom\":\"UIServicePacks\",\"EventThingsName\":\"" + id + "\",\"EventParam\":\"" + param + "\"}"; }
 
