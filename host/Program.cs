@@ -24,6 +24,8 @@ public class Host
 		GameServer.requests.Clear();
 		GameServer.Sent = content => output.WriteLine("request " + content);
 		main = new GameObject("Main").AddComponent<GameMain>();
+		// The start's frame, then the first of the main screen it opens.
+		Engine.Frame();
 		Engine.Frame();
 	}
 
@@ -50,7 +52,10 @@ public class Host
 		{
 			switch (command)
 			{
-				case "open": main.Open(rest); break;
+				case "open":
+					if (main.Open(rest).viewer == null) output.WriteLine(rest + " is not built: it takes its data in a Build call");
+					main.state = rest;
+					break;
 				case "call": Call(rest); break;
 				case "click": Click(rest); break;
 				case "post": Post(rest); break;
@@ -74,13 +79,8 @@ public class Host
 		string window = (string)words[0], method = (string)words[1];
 		if (!main.windows.TryGetValue(window, out ControlBase control)) throw new ArgumentException(window + " is not open");
 		object[] args = words.Skip(2).ToArray();
-		object target = control;
-		MethodInfo m = control.GetType().GetMethods().FirstOrDefault(x => x.Name == method && x.GetParameters().Length == args.Length);
-		if (m == null)
-		{
-			target = control.modeler.GetComponent(window);
-			m = target.GetType().GetMethods().First(x => x.Name == method && x.GetParameters().Length == args.Length);
-		}
+		object target = control.GetType() == typeof(ControlBase) ? control.modeler.GetComponent(window) : control;
+		MethodInfo m = target.GetType().GetMethods().First(x => x.Name == method && x.GetParameters().Length == args.Length);
 		ParameterInfo[] ps = m.GetParameters();
 		for (int i = 0; i < args.Length; i++)
 			if (args[i] is haxe.lang.DynamicObject json && ps[i].ParameterType.IsValueType) args[i] = Value(json, ps[i].ParameterType);

@@ -57,7 +57,7 @@ public class FeatureTests
 		host.Run("post main_on_event {\"EventNode\":\"Answer\",\"EventFrom\":\"UIAnswer\",\"EventThingsName\":\"SelectSure\",\"EventParam\":0}");
 		Assert.Contains("posted Notice \"You have already answered today's quiz.\"", output.ToString());
 		Assert.Contains("posted Notice \"Choose an answer first.\"", output.ToString());
-		Assert.Single(GameServer.requests);
+		Assert.Equal(2, GameServer.requests.Count);
 	}
 
 	[Fact]
@@ -68,20 +68,20 @@ public class FeatureTests
 		int charges = HxCharge.calls;
 		host.Run(@"post main_on_event {""EventNode"":""Menu"",""EventThingsName"":""Show"",""EventFrom"":""UIPointHero""}
 reply POINTHERO_INIT {""code"":0,""content"":{""generalNums"":[],""residue"":3,""expendGolds"":20,""rewardFixed"":""2""}}");
-		Assert.Equal("{\"code\":\"POINTHERO_INIT\",\"data\":{}}", GameServer.requests[1]);
+		Assert.Equal("{\"code\":\"POINTHERO_INIT\",\"data\":{}}", GameServer.requests[2]);
 		Assert.Equal("3", Text("UIRoot/V_Divine/TodayRemain"));
 		Assert.Equal("Full house", Text("UIRoot/V_Divine/RewardTypeLabel[2]"));
 		host.Run(@"click UIRoot/V_Divine/DivineBtn
 reply POINTHERO_START {""code"":0,""content"":{""generalNums"":[""card:baihu"",""card:yandi"",""card:baihu"",""card:zhuque"",""card:baihu""],""residue"":2,""rewardFixed"":""4""}}");
-		Assert.Equal("{\"code\":\"POINTHERO_START\",\"data\":{}}", GameServer.requests[2]);
+		Assert.Equal("{\"code\":\"POINTHERO_START\",\"data\":{}}", GameServer.requests[3]);
 		Assert.Equal("Three of a kind", Text("UIRoot/V_Divine/RewardType"));
 		Assert.Equal("zhanbu_qiu3", Host.Find("UIRoot/V_Divine/DivinePicSprite[1]").GetComponent<UISprite>().spriteName);
 		host.Run("click UIRoot/V_Divine/DivinePic[1]\nclick UIRoot/V_Divine/DivinePic[4]\nclick UIRoot/V_Divine/DivineBtn\nreply POINTHERO_CHANGE {\"code\":-2}");
-		Assert.Equal("{\"code\":\"POINTHERO_CHANGE\",\"data\":{\"changeStatus\":\"0,1,0,0,1\"}}", GameServer.requests[3]);
+		Assert.Equal("{\"code\":\"POINTHERO_CHANGE\",\"data\":{\"changeStatus\":\"0,1,0,0,1\"}}", GameServer.requests[4]);
 		Assert.Contains("posted Notice \"Not enough gold.\"", output.ToString());
 		Assert.Equal(charges + 1, HxCharge.calls);
 		host.Run("click UIRoot/V_Divine/DivineReward\nreply POINTHERO_REWARD {\"code\":0,\"content\":{\"rewardFixed\":\"2\",\"purse\":{\"gold\":80}}}");
-		Assert.Equal("{\"code\":\"POINTHERO_REWARD\",\"data\":{}}", GameServer.requests[4]);
+		Assert.Equal("{\"code\":\"POINTHERO_REWARD\",\"data\":{}}", GameServer.requests[5]);
 		Assert.Contains("posted Notice \"20000 copper\"", output.ToString());
 		Assert.Equal(80, Reflect.field(HxRoleUser.instance().purse, "gold"));
 		Assert.Equal("0", Text("UIRoot/V_Divine/DivineCost"));

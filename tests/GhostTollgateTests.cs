@@ -50,6 +50,16 @@ public class GhostTollgateTests
 		host.Run("post on_HxGhostlands_Init {\"EventThingsName\":\"ReceiveLayerReward\"}\nclick " + Land + "LayerReward");
 		Assert.False(Shown(Land + "RewardAni"));
 		Assert.EndsWith(Ghost("", "LayerRewardTips"), Out(output));
+		host.Run("call M_GhostLand Destroy");
+		Assert.Contains(Ghost("", "Hide"), Out(output));
+	}
+
+	[Fact]
+	public void PointRowOpenedOnItsOwnPostsOnAMessengerOfItsOwn()
+	{
+		var output = new StringWriter();
+		new Host(output).Run("open C_GhostPointItem\ncall C_GhostPointItem SetInfo {\"state\":\"OPEN\",\"PointId\":\"p1\"}\nclick UIRoot/V_GhostPointItem/ComfirmBtn");
+		Assert.EndsWith("posted ghost_item_communite 0\n", Out(output));
 	}
 
 	[Fact]

@@ -75,7 +75,7 @@ public class HeroesItemsTests
 	[Fact]
 	public void ArtifactShowsPhaseBallsAndPlayerAndSendsItsClicks()
 	{
-		string output = Run(Artifact + "\npost on_HxPlayer_Info {\"EventParam\":{\"Power\":9000,\"Gold\":50,\"Money\":700}}\nclick UIRoot/V_Artifact/btn[0]\nclick UIRoot/V_Artifact/btn[2]\nclick UIRoot/V_Artifact/iconBtn"
+		string output = Run(Artifact + "\npost on_HxPlayer_Info {\"EventParam\":{\"Power\":9000,\"Gold\":50,\"Money\":700,\"Name\":\"Lu\",\"Level\":1,\"Exploit\":0}}\nclick UIRoot/V_Artifact/btn[0]\nclick UIRoot/V_Artifact/btn[2]\nclick UIRoot/V_Artifact/iconBtn"
 			+ "\npost on_HxArtifact_Init {\"EventThingsName\":\"RefreshMagicValue\",\"EventParam\":{\"MagicValue\":60,\"ItemNum\":4}}");
 		Assert.Equal("shangguSB_3", Host.Find("UIRoot/V_Artifact/titlePanel").GetComponent<UISprite>().spriteName);
 		Assert.True(Host.Find("UIRoot/V_Artifact/globeShine[0]").activeSelf);

@@ -1,5 +1,6 @@
 using static Screen;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -28,11 +29,43 @@ public class MainSceneTests
 
 	static bool Shown(string path) { return Host.Find(path) != null && Host.Find(path).activeInHierarchy; }
 
+	static string Windows() { return string.Join(",", Host.Find("UIRoot").transform.Cast<Transform>().Select(t => t.name)); }
+
+	[Fact]
+	public void StartShowsTheMainScreenWhoseDivineButtonLightsWhileDrawsRemain()
+	{
+		string shown = Run("reply POINTHERO_INIT {'code':0,'content':{'generalNums':[],'residue':2}}");
+		Assert.Contains("EventParam: {WinId: 72, Flash: true}", shown);
+		Assert.True(Shown(Main + "DivineEffect"));
+		shown = Run("click " + Main + "DivineBtn\nreply POINTHERO_INIT {'code':0,'content':{'generalNums':[],'residue':0}}");
+		Assert.Contains("request {\"code\":\"POINTHERO_INIT\"", shown);
+		Assert.NotNull(Host.Find("UIRoot/V_Divine"));
+		Assert.False(Shown(Main + "DivineEffect"));
+	}
+
+	[Fact]
+	public void BlackShipTabHidesTheMainScreenUntilItsCloseAndHide()
+	{
+		Run("post SwitchState 3");
+		Assert.False(Shown(Main + "Bg"));
+		Assert.Equal(3, Und3WindowId.Get_WIN_id());
+		Run("click UIRoot/V_BlackShipTab/CloseBtn\npost on_HxBlackShopShowClose {'EventThingsName':'Hide'}");
+		Assert.True(Shown(Main + "Bg"));
+		Assert.Equal("V_MainSceneTopInfo", Windows());
+		Assert.Equal(0, Und3WindowId.Get_WIN_id());
+	}
+
+	[Fact]
+	public void AnotherStateClosesTheOpenWindowWithItsTabsButNotTheMainScreen()
+	{
+		Run("post SwitchState 3\nclick UIRoot/V_BlackShipTab/PlunderBtn\npost SwitchState 2");
+		Assert.Equal("V_MainSceneTopInfo", Windows());
+	}
+
 	[Fact]
 	public void MainSceneShowsThePlayerAndSendsItsMenuClicks()
 	{
-		string shown = Run(@"open C_MainSceneTopInfo
-post on_HxPlayer_Info {'EventParam':{'Hp':120,'Health':30,'MaxHealth':50,'Stamina':8,'MaxStamina':10,'Power':5000,'Name':'Lu','Level':12,'Gold':300,'Money':40,'Exploit':7,'Type':'Wei','VIP_Level':2}}");
+		string shown = Run(@"post on_HxPlayer_Info {'EventParam':{'Hp':120,'Health':30,'MaxHealth':50,'Stamina':8,'MaxStamina':10,'Power':5000,'Name':'Lu','Level':12,'Gold':300,'Money':40,'Exploit':7,'Type':'Wei','VIP_Level':2}}");
 		Assert.Equal("Lu  Lv.12", Text(Main + "NameLevleText"));
 		Assert.Equal("30/50", Text(Main + "HealthText"));
 		Assert.Equal("VIP2", Text(Main + "VipText"));
@@ -40,7 +73,7 @@ post on_HxPlayer_Info {'EventParam':{'Hp':120,'Health':30,'MaxHealth':50,'Stamin
 		shown = Run("click " + Main + "OpenActivity\nclick " + Main + "BuyHpBtn");
 		Assert.Contains("EventThingsName: Show, EventFrom: UIMenuServicePacks}", shown);
 		Assert.Contains("EventNode: SettingPage, EventParam: , EventThingsName: InitHp, EventFrom: UIPersonInfo}", shown);
-		host.main.windows["C_MainSceneTopInfo"].SetViewerActive(false);
+		Run("post show_hide_maincore false");
 		Assert.Equal(10000, Host.Find("UIRoot/V_MainSceneTopInfo").transform.localPosition.x);
 		Assert.False(Shown(Main + "Bg"));
 	}
@@ -48,8 +81,7 @@ post on_HxPlayer_Info {'EventParam':{'Hp':120,'Health':30,'MaxHealth':50,'Stamin
 	[Fact]
 	public void MainSceneFlashesButtonsAndPacksItsActivityRow()
 	{
-		Run(@"open C_MainSceneTopInfo
-post on_HxGameMenuFlash {'EventThingsName':'Flash','EventParam':{'WinId':22,'Flash':true}}
+		Run(@"post on_HxGameMenuFlash {'EventThingsName':'Flash','EventParam':{'WinId':22,'Flash':true}}
 post on_HxGameMenuAccept {'EventThingsName':'ChargeGift'}
 post on_HxGameMenuAccept {'EventThingsName':'LimitBtn','EventParam':true}
 post on_HxServicePacksInfo {'EventParam':true}
@@ -75,8 +107,7 @@ post on_HxLeft_Info {'EventParam':[{},{},{'Time':'00:05:00'},{},{'Time':''}]}");
 	public void MainSceneShowsBuffsHeroesAndQueuedNotices()
 	{
 		typeof(M_MainSceneTopInfo).GetField("Drug_Length", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, 0);
-		string shown = Run(@"open C_MainSceneTopInfo
-post on_HxBuffDrug {'EventThingsName':'Show','EventParam':['d1','d2']}
+		string shown = Run(@"post on_HxBuffDrug {'EventThingsName':'Show','EventParam':['d1','d2']}
 post on_HxBuffDrug {'EventThingsName':'Show','EventParam':['d3']}
 post on_HxPeoplePropertySelectInit {'EventThingsName':'SelectInit','EventParam':{'Info':[{'IsBlank':false,'Quality':'Gold','HeadMap':'h1','Career':'Warrior','StrengthenLevel':2,'StarLv':2},{'IsBlank':true}]}}
 click UIRoot/V_MainSceneTopInfo/HeroHead[1]/AddHeroClickEvent2
@@ -99,8 +130,7 @@ post on_HxChat_Page_Fly {'Prior':true,'Content':'Second'}");
 	[Fact]
 	public void MissionCompleteEffectReceivesAndCloses()
 	{
-		string shown = Run(@"open C_MainSceneTopInfo
-post on_HxMission {'EventFrom':'HxMission_CompleteTips','EventParam':{'Id':7,'MissionName':'Beat the boss','MissionContent':'Win stage 3'}}
+		string shown = Run(@"post on_HxMission {'EventFrom':'HxMission_CompleteTips','EventParam':{'Id':7,'MissionName':'Beat the boss','MissionContent':'Win stage 3'}}
 click UIRoot/V_MissionCompleteEffect/ReciveBtn");
 		Assert.Contains("EventNode: Mission, EventFrom: UIMission, EventThingsName: Receive, EventParam: 7}\nposted DestroyMissionEffect\n", shown.Replace("\r", ""));
 		Assert.Contains("EventThingsName: TaskCompleteHide, EventFrom: UIMission}", shown);
@@ -112,8 +142,7 @@ click UIRoot/V_MissionCompleteEffect/ReciveBtn");
 	[Fact]
 	public void TaskRewardShowsTheRewardAndCloses()
 	{
-		string shown = Run(@"open C_MainSceneTopInfo
-post on_HxMission {'EventFrom':'HxTaskReward','EventParam':{'Title':'Sword','StrengthLevel':3,'Map':'sword1'}}");
+		string shown = Run(@"post on_HxMission {'EventFrom':'HxTaskReward','EventParam':{'Title':'Sword','StrengthLevel':3,'Map':'sword1'}}");
 		Assert.Equal("3", Text("UIRoot/V_TaskReward/StrengthLevel"));
 		Assert.Equal("sword1", Host.Find("UIRoot/V_TaskReward/Icon").GetComponent<UISprite>().spriteName);
 		Run("click UIRoot/V_TaskReward/Btn");
@@ -123,8 +152,7 @@ post on_HxMission {'EventFrom':'HxTaskReward','EventParam':{'Title':'Sword','Str
 	[Fact]
 	public void BuyPopupsBuyOnConfirmAndCloseEitherWay()
 	{
-		Run(@"open C_MainSceneTopInfo
-post on_MainSceneTopInfo_Buy_Accept {'EventThingsName':'InitHealth','EventParam':{'Tips':'10 gold for 20 health?'}}");
+		Run(@"post on_MainSceneTopInfo_Buy_Accept {'EventThingsName':'InitHealth','EventParam':{'Tips':'10 gold for 20 health?'}}");
 		Assert.Equal("10 gold for 20 health?", Text("UIRoot/V_BuyStamina/Tips"));
 		string shown = Run("click UIRoot/V_BuyStamina/ConfirmBtn");
 		Assert.Contains("EventNode: SettingPage, EventFrom: UIPersonInfo, EventThingsName: BuyHealth", shown);
@@ -137,8 +165,7 @@ post on_MainSceneTopInfo_Buy_Accept {'EventThingsName':'InitHealth','EventParam'
 	[Fact]
 	public void NewSystemPopupIsWhereTheGuidePointsAndCloses()
 	{
-		Run(@"open C_MainSceneTopInfo
-post on_HxGameMenuFlash {'EventThingsName':'NewSystemInit','EventParam':{'Name':'Arena'}}");
+		Run(@"post on_HxGameMenuFlash {'EventThingsName':'NewSystemInit','EventParam':{'Name':'Arena'}}");
 		Assert.Equal("Arena", Text("UIRoot/V_OpenSystem/Name"));
 		Host.Find("UIRoot/V_OpenSystem/GotoBtn").transform.position = new Vector3(1, 2, 0);
 		Assert.Contains("posted setGuidePos (1, 2, 0)", Run("post getGuidePos {'type':13}"));
@@ -150,7 +177,7 @@ post on_HxGameMenuFlash {'EventThingsName':'NewSystemInit','EventParam':{'Name':
 	public void ActivityStartTipsCloseForTheirOwnTypeOnly()
 	{
 		const string Start = "post on_HxGameMenuAccept {'EventThingsName':'ActivityStart','EventParam':{'Status':";
-		Run("open C_MainSceneTopInfo\n" + Start + "0,'ActivityType':'Boss'}}\n" + Start + "1,'ActivityType':'Arena'}}");
+		Run(Start + "0,'ActivityType':'Boss'}}\n" + Start + "1,'ActivityType':'Arena'}}");
 		Assert.Equal("Boss", Text("UIRoot/V_ActivityStartTips/Tips"));
 		Run(Start + "1,'ActivityType':'Boss'}}");
 		Assert.Null(Host.Find("UIRoot/V_ActivityStartTips"));
@@ -163,7 +190,7 @@ post on_HxGameMenuFlash {'EventThingsName':'NewSystemInit','EventParam':{'Name':
 	[Fact]
 	public void NewGuidePointsAtTheButtonOfItsStepAndHandsTheClickOn()
 	{
-		Run("open C_MainSceneTopInfo\nopen C_NewGuide");
+		Run("open C_NewGuide");
 		Host.Find(Main + "BoatBtn").transform.position = new Vector3(3, 4, 0);
 		Run("call C_NewGuide SetInfo {'type':1,'param':'boat','Tips':'Open the ship'}");
 		Assert.Equal(new Vector3(3, 4, 0), Host.Find("UIRoot/V_NewGuide/Guide").transform.position);
@@ -213,12 +240,13 @@ click UIRoot/V_OnlineReward/GoToOpen");
 	{
 		const string Item = "UIRoot/V_LimitActivities/LimitActivityScrollView/LimitActivityItem(Clone)/";
 		string shown = Run(@"open C_LimitActivities
-post on_HxLimitActivityInit {'EventThingsName':'init','EventParam':[{'name':'Spend','configId':'a1','state':'IN_PROGRESS'},{'name':'Log in','configId':'a2','state':'DONE'}]}
+post On_HxLimitActivityInit {'EventThingsName':'init','EventParam':[{'name':'Spend','configId':'a1','state':'IN_PROGRESS'},{'name':'Log in','configId':'a2','state':'DONE'}]}
 click " + Item + "GetRewardEvent");
 		Assert.Equal("Log in", Text(Item + "ActivityTitle"));
 		Assert.Contains("EventNode: LimitActivity, EventFrom: UILimitActivity, EventThingsName: Receive, EventParam: a2}", shown);
-		Run("post on_HxLimitActivityInit {'EventThingsName':'hide'}");
-		Assert.NotNull(Host.Find(Main + "Bg"));
+		Run("post On_HxLimitActivityInit {'EventThingsName':'hide'}");
+		Assert.Null(Host.Find("UIRoot/V_LimitActivities"));
+		Assert.True(Shown(Main + "Bg"));
 	}
 
 	[Fact]

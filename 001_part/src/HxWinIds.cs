@@ -8,7 +8,7 @@ public class HxWinIds : HxObject
 {
 	public static double WIN_Answer = 1;
 
-	public static double WIN_PointHero = 2;
+	public static double WIN_PointHero = 72;
 
 	public static double WIN_ServicePacks = 3;
 }

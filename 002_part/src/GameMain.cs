@@ -29,10 +29,12 @@ public class GameMain : MonoBehaviour
 		{ (WIN_ID)61, "C_MagicStrength" },
 		{ WIN_ID.BLACKSTORE, "M_BlackShipTab" },
 		{ WIN_ID.WIN_ID_SENCE_DIALOG, "M_Dialogue" },
-		{ WIN_ID.Main, "C_MainSceneTopInfo" },
 	};
 
-	private string state;
+	/// <summary>
+	/// The window open over the main screen, by its controller's class name.
+	/// </summary>
+	public string state;
 
 	public void Start()
 	{
@@ -54,6 +56,7 @@ public class GameMain : MonoBehaviour
 		guess.init();
 		guess.initGuessAcivity(default(Null<bool>));
 		pointHero.init();
+		pointHero.initPointHero(true);
 		HxOpenActivity.instance().init();
 		NotificationCenter center = NotificationCenter.DefaultCenter();
 		center.AddObserver(this, "main_on_event");
@@ -61,6 +64,8 @@ public class GameMain : MonoBehaviour
 		center.AddObserver(this, "on_HxAnswer");
 		center.AddObserver(this, "SwitchState");
 		center.AddObserver(this, "DestroyNormalControl");
+		center.AddObserver(this, "show_hide_maincore");
+		Open("C_MainSceneTopInfo");
 	}
 
 	public void Update()
@@ -116,7 +121,7 @@ public class GameMain : MonoBehaviour
 		if (control.viewer == null && control.GetType().GetMethod("Build", new[] { typeof(NotificationCenter), typeof(GameObject), typeof(Transform) }).DeclaringType != typeof(ControlBase))
 		{
 			// An item window is built into a copy of its prefab, as the window holding it does.
-			control.Build(null, control.BuildView("V" + _controller.Substring(1), 0), uiRoot.transform);
+			control.Build(new NotificationCenter(), control.BuildView("V" + _controller.Substring(1), 0), uiRoot.transform);
 		}
 		windows[_controller] = control;
 		return control;
@@ -140,20 +145,29 @@ public class GameMain : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Leaves the window open now for the one of the WIN_ID posted (none, for a window this client
-	/// does not hold).
+	/// Closes the window open over the main screen and opens the one of the WIN_ID posted (none,
+	/// for the main screen, for the window just closed and for a window this client does not hold).
 	/// </summary>
 	private void SwitchState(Notification e)
 	{
-		if (state != null)
+		string next;
+		states.TryGetValue((WIN_ID)e.data, out next);
+		string open = state;
+		if (open != null)
 		{
-			Close(state);
+			Close(open);
 		}
-		state = null;
-		if (states.TryGetValue((WIN_ID)e.data, out state))
+		if (next != null && next != open)
 		{
-			Open(state);
+			Open(next);
+			state = next;
+			Und3WindowId.WIN_id = (int)e.data;
 		}
+	}
+
+	private void show_hide_maincore(Notification e)
+	{
+		windows["C_MainSceneTopInfo"].SetViewerActive((bool)e.data);
 	}
 
 	private void DestroyNormalControl(Notification e)
@@ -173,9 +187,15 @@ public class GameMain : MonoBehaviour
 			if (control.GetType() == typeof(ControlBase))
 			{
 				control.modeler.SendMessage("Destroy", null);
+				control.modeler.SendMessage("ChildDestroy", null);
 			}
 			control.Destroy();
 			windows.Remove(_controller);
+			if (_controller == state)
+			{
+				state = null;
+				Und3WindowId.WIN_id = 0;
+			}
 		}
 	}
 

@@ -21,7 +21,7 @@ public class M_LimitActivities : MonoBehaviour
 
 	public  void  AddEvent (  )
 	{
-		NotificationCenter.DefaultCenter().AddObserver( this, "on_HxLimitActivityInit" );
+		NotificationCenter.DefaultCenter().AddObserver( this, "On_HxLimitActivityInit" );
 		// Signals that the prefab is ready only after the observer is registered, so an init reply
 		// is not missed.
 		NotificationCenter.DefaultCenter().PostNotification( this, "CreatePerfabDone" );
@@ -42,7 +42,7 @@ public class M_LimitActivities : MonoBehaviour
 	}
 	
 	
-	private  void  on_HxLimitActivityInit ( Notification e )
+	private  void  On_HxLimitActivityInit ( Notification e )
 	{
 		System.Object thingsName = Reflect.field( e.data, "EventThingsName" );
 		if ( RuntimeServices.EqualityOperator( thingsName, "init" ) )
