@@ -112,10 +112,6 @@ post on_HxBlackShopPlunder {""EventThingsName"":""PlunderOther"",""EventParam"":
 		Assert.Equal(Color.white, card.Find("ItemBg").GetComponent<UISprite>().color);
 	}
 
-	/// <summary>
-	/// The parts of the capture prefab that the blank stand-in has not got: the scroll view on the
-	/// list and the help row template carrying its view.
-	/// </summary>
 	[Fact]
 	public void CaptureOpensFromLevel40AndListsServantsAndHelpRequests()
 	{
@@ -184,12 +180,13 @@ click " + Cap + "BuyTimes");
 	}
 
 	[Fact]
-	public void VipTipsCloseButtonHasNoHandler()
+	public void VipTipsCloseButtonClosesTheTip()
 	{
-		var output = new StringWriter();
-		var host = new Host(output);
-		host.Run("open M_BlackShipVipTips\nclick UIRoot/V_BlackShipVipTips/CloseBtn");
+		var host = new Host(TextWriter.Null);
+		host.Run("open M_BlackShipVipTips");
 		Assert.True(Shown("UIRoot/V_BlackShipVipTips/CloseBtn"));
-		Assert.DoesNotContain("posted", output.ToString());
+		host.Run("click UIRoot/V_BlackShipVipTips/CloseBtn");
+		Assert.Null(Host.Find("UIRoot/V_BlackShipVipTips"));
+		Assert.Null(Host.Find("M_BlackShipVipTips"));
 	}
 }

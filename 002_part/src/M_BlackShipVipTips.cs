@@ -16,4 +16,9 @@ public class M_BlackShipVipTips : MonoBehaviour
 	{
 		Viewer.CloseBtn.onClick.Add(new EventDelegate(this, "on_click", new MVCPassObject(this, "CloseBtn")));
 	}
+	public virtual void on_click (MVCPassObject e)
+	{
+		Destroy(Viewer.gameObject);
+		Destroy(gameObject);
+	}
 }
