@@ -32,4 +32,16 @@ click UIRoot/V_GoldTips/CancelBtn");
 		Assert.Equal(new Vector3(10, 20, 5), tips.viewer.transform.localPosition);
 		Assert.False(Host.Find("UIRoot/V_GoldTips/SelectObj").activeSelf);
 	}
+
+	[Fact]
+	public void MissionRowOfAnUnfinishedMissionClaimsNothing()
+	{
+		var output = new StringWriter();
+		var host = new Host(output);
+		host.Run(@"open C_Mission
+post on_HxMission {""EventFrom"":""HxMission"",""EventThingsName"":""Daily"",""EventParam"":[{""Id"":2,""Name"":""Win 3 fights"",""Finish"":false}]}
+click UIRoot/V_Mission/Listview/DailyItem(Clone)/Button");
+		Assert.Equal("Win 3 fights", Screen.Text("UIRoot/V_Mission/Listview/DailyItem(Clone)/NameText"));
+		Assert.DoesNotContain("Receive", output.ToString());
+	}
 }

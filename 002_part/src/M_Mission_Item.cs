@@ -32,6 +32,6 @@ public class M_Mission_Item : MonoBehaviour
 
 	private void on_click(MVCPassObject e)
 	{
-		M_Mission.Send(this, e.name, id);
+		if (Viewer.ButtonBtn.isEnabled) M_Mission.Send(this, e.name, id);
 	}
 }
