@@ -76,6 +76,8 @@ reply POINTHERO_START {""code"":0,""content"":{""generalNums"":[""card:baihu"","
 		Assert.Equal("{\"code\":\"POINTHERO_START\",\"data\":{}}", GameServer.requests[2]);
 		Assert.Equal("Three of a kind", Text("UIRoot/V_Divine/RewardType"));
 		Assert.Equal("zhanbu_qiu3", Host.Find("UIRoot/V_Divine/DivinePicSprite[1]").GetComponent<UISprite>().spriteName);
+		Transform effects = Host.Find("UIRoot/V_Divine/DivineEffectPanel").transform;
+		Assert.Equal(5, effects.childCount);
 		host.Run("click UIRoot/V_Divine/DivinePic[1]\nclick UIRoot/V_Divine/DivinePic[4]\nclick UIRoot/V_Divine/DivineBtn\nreply POINTHERO_CHANGE {\"code\":-2}");
 		Assert.Equal("{\"code\":\"POINTHERO_CHANGE\",\"data\":{\"changeStatus\":\"0,1,0,0,1\"}}", GameServer.requests[3]);
 		Assert.Contains("posted Notice \"Not enough gold.\"", output.ToString());
@@ -85,5 +87,7 @@ reply POINTHERO_START {""code"":0,""content"":{""generalNums"":[""card:baihu"","
 		Assert.Contains("posted Notice \"20000 copper\"", output.ToString());
 		Assert.Equal(80, Reflect.field(HxRoleUser.instance().purse, "gold"));
 		Assert.Equal("0", Text("UIRoot/V_Divine/DivineCost"));
+		host.Run("wait 1");
+		Assert.Equal(0, effects.childCount);
 	}
 }

@@ -11,7 +11,6 @@ public class FightEquipTests
 
 	static T View<T>(string name) where T : Component { return Find("UIRoot/" + name).GetComponent<T>(); }
 
-	/// <summary>What a prefab reference of a view holds in the game: the prefab of that component (the placeholders' are blank).</summary>
 	static string Out(StringWriter output) { return output.ToString().Replace("\r", ""); }
 
 	static Host Open(string controller, TextWriter output)
@@ -101,17 +100,6 @@ post Fight2DBigEffect {""Action"":""Play"",""SkillName"":""Dragon Fist"",""RoleP
 		host.Run("wait 0.5");
 		Assert.Null(Find("UIRoot/V_EffectText"));
 		Assert.Null(Find("M_EffectText"));
-	}
-
-	[Fact]
-	public void DivineEffectRemovesItselfAfterItsTimeOut()
-	{
-		var host = new Host(TextWriter.Null);
-		var effect = (GameObject)Object.Instantiate(Resources.Load("V_DivineEffect"));
-		host.Run("wait 0.8");
-		Assert.True(effect);
-		host.Run("wait 0.2");
-		Assert.False(effect);
 	}
 
 	const string Evolution = "call M_Evolution SetInfo {\"protoInfo\":{\"name\":\"Rook\",\"healthMulti\":10,\"attackMulti\":12,\"armorMulti\":8,\"speedMulti\":9,\"resourcePath\":\"card_rook\",\"id\":\"345\"},"

@@ -1,7 +1,8 @@
 // Stand-in for the Unity player loop: the frame driver that the host and tests call (run frames,
 // advance simulated time), Invoke timers, coroutines, Instantiate's cloning and Resources.Load's
 // blank placeholder prefabs (there are no asset files to read); a blank child that the code asks for
-// a component (a template row, an animated node) takes it on, as the prefab it stands for carries it.
+// a component (a template row, an animated node) takes it on, as the prefab it stands for carries it,
+// and a copy of a blank child named N carries the script V_N (an effect prefab its own script).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -154,6 +155,7 @@ namespace UnityEngine
 				if (pair.Value is Component c) CopyFields(c, map);
 			copy.transform.parent = null;
 			copy.name = source.name + "(Clone)";
+			if (copy.blank) copy.GetComponent("V_" + source.name);
 			Engine.WakeTree(copy);
 			return original is GameObject ? copy : (Object)map[original];
 		}
