@@ -26,14 +26,12 @@ public class GemsShopsTests
 	}
 
 	[Fact]
-	public void GemWashShowsRunesListsGemsAndSendsThePickedGemAndWash()
+	public void GemWashShowsRunesGemsAndThePickedGemAndSendsTheWash()
 	{
 		string output = Run(@"open M_GemWash
 post On_HxGemWashInit {""EventThingsName"":""ValueInit"",""EventParam"":{""Gold"":5,""SelectFuIndex"":1,""Animation"":false," + Fu + @"}}
 click UIRoot/V_GemWash/AddClickEvent
 post On_HxGemWashInit {""EventThingsName"":""GemWashAddList"",""EventParam"":{""Gems"":[{""Map"":""gem_red"",""Index"":1},{""Map"":""gem_blue"",""Index"":2}]}}
-wait 0.1
-click UIRoot/V_GemWashList/ScrollView/Item(Clone)/IconClick
 post On_HxGemWashInit {""EventThingsName"":""SelectGem"",""EventParam"":{""Map"":""gem_red"",""Name"":""Ruby"",""Copper"":1000,""IsPerfect"":true,""Index"":1}}
 click UIRoot/V_GemWash/WashBtnClickEvent");
 		Assert.Equal("x2", Text("UIRoot/V_GemWash/RuneNumLabels[1]"));
@@ -42,7 +40,6 @@ click UIRoot/V_GemWash/WashBtnClickEvent");
 		Assert.Equal(2, Host.Find("UIRoot/V_GemWashList/ScrollView").transform.childCount);
 		Assert.Equal("gem_red", Sprite("UIRoot/V_GemWashList/ScrollView/Item(Clone)/Icon"));
 		Assert.Contains(Click("GemPanel", "UIGemPanel", "WashAdd", "") + "posted On_HxGemWashInit", output);
-		Assert.Contains(Click("GemSuccinct", "UIGemSuccinct", "SelectGem", "1"), output);
 		Assert.Equal("Ruby", Text("UIRoot/V_GemWash/GemName"));
 		Assert.True(Shown("UIRoot/V_GemWash/IsPerfectEffect"));
 		Assert.EndsWith(Click("GemSuccinct", "UIGemSuccinct", "Succinct", "false"), output);

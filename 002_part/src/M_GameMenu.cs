@@ -6,9 +6,5 @@ using UnityEngine;
 [System.Serializable]
 public class M_GameMenu : MonoBehaviour
 {
-	public V_GameMenu Viewer;
-
-	public NotificationCenter Msger;
-
 	public static int currentTab;
 }

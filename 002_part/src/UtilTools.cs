@@ -60,12 +60,4 @@ public class UtilTools
 	{
 		return HxRoleUser.instance().getLevel();
 	}
-
-	/// <summary>
-	/// The width of a bar of full width _width filled _current of _max.
-	/// </summary>
-	public static int getBarScaleData(int _current, int _max, int _width)
-	{
-		return ( _max <= 0 ) ? 0 : _current * _width / _max;
-	}
 }

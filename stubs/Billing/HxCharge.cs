@@ -9,7 +9,7 @@ public class HxCharge : haxe.lang.HxObject
 	public static bool CallCharge()
 	{
 		calls++;
-		UnityEngine.Debug.Log("charge: unpaid");
+		UnityEngine.Debug.Log(paid ? "charge: paid" : "charge: unpaid");
 		return paid;
 	}
 }

@@ -16,8 +16,6 @@ public class EventDelegate
 
 	public EventDelegate(Callback call) { callback = call; }
 
-	public EventDelegate(MonoBehaviour target, string methodName) : this(target, methodName, null) { }
-
 	public EventDelegate(MonoBehaviour target, string methodName, object parameter)
 	{
 		this.target = target;
@@ -46,7 +44,7 @@ public class EventDelegate
 public class UIWidget : MonoBehaviour
 {
 	public Color color = Color.white;
-	public int width = 100, height = 100, depth;
+	public int width = 100, height = 100;
 
 	public void SetDimensions(int w, int h)
 	{
@@ -63,7 +61,7 @@ public class UILabel : UIWidget
 	public Color effectColor = new Color(0, 0, 0);
 	public int fontSize = 20;
 	public int lineHeight;
-	public Color gradientTop = Color.white, gradientBottom = Color.white;
+	public Color gradientBottom = Color.white;
 }
 
 public class UISprite : UIWidget
@@ -170,19 +168,9 @@ public class TweenPosition : UITweener
 	}
 }
 
-public class TweenScale : UITweener
-{
-	public Vector3 from = Vector3.one, to = Vector3.one;
+public class TweenScale : UITweener { }
 
-	protected override void Sample(float f) { transform.localScale = from + (to - from) * f; }
-}
-
-public class TweenRotation : UITweener
-{
-	public Vector3 from, to;
-
-	protected override void Sample(float f) { transform.eulerAngles = from + (to - from) * f; }
-}
+public class TweenRotation : UITweener { }
 
 public class SpringPanel : MonoBehaviour
 {

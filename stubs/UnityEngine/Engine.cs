@@ -41,11 +41,6 @@ namespace UnityEngine
 			now = 0;
 		}
 
-		public static void Run(int frames)
-		{
-			for (int i = 0; i < frames; i++) Frame();
-		}
-
 		public static void Advance(float seconds)
 		{
 			float end = now + seconds;
@@ -73,8 +68,6 @@ namespace UnityEngine
 		}
 
 		internal static void Later(Action action) { pending.Add(new KeyValuePair<float, Action>(now, action)); }
-
-		internal static void After(float seconds, Action action) { pending.Add(new KeyValuePair<float, Action>(now + seconds, action)); }
 
 		internal static void RunTimers()
 		{

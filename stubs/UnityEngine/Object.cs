@@ -48,11 +48,6 @@ namespace UnityEngine
 			if (!IsNull(obj)) Engine.Later(() => DestroyImmediate(obj));
 		}
 
-		public static void Destroy(Object obj, float t)
-		{
-			if (!IsNull(obj)) Engine.After(t, () => DestroyImmediate(obj));
-		}
-
 		public static void DestroyImmediate(Object obj)
 		{
 			if (IsNull(obj)) return;
@@ -86,8 +81,6 @@ namespace UnityEngine
 		internal bool activeSelfFlag = true;
 		public int layer;
 		public string tag = "Untagged";
-
-		public GameObject() : this("New Game Object") { }
 
 		public GameObject(string name)
 		{
@@ -223,7 +216,6 @@ namespace UnityEngine
 
 		public Transform transform => gameObject.transform;
 		public Animation animation => gameObject.animation;
-		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
 
 		public bool active
 		{
@@ -312,8 +304,6 @@ namespace UnityEngine
 
 		public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
 
-		public Coroutine StartCoroutine(string methodName) { return StartCoroutine((IEnumerator)Call(methodName)); }
-
 		public void Invoke(string methodName, float time)
 		{
 			Engine.timers.Add(new Engine.Timer { owner = this, method = methodName, due = Time.time + time, repeat = -1 });
@@ -334,9 +324,7 @@ namespace UnityEngine
 		Transform parentTransform;
 		public Vector3 localPosition;
 		public Vector3 localScale = Vector3.one;
-		public Quaternion localRotation = Quaternion.identity;
 		public Vector3 eulerAngles;
-		public Quaternion rotation = Quaternion.identity;
 
 		public Transform parent
 		{
@@ -377,7 +365,6 @@ namespace UnityEngine
 
 	public class Animation : Behaviour
 	{
-		public readonly List<string> clips = new List<string>();
 		readonly List<AnimationState> states = new List<AnimationState>();
 
 		/// <summary>The state of a clip by name; a placeholder's clips are blank and last one second.</summary>
@@ -387,7 +374,6 @@ namespace UnityEngine
 			{
 				AnimationState state = states.Find(s => s.name == name);
 				if (state == null) states.Add(state = new AnimationState { name = name, clip = new AnimationClip { name = name, length = 1f } });
-				if (!clips.Contains(name)) clips.Add(name);
 				return state;
 			}
 		}
@@ -396,7 +382,6 @@ namespace UnityEngine
 
 		public bool Play(string animation)
 		{
-			if (!clips.Contains(animation)) clips.Add(animation);
 			playing = animation;
 			return true;
 		}

@@ -52,13 +52,6 @@ namespace Boo.Lang.Runtime
 		public static string op_Addition(string lhs, object rhs) { return lhs + Text(rhs); }
 		public static string op_Addition(object lhs, string rhs) { return Text(lhs) + rhs; }
 		public static string op_Addition(string lhs, string rhs) { return lhs + rhs; }
-
-		public static object op_Addition(object lhs, object rhs)
-		{
-			if (lhs is string || rhs is string) return Text(lhs) + Text(rhs);
-			if (lhs is int a && rhs is int b) return a + b;
-			return Convert.ToDouble(lhs, CultureInfo.InvariantCulture) + Convert.ToDouble(rhs, CultureInfo.InvariantCulture);
-		}
 	}
 }
 

@@ -14,9 +14,6 @@ namespace haxe.lang
 
 	public class HxObject
 	{
-		public static object __hx_createEmpty() { return new HxObject(); }
-		public static object __hx_create(global::Array arr) { return new HxObject(); }
-
 		public virtual object __hx_getField(string field, int hash, bool throwErrors, bool isCheck, bool handleProperties)
 		{
 			if (throwErrors) throw new MissingFieldException(GetType().Name, field);
