@@ -1,7 +1,8 @@
 // Stand-in for the Unity player loop: the frame driver that the host and tests call (run frames,
 // advance simulated time), Invoke timers, coroutines, Instantiate's cloning and Resources.Load's
 // blank placeholder prefabs (there are no asset files to read); a blank child that the code asks for
-// a component (a template row, an animated node) takes it on, as the prefab it stands for carries it.
+// a component (a template row, an animated node) takes it on, as the prefab it stands for carries it,
+// and a copy of a blank child named N carries the script V_N (an effect prefab its own script).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -40,11 +41,6 @@ namespace UnityEngine
 			now = 0;
 		}
 
-		public static void Run(int frames)
-		{
-			for (int i = 0; i < frames; i++) Frame();
-		}
-
 		public static void Advance(float seconds)
 		{
 			float end = now + seconds;
@@ -72,8 +68,6 @@ namespace UnityEngine
 		}
 
 		internal static void Later(Action action) { pending.Add(new KeyValuePair<float, Action>(now, action)); }
-
-		internal static void After(float seconds, Action action) { pending.Add(new KeyValuePair<float, Action>(now + seconds, action)); }
 
 		internal static void RunTimers()
 		{
@@ -154,6 +148,7 @@ namespace UnityEngine
 				if (pair.Value is Component c) CopyFields(c, map);
 			copy.transform.parent = null;
 			copy.name = source.name + "(Clone)";
+			if (copy.blank) copy.GetComponent("V_" + source.name);
 			Engine.WakeTree(copy);
 			return original is GameObject ? copy : (Object)map[original];
 		}
