@@ -84,7 +84,7 @@ reply POINTHERO_START {""code"":0,""content"":{""generalNums"":[""card:baihu"","
 		Assert.Equal(charges + 1, HxCharge.calls);
 		host.Run("click UIRoot/V_Divine/DivineReward\nreply POINTHERO_REWARD {\"code\":0,\"content\":{\"rewardFixed\":\"2\",\"purse\":{\"gold\":80}}}");
 		Assert.Equal("{\"code\":\"POINTHERO_REWARD\",\"data\":{}}", GameServer.requests[5]);
-		Assert.Contains("posted Notice \"20000 copper\"", output.ToString());
+		Assert.Contains("posted Notice \"5000 copper\"", output.ToString());
 		Assert.Equal(80, Reflect.field(HxRoleUser.instance().purse, "gold"));
 		Assert.Equal("0", Text("UIRoot/V_Divine/DivineCost"));
 		host.Run("wait 1");

@@ -261,10 +261,10 @@ public class HxPointHero : haxe.lang.HxObject
 		if (haxe.lang.Runtime.eq(((object) (haxe.lang.Runtime.getField(_v, "code", 1103409453, true)) ), ((object) (0) )))
 		{
 			global::HxRoleUser.instance().refreshPurse(haxe.lang.Runtime.getField(haxe.lang.Runtime.getField(_v, "content", 427265337, true), "purse", 1250808991, true));
-			// The server's new fixed reward replaces the old one before the notices look up copper
-			// and geste.
-			this.rewardFixed = haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(haxe.lang.Runtime.getField(_v, "content", 427265337, true), "rewardFixed", 248544133, true));
+			// The notices look up copper and geste of the claimed reward before the server's new
+			// fixed reward replaces it.
 			int rewardIndex = global::HxArraySort.GetArrayIndex(this.generalpattersample, this.rewardFixed, "id");
+			this.rewardFixed = haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(haxe.lang.Runtime.getField(_v, "content", 427265337, true), "rewardFixed", 248544133, true));
 			global::HxMessageManager.Notice(global::HxTEXT.OneString(628), default(haxe.lang.Null<bool>));
 			global::HxMessageManager.Notice(haxe.lang.Runtime.concat(global::Std.@string(haxe.lang.Runtime.getField(this.generalpattersample[rewardIndex], "copper", 1227642649, true)), global::HxTEXT.OneString(43)), default(haxe.lang.Null<bool>));
 			global::HxMessageManager.Notice(haxe.lang.Runtime.concat(global::Std.@string(haxe.lang.Runtime.getField(this.generalpattersample[rewardIndex], "geste", 291501382, true)), global::HxTEXT.OneString(44)), default(haxe.lang.Null<bool>));
@@ -373,10 +373,10 @@ public class HxPointHero : haxe.lang.HxObject
 			}
 			
 		}
-		else
+		else if (!this.isFirstIn)
 		{
 			// The overlay is released only here, because the success path keeps it until
-			// UICreated.
+			// UICreated; a silent first-in call registered none and shows no notice.
 			global::HxLoading.Release(global::HxLoading.Common, default(haxe.lang.Null<bool>));
 			global::HxMessageManager.Notice(global::HxTEXT.OneString(594), default(haxe.lang.Null<bool>));
 		}
