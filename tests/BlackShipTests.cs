@@ -159,6 +159,15 @@ post on_HxGripServant_ServantList {""EventThingsName"":""SaveList"",""EventParam
 click " + Cap + "ScrollList/V_SaveListItem/HelpBtn");
 		Assert.Equal("Lv.45", Text(Cap + "ScrollList/V_SaveListItem/LevelNum"));
 		Assert.EndsWith("EventThingsName: SaveList}\nposted on_HxGripServant_ServantList {EventThingsName: SaveList, EventParam: [{name: Ann, level: 45, playerId: 7}]}\nposted main_on_event {EventFrom: UIGripServant, EventNode: GripServant, EventType: click, EventParam: 7, EventThingsName: Help}\n", output.ToString());
+		host.Run("wait 100");
+		Assert.Equal("冷却时间: 00:00:00", Text(Cap + "CoolingTimeText"));
+		// An ended countdown, or one a new identity stopped, leaves the hunt cooldown alone.
+		const string Hunt = "\npost on_HxGripServant_Init {\"EventThingsName\":\"HuntTime\",\"EventParam\":\"00:10:00\"}\nwait 2";
+		host.Run(Hunt);
+		Assert.Equal("冷却时间: 00:10:00", Text(Cap + "CoolingTimeText"));
+		host.Run(@"post on_HxGripServant_Init {""EventThingsName"":""Init"",""EventParam"":{""Identity"":""SLAVE"",""buyHuntRemain"":1,""buyHuntCount"":0,""ResistTime"":100}}
+post on_HxGripServant_Init {""EventThingsName"":""Init"",""EventParam"":{""Identity"":""CIVY"",""buyHuntRemain"":1,""buyHuntCount"":0}}" + Hunt);
+		Assert.Equal("冷却时间: 00:10:00", Text(Cap + "CoolingTimeText"));
 	}
 
 	[Theory]

@@ -49,6 +49,15 @@ post Fight2DBigEffect {""Action"":""Play"",""SkillName"":""Dragon Fist"",""RoleP
 		host.Run("wait 1");
 		Assert.Null(Find(F + "BigSkillPot/card_baihu"));
 		Assert.False(Find(F + "BigHead").activeSelf);
+		host.Run(@"post Fight2DBigEffect {""Action"":""Play"",""ModleName"":""card_baihu""}
+wait 1
+post Fight2DBigEffect {""Action"":""Play"",""ModleName"":""card_yandi""}
+wait 1.5");
+		Assert.Null(Find(F + "BigSkillPot/card_baihu"));
+		Assert.True(Find(F + "BigHead").activeSelf);
+		host.Run("wait 1");
+		Assert.Null(Find(F + "BigSkillPot/card_yandi"));
+		Assert.False(Find(F + "BigHead").activeSelf);
 	}
 
 	[Fact]
@@ -135,12 +144,12 @@ post Fight2DBigEffect {""Action"":""Play"",""SkillName"":""Dragon Fist"",""RoleP
 	{
 		var output = new StringWriter();
 		var host = Open("M_FruitInherit", output);
-		host.Run("post on_HxInherit_AcceptInheritList {\"EventParam\":[{\"Id\":7,\"Point\":\"1020\",\"Name\":\"Ice\",\"Conditions\":\"Lv.3\"},"
-			+ "{\"Id\":8,\"Point\":\"1010\",\"Name\":\"Wind\",\"Conditions\":\"Lv.2\"},{\"Id\":9,\"Point\":\"1005\",\"Name\":\"Rock\",\"Conditions\":\"[ff0000]需要等级20\"}]}");
+		host.Run("post on_HxInherit_AcceptInheritList {\"EventParam\":[{\"Id\":6,\"Point\":\"1030\",\"Name\":\"Fire\",\"Conditions\":\"\"},{\"Id\":8,\"Point\":\"1010\",\"Name\":\"Wind\",\"Conditions\":\"Lv.2\"},{\"Id\":7,\"Point\":\"1020\",\"Name\":\"Ice\",\"Conditions\":\"Lv.3\"},"
+			+ "{\"Id\":9,\"Point\":\"1005\",\"Name\":\"Rock\",\"Conditions\":\"[ff0000]需要等级20\"}]}");
 		Transform list = Find("UIRoot/V_FruitInherit/ShowAcceptInheritFruit").transform;
-		Assert.Equal(2, list.childCount);
-		var items = new[] { list.GetChild(0).GetComponent<V_FruitInheritItem>(), list.GetChild(1).GetComponent<V_FruitInheritItem>() };
-		Assert.Equal(new[] { "Wind", "Ice" }, new[] { items[0].Name.text, items[1].Name.text });
+		Assert.Equal(3, list.childCount);
+		var items = new[] { list.GetChild(0).GetComponent<V_FruitInheritItem>(), list.GetChild(1).GetComponent<V_FruitInheritItem>(), list.GetChild(2).GetComponent<V_FruitInheritItem>() };
+		Assert.Equal(new[] { "Wind", "Ice", "Fire" }, new[] { items[0].Name.text, items[1].Name.text, items[2].Name.text });
 		Assert.Equal("1020", items[1].Icon.spriteName);
 		Assert.Equal(new Vector3(-172.43f, -86, 0), items[0].transform.localPosition);
 		Assert.Contains("EventThingsName: ClickName, EventParam: {Id: 8, isInherit: true}}", Out(output));
@@ -152,6 +161,15 @@ post Fight2DBigEffect {""Action"":""Play"",""SkillName"":""Dragon Fist"",""RoleP
 		Assert.EndsWith("posted ConfirmtipsDone\nposted main_on_event {EventType: click, EventNode: Sobriquet, EventFrom: UIInherit, EventThingsName: Inherit, EventParam: }\n", Out(output));
 		host.Run("click UIRoot/V_FruitInheritConfirmTips/CancelBtnClickEvent");
 		Assert.Null(Find("UIRoot/V_FruitInheritConfirmTips"));
+		// A new list replaces the shown one, filtered and sorted the same way.
+		string three = "post on_HxInherit_AcceptInheritList {\"EventParam\":[{\"Id\":1,\"Point\":\"1040\",\"Name\":\"Sun\",\"Conditions\":\"\"},{\"Id\":2,\"Point\":\"1001\",\"Name\":\"Leaf\",\"Conditions\":\"\"},"
+			+ "{\"Id\":3,\"Point\":\"1025\",\"Name\":\"Moss\",\"Conditions\":\"\"},{\"Id\":4,\"Point\":\"1000\",\"Name\":\"Rock\",\"Conditions\":\"[ff0000]需要等级20\"}]}";
+		host.Run(three);
+		Assert.Equal(new[] { "Leaf", "Moss", "Sun" }, new[] { items[0].Name.text, items[1].Name.text, items[2].Name.text });
+		host.Run("post on_HxInherit_AcceptInheritList {\"EventParam\":[{\"Id\":2,\"Point\":\"1001\",\"Name\":\"Leaf\",\"Conditions\":\"\"}]}");
+		Assert.False(items[1].gameObject.activeSelf || items[2].gameObject.activeSelf);
+		host.Run(three);
+		Assert.True(items[2].gameObject.activeSelf);
 	}
 
 	const string Equip = "post on_HxStrengthenAccept {\"EventThingsName\":\"PropInit\",\"EventParam\":{\"Id\":501,\"HeadPoint\":\"eq_sword\",\"Name\":\"Iron Sword\",\"EType\":\"Weapon\",\"EquipLevel\":10,"

@@ -91,6 +91,8 @@ click UIRoot/V_DiscountStores/BuyComfirmBtn");
 		host.Run("post On_HxDiscountShopShowHide {\"EventThingsName\":\"discountInfo\",\"EventParam\":{\"IteamPrice\":300}}\nclick UIRoot/V_DiscountStores/BuyMost\nclick UIRoot/V_DiscountStores/BuyMore");
 		Assert.Equal("3", Text("UIRoot/V_DiscountStores/BuyInfoNum"));
 		Assert.Equal("900", Text("UIRoot/V_DiscountStores/BuyInfoPrice"));
+		host.Run("post On_HxDiscountShopInit {\"EventThingsName\":\"refresh\",\"EventParam\":{\"GoodList\":[{\"id\":9,\"name\":\"Lock\",\"lefttime\":1,\"num\":1}]}}\nwait 3");
+		Assert.Equal("倒计时:0时0分", Text("UIRoot/V_DiscountStores/GoodsScrollView/DiscountGoodsItem(Clone)/RemainTime"));
 		HxRoleUser.m_instance = null;
 	}
 
@@ -150,6 +152,10 @@ click UIRoot/V_MagicStrength/Strength");
 		Assert.Equal("波导强化等级：2级", Text("UIRoot/V_MagicStrength/Level"));
 		Assert.Equal(0.15f, Host.Find("UIRoot/V_MagicStrength/ExpValue").GetComponent<UISlider>().value);
 		Assert.EndsWith(Click("Loyalty", "UILoyalty", "Upgrade", "2"), output);
+		UIInput input = Host.Find("UIRoot/V_MagicStrength/NumInput").GetComponent<UIInput>();
+		input.value = "";
+		Host.Find("UIRoot/V_MagicStrength/Plus").SendMessage("OnClick", null);
+		Assert.Equal("1", input.value);
 		Run("post SwitchState 61\nclick UIRoot/V_MagicStrength/CloseBtnClick");
 		Assert.Null(Host.Find("UIRoot/V_MagicStrength"));
 	}

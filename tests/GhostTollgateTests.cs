@@ -145,6 +145,10 @@ public class GhostTollgateTests
 		Assert.Equal("Imp 1", Text(row + "PointName") + " " + Text(row + "PointIndex"));
 		Assert.Equal("b_0002_bigstar", Sprite(row + "Stars[1]"));
 		Assert.EndsWith(Sent("MainTaskScence", "UIDuplicate", "", "add_finish"), Out(output));
+		// The next node opens before any fight was clicked.
+		host.Run("post on_HxGhostScence_Init_Init {\"EventThingsName\":\"CurrentNode\",\"EventParam\":1}");
+		Host.Find(Point + "PointScroll").transform.GetChild(1).Find("ComfirmBtn").gameObject.SendMessage("OnClick", null);
+		Assert.Contains(Sent("MainTaskScence", "UIDuplicate", "p2", "people"), Out(output));
 		host.Run("click " + row + "ComfirmBtn\npost on_HxGhostScence_Init_Init {\"EventThingsName\":\"CurrentNode\",\"EventParam\":1}");
 		Assert.StartsWith(Sent("MainTaskScence", "UIDuplicate", "p1", "people") + "posted ghost_item_communite 0", Out(output));
 		Assert.True(Shown(row + "PassedState"));

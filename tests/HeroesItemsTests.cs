@@ -109,6 +109,9 @@ public class HeroesItemsTests
 		host.Run("click UIRoot/V_Item/BgBtn");
 		Assert.Null(Host.Find("UIRoot/V_Item"));
 		Assert.Contains("BallClick, EventParam: 3}", output.ToString());
+		host.Run(Artifact.Replace("open M_Artifact\n", "").Replace("\"CurPhase\":2", "\"CurPhase\":4").Replace("[1,2,0,1,0,0]", "[2]")
+			+ "\nclick UIRoot/V_Artifact/globeBtn[6]\npost on_HxArtifact_Init {\"EventThingsName\":\"BallTips\",\"EventParam\":{}}");
+		Assert.Equal("[00ffff]等级:1[ff0000](未激活)", Text("UIRoot/V_Item/label[0]"));
 	}
 
 	[Fact]

@@ -106,7 +106,9 @@ post on_HxLeft_Info {'EventParam':[{},{},{'Time':'00:05:00'},{},{'Time':''}]}");
 	[Fact]
 	public void MainSceneShowsBuffsHeroesAndQueuedNotices()
 	{
-		typeof(M_MainSceneTopInfo).GetField("Drug_Length", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, 0);
+		// The main scene reloaded after it showed buffs makes its icons afresh.
+		Run("post on_HxBuffDrug {'EventThingsName':'Show','EventParam':['d0','d0','d0']}");
+		host = new Host(output);
 		string shown = Run(@"post on_HxBuffDrug {'EventThingsName':'Show','EventParam':['d1','d2']}
 post on_HxBuffDrug {'EventThingsName':'Show','EventParam':['d3']}
 post on_HxPeoplePropertySelectInit {'EventThingsName':'SelectInit','EventParam':{'Info':[{'IsBlank':false,'Quality':'Gold','HeadMap':'h1','Career':'Warrior','StrengthenLevel':2,'StarLv':2},{'IsBlank':true}]}}

@@ -19,8 +19,7 @@ public class C_GhostRankItem : ControlBase
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
 		this._model = ((M_GhostRankItem) this.modeler.GetComponent<M_GhostRankItem>() );
 		this._model.Viewer = ((V_GhostRankItem) this.viewer.GetComponent<V_GhostRankItem>() );
-		// The caller's channel is passed on; the one from BuildMsger is left unused.
-		this._model.Msger = _perDefinedMsger;
+		this._model.Msger = newmsger;
 		this._model.init();
 	}
 	

@@ -19,8 +19,7 @@ public class C_GhostRewardItem : ControlBase
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
 		this._model = ((M_GhostRewardItem) this.modeler.GetComponent<M_GhostRewardItem>() );
 		this._model.Viewer = ((V_GhostRewardItem) this.viewer.GetComponent<V_GhostRewardItem>() );
-		// The model talks on the caller's channel, not on the newly built one.
-		this._model.Msger = _perDefinedMsger;
+		this._model.Msger = newmsger;
 		this._model.init();
 	}
 	

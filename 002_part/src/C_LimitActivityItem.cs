@@ -18,8 +18,8 @@ public class C_LimitActivityItem : ControlBase
 		this.modeler.transform.parent = _parentObj;
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
 		this._model = ((M_LimitActivityItem) this.modeler.GetComponent<M_LimitActivityItem>() );
-		// No channel is given to the model here, so Msger keeps whatever value it already had.
 		this._model.Viewer = ((V_LimitActivityItem) this.viewer.GetComponent<V_LimitActivityItem>() );
+		this._model.Msger = newmsger;
 	}
 	
 	public virtual   void  SetInfo(object _param)

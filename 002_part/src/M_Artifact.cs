@@ -336,7 +336,11 @@ public class M_Artifact : MonoBehaviour
 					}
 				}
 				else if (Specialball_statu)
+				{
+					// The special ball's state is kept in slot 1.
+					Temp = 1;
 					sendMessage(0, "Artifact", "UIArtifact", "BallClick");
+				}
 			}
 		}
 	}
@@ -445,6 +449,7 @@ public class M_Artifact : MonoBehaviour
 			(Viewer.globeShine[i]).active = false;
 		// Same codes as the normal balls: 0 locked, 1 shining, anything else unlocked.
 		int spar = RuntimeServices.UnboxInt32(HxArray.getChildByIndex((Array)RuntimeServices.Coerce(ballArr, typeof(Array)), 0));
+		ballIndex[0] = spar;
 		var widget = (UIButton) ((Viewer.globeBtn[6]).GetComponent("UIButton"));
 		if (spar == 0)
 		

@@ -96,6 +96,7 @@ public class M_BlackShipCapture : MonoBehaviour
             item.Destroy();
         }
         CaptureListArr.Clear();
+        CancelInvoke("timer_down");
         TabState = 0;
         object param = Reflect.field(e.data, "EventParam");
         object identity = Reflect.field(param, "Identity");
@@ -127,8 +128,7 @@ public class M_BlackShipCapture : MonoBehaviour
             object eventParam = Reflect.field(e.data, "EventParam");
             double resistTime = Boo.Lang.Runtime.RuntimeServices.UnboxDouble(Reflect.field(eventParam, "ResistTime"));
             LeaveTimer = resistTime;
-            // Only a positive time starts the countdown. InvokeRepeating is never cancelled here,
-            // so a second SLAVE Init stacks another repeating call.
+            // Only a positive time starts the countdown; each Init stops the one before.
             if (LeaveTimer > 0)
             {
                 TagTime = HxDate.timestamp_utc;
@@ -170,11 +170,16 @@ public class M_BlackShipCapture : MonoBehaviour
 
     /// <summary>
     /// Remaining seconds = start length + start stamp - now. For example, 3600 + 1000 - 1600 gives
-    /// 3000, shown as 00:50:00. It keeps running past zero.
+    /// 3000, shown as 00:50:00. It stops at zero.
     /// </summary>
     private void timer_down()
     {
         ResistTimer = LeaveTimer + TagTime - HxDate.timestamp_utc;
+        if (ResistTimer <= 0)
+        {
+            ResistTimer = 0;
+            CancelInvoke("timer_down");
+        }
         Viewer.CoolingTimeText.text = "冷却时间: " + HxDate.time_to_string_format(ResistTimer, "HH:mm:ss") + string.Empty;
     }
 
@@ -403,8 +408,7 @@ public class M_BlackShipCapture : MonoBehaviour
     }
 
     /// <summary>
-    /// Destroys each help row but leaves them in HelpMembersArr, so later calls touch the same
-    /// items again.
+    /// Destroys each help row and empties HelpMembersArr.
     /// </summary>
     public virtual void DestroyHelpItem()
     {
@@ -413,6 +417,7 @@ public class M_BlackShipCapture : MonoBehaviour
             c_help = (HelpMembersArr[i] as C_BlackShipHelpItem);
             c_help.Destroy();
         }
+        HelpMembersArr.Clear();
     }
 
     /// <summary>

@@ -124,9 +124,9 @@ public class M_BlackShipPlunder : MonoBehaviour
 			object recordType = type;
 			if (RuntimeServices.EqualityOperator(recordType, "ROB"))
 			{
-				// The record at index recordCount - 1 is written first, so it gets no leading
-				// newline; every later line is prefixed with one.
-				if (i != recordCount - 1)
+				// The first line written gets no leading newline; every later line is prefixed
+				// with one.
+				if (text != string.Empty)
 				{
 					text = RuntimeServices.op_Addition(text, "\n");
 				}
@@ -137,7 +137,7 @@ public class M_BlackShipPlunder : MonoBehaviour
 				// Record types other than ROB and ROBBED add nothing to the log.
 				if (RuntimeServices.EqualityOperator(recordType, "ROBBED"))
 				{
-					if (i != recordCount - 1)
+					if (text != string.Empty)
 					{
 						text = RuntimeServices.op_Addition(text, "\n");
 					}

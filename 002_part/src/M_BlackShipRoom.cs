@@ -389,12 +389,12 @@ public class M_BlackShipRoom : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Called for states 2 and 3. Each call adds another one-second repeating timer, and none is
-	/// cancelled here.
+	/// Called for states 2 and 3. Each call restarts the one-second repeating timer.
 	/// </summary>
 	public virtual void SetWorkSign(string _giftName)
 	{
 		this.isCounting = true;
+		this.CancelInvoke("timer_down");
 		this.InvokeRepeating("timer_down", 0f, 1f);
 		this.Viewer.GiftName.text = _giftName;
 	}

@@ -63,9 +63,10 @@ public class M_DiscountGoodsItem : UnityEngine.MonoBehaviour {
  				Viewer.RemainTime.text = ( ( ( ( ( "倒计时:" +day )+ "天" )+ hour )+ "时" )+ minute )+ "分" ;
 			else 
  				Viewer.RemainTime.text = ( ( ( "倒计时:" +hour )+ "时" )+ minute )+ "分" ;
-			// Runs once a second from InvokeRepeating, so each call drops one second; at zero it
-			// still shows and then goes negative, switching to the no deadline text.
-			leftTime -- ;
+			// Runs once a second from InvokeRepeating, so each call drops one second; it stays at
+			// zero once the offer has ended.
+			if (leftTime > 0 )
+ 				leftTime -- ;
 		}
 	}
 }

@@ -120,12 +120,12 @@ public class M_DiscountStores : UnityEngine.MonoBehaviour {
 	public virtual void  initShop ( object  _param  ){
 		var _goodList  = Reflect.field (_param , "GoodList" ) ;
 		var _length  = HxArray.getLength ((Array) _goodList ) ;
-		// Old rows are destroyed but goodList is never cleared, so later refreshes call Destroy on
-		// them again.
+		// Old rows are destroyed and dropped from goodList.
 		for (var _i  = 0 ;_i  < goodList.Count ;_i ++ ){
 			c_item = goodList [_i ] as C_DiscountGoodsItem ;
 			c_item .Destroy ();
 		}
+		goodList .Clear ();
 		// With an empty list only the sold-out message is set; the old rows are already gone.
 		if (_length == 0 ) Viewer.TopMsg.text = "商城物品已售完，敬请期待下次折扣活动上\"新的商品\"！";
 		else {

@@ -39,9 +39,8 @@ public class M_Fight : UnityEngine.MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Only the "Play" action does anything. The doll is built, shown for two seconds, then
-	/// destroyed, so a second "Play" within those two seconds replaces the field before the first
-	/// coroutine destroys it.
+	/// Only the "Play" action does anything. Each doll is built, shown for two seconds, then
+	/// destroyed; the head stays up until the newest doll goes.
 	/// </summary>
 	public virtual System.Collections.IEnumerator Fight2DBigEffect(global::Notification e) {
 		object data = (object)e.data;
@@ -65,6 +64,7 @@ public class M_Fight : UnityEngine.MonoBehaviour {
 				// A fresh doll is built for every play and parented under BigSkillPot. The scale
 				// of 200 sizes the 3D model for the UI layer.
 				c_PeopleDoll = new global::C_PeopleDoll();
+				global::C_PeopleDoll doll = c_PeopleDoll;
 				c_PeopleDoll.Build(null, ModelName, Viewer.BigSkillPot, this.transform);
 				m_PeopleDoll = c_PeopleDoll.Modeler;
 				m_PeopleDoll.HideBloodBar();
@@ -75,9 +75,11 @@ public class M_Fight : UnityEngine.MonoBehaviour {
 				m_PeopleDoll.SetPeopleLocationAndRoate((float)0, (float)0, (float)0, (float)170);
 				Viewer.BigHead.gameObject.SetActive(true);
 				yield return new UnityEngine.WaitForSeconds((float)2);
-				c_PeopleDoll.Destroy();
-				c_PeopleDoll = null;
-				Viewer.BigHead.gameObject.SetActive(false);
+				doll.Destroy();
+				if (c_PeopleDoll == doll) {
+					c_PeopleDoll = null;
+					Viewer.BigHead.gameObject.SetActive(false);
+				}
 			}
 		}
 	}

@@ -191,8 +191,8 @@ public class M_FruitInherit : UnityEngine.MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// The first call filters the list and builds it. Later calls refresh entries in place, so the
-	/// list never grows after the first load.
+	/// The first call filters the list and builds it. Later calls replace it, reusing the item
+	/// views and hiding those left over.
 	/// </summary>
 	private void on_HxInherit_AcceptInheritList(global::Notification e) {
 		M_FruitInherit thisHandle = this;
@@ -234,21 +234,23 @@ public class M_FruitInherit : UnityEngine.MonoBehaviour {
 						str3 = allAcceptFruit[j];
 						allAcceptFruit[j] = allAcceptFruit[k];
 						allAcceptFruit[k] = str3;
+						str1 = str2;
 					}
 				}
 			}
 		}
 		else {
 			int k2;
-			// The refresh reads incoming items at the same indices as the stored list. A
-			// filtered-out entry keeps its old value instead of being replaced.
-			for (k2 = 0; k2 < allAcceptFruit.Count; k2++) {
+			// The refresh replaces the stored list with the incoming entries, filtered as on the
+			// first load.
+			allAcceptFruit.Clear();
+			for (k2 = 0; k2 < len; k2++) {
 				object inArr3 = info;
 				if (!(info is Array)) inArr3 =  global::Boo.Lang.Runtime.RuntimeServices.Coerce(inArr3, typeof(Array));
 				object getInfo2 = HxArray.getChildByIndex((Array)inArr3, k2);
 				global::System.String conditions2 = (string)(((object)(global::Reflect.field(getInfo2, "Conditions"))).ToString());
 				if (!(conditions2.IndexOf(this.levelFlow) > -1)) {
-					allAcceptFruit[k2] = getInfo2;
+					allAcceptFruit.Add(getInfo2);
 				}
 			}
 			int j2;
@@ -266,11 +268,13 @@ public class M_FruitInherit : UnityEngine.MonoBehaviour {
 						str3 = allAcceptFruit[j2];
 						allAcceptFruit[j2] = allAcceptFruit[k3];
 						allAcceptFruit[k3] = str3;
+						str1 = str2;
 					}
 				}
 			}
 		}
 		int len2 = allAcceptFruit.Count;
+		foreach (C_FruitInheritItem item in allAcceptFruitV) item.SetViewerActive(false);
 		if (len2 == 0) {
 			Viewer.NoneFruit.active = true;
 		}
@@ -285,6 +289,7 @@ public class M_FruitInherit : UnityEngine.MonoBehaviour {
 				object val = allAcceptFruit[p];
 				if (i2 < allAcceptFruitV.Count) {
 					c_FruitInheritItem = (allAcceptFruitV[i2] as C_FruitInheritItem);
+					c_FruitInheritItem.SetViewerActive(true);
 					c_FruitInheritItem.SetInfo(p, val);
 				}
 				else {

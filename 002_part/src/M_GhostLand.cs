@@ -406,8 +406,9 @@ public class M_GhostLand : MonoBehaviour
     {
         if (_v.name == "LayerReward")
         {
-            // While a reward can be drawn, the button claims it and skips the tips toggle.
-            if (this.CanDraw)
+            // While a reward can be drawn and is not yet drawn, the button claims it and skips the
+            // tips toggle.
+            if (this.CanDraw && !this.HasDraw)
             {
                 (this).senMsg(null,"ReceiveLayerReward");
                 return;
@@ -636,6 +637,7 @@ public class M_GhostLand : MonoBehaviour
             this.c_cheapter = this.cheapterList[i] as C_GhostCheapter;
             (this.c_cheapter).Destroy();
         }
+        this.cheapterList.Clear();
     }
 
     private void destroyRewardItem()
@@ -647,6 +649,7 @@ public class M_GhostLand : MonoBehaviour
                 this.c_reward = this.rewardList[i] as C_GhostRewardItem;
                 (this.c_reward).Destroy();
             }
+            this.rewardList.Clear();
         }
     }
 
@@ -659,6 +662,7 @@ public class M_GhostLand : MonoBehaviour
                 this.c_rank = this.rankList[i] as C_GhostRankItem;
                 (this.c_rank).Destroy();
             }
+            this.rankList.Clear();
         }
     }
 

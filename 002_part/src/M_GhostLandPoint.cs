@@ -265,16 +265,16 @@ public class M_GhostLandPoint : MonoBehaviour {
 	
 	/// <summary>
 	/// Only forward moves change rows: the old row becomes "PASSED" and the new one "OPEN"; equal
-	/// or backward moves do nothing.
+	/// or backward moves do nothing. Before any fight click (oldNode -1) only the new row opens.
 	/// </summary>
 	void changeItemState(int _newNode) {
 		newNode = _newNode;
 		if(oldNode == newNode) return;
 		else if(oldNode < newNode) {
-			// oldNode starts at -1 and is set only by a fight click, so a "CurrentNode" before any
-			// click would index -1 here.
-			c_item = pointList[oldNode] as C_GhostPointItem;
-			c_item.changeState("PASSED");
+			if(oldNode >= 0) {
+				c_item = pointList[oldNode] as C_GhostPointItem;
+				c_item.changeState("PASSED");
+			}
 			c_item = pointList[newNode] as C_GhostPointItem; 
 			c_item.changeState("OPEN");
 		}

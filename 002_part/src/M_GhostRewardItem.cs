@@ -69,7 +69,7 @@ public class M_GhostRewardItem : MonoBehaviour
 	public virtual void on_click(MVCPassObject _v)
 	{
 		M_GhostRewardItem mGhostRewardItem = this;
-		if (_v.name == "GetRewardBtn" && CanDraw)
+		if (_v.name == "GetRewardBtn" && CanDraw && !HasDraw)
 		{
 			mGhostRewardItem.SentMsg(Id);
 		}

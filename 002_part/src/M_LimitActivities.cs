@@ -37,8 +37,9 @@ public class M_LimitActivities : MonoBehaviour
 	
 	public  void  Destroy (  )
 	{
-		if ( c_item != null )
-			c_item.Destroy();
+		if ( activityList != null )
+			foreach ( C_LimitActivityItem item in activityList )
+				item.Destroy();
 	}
 	
 	

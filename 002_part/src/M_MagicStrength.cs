@@ -66,7 +66,7 @@ public class M_MagicStrength : MonoBehaviour
 	
 	/// <summary>
 	/// Each button re-reads the input text first, because the player can type into it directly.
-	/// Int32.Parse throws on empty or non-numeric text.
+	/// Empty or non-numeric text counts as 0.
 	/// </summary>
 	private void on_click ( MVCPassObject _v )
 	{
@@ -81,7 +81,7 @@ public class M_MagicStrength : MonoBehaviour
 		}
 		else if ("Plus" == _v.name)
 		{
-			this.usedPill = System.Int32.Parse(this.Viewer.NumInput.value);
+			System.Int32.TryParse(this.Viewer.NumInput.value, out this.usedPill);
 			// Plus stops at totalPill, and Reduce stops at 0, so repeated clicks keep the count
 			// within 0..totalPill.
 			if (this.usedPill < this.totalPill)
@@ -96,7 +96,7 @@ public class M_MagicStrength : MonoBehaviour
 		}
 		else if ("Reduce" == _v.name)
 		{
-			this.usedPill = System.Int32.Parse(this.Viewer.NumInput.value);
+			System.Int32.TryParse(this.Viewer.NumInput.value, out this.usedPill);
 			if (this.usedPill > 0)
 			{
 				M_MagicStrength magicStrength2 = this;
@@ -109,16 +109,15 @@ public class M_MagicStrength : MonoBehaviour
 		}
 		else if ("Strength" == _v.name)
 		{
-			this.usedPill = System.Int32.Parse(this.Viewer.NumInput.value);
+			System.Int32.TryParse(this.Viewer.NumInput.value, out this.usedPill);
 			// A typed value above the owned count is clamped to totalPill before sending. The
 			// input text still shows the typed number.
 			if (this.usedPill > this.totalPill)
 			{
 				this.usedPill = this.totalPill;
 			}
-			// A negative count resets the input to 0, shows a tip and sends nothing. A count of
-			// exactly 0 is still sent as an upgrade request.
-			if (this.usedPill < 0)
+			// A count of 0 or less resets the input to 0, shows a tip and sends nothing.
+			if (this.usedPill <= 0)
 			{
 				this.usedPill = 0;
 				UIInput numInput2 = this.Viewer.NumInput;

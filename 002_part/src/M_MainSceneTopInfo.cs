@@ -10,7 +10,7 @@ public class M_MainSceneTopInfo : MonoBehaviour{
 	public V_MainSceneTopInfo Viewer;
 	public NotificationCenter Msger;
 	[NonSerialized]
-	static int Drug_Length;
+	int Drug_Length;
 	UnityScript.Lang.Array Drug_Arrlist = new UnityScript.Lang.Array();
 	C_BuyHP c_buyHp;
 	C_BuyStamina c_buyStamina;
@@ -759,9 +759,7 @@ public class M_MainSceneTopInfo : MonoBehaviour{
 					temp.name = "Game_Drug_pc_" + i;						
 					Drug_Arrlist.Add(temp.transform);
 				}
-				// Drug_Length is static, so it is shared by every instance while Drug_Arrlist
-				// belongs to this one; it must match the pool size for the show loop to index
-				// safely.
+				// Drug_Length must match the pool size for the show loop to index safely.
 				Drug_Length = Drug_Arrlist.length;
 		}
 		virtual public void on_HxBuffDrug_show(object uv){
