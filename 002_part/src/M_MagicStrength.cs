@@ -128,15 +128,6 @@ public class M_MagicStrength : MonoBehaviour
 			else
 			{
 				magicStrength.sendMessage(((int)(this.usedPill)), "Loyalty", "UILoyalty", "Upgrade");
-				// totalPill here is the value from the last init and is not changed by sending.
-				// The reset only happens when the player owned no pills.
-				if (this.totalPill == 0)
-				{
-					this.usedPill = 0;
-					UIInput numInput3 = this.Viewer.NumInput;
-					string text1 = "0";
-					numInput3.value = text1;
-				}
 			}
 		}
 	}
