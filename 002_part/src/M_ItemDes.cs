@@ -19,8 +19,8 @@ public class M_ItemDes : MonoBehaviour
 	{
 		Viewer.BgBtn.onClick.Add( new EventDelegate( this, "on_click", new MVCPassObject( this, "BgBtn" ) ) );
 		Viewer.Des.text = _data + System.String.Empty;
-		// The background is sized from the line height plus 30 and capped at 516.
-		int height = Viewer.Des.lineHeight < 516 ? Viewer.Des.lineHeight + 30 : 516;
+		// The background is sized from the label's full height plus 30 and capped at 516.
+		int height = Viewer.Des.height < 516 ? Viewer.Des.height + 30 : 516;
 		Viewer.BgSprite.SetDimensions( Viewer.BgSprite.width, height );
 	}
 	

@@ -60,7 +60,6 @@ public class UILabel : UIWidget
 	public string text = "";
 	public Color effectColor = new Color(0, 0, 0);
 	public int fontSize = 20;
-	public int lineHeight;
 	public Color gradientBottom = Color.white;
 }
 
