@@ -83,7 +83,7 @@ public class HxGuessActivity : HxObject
 	
 	public static new object __hx_createEmpty()
 	{
-		return new global::HxGuessActivity(((global::haxe.lang.EmptyObject) (global::haxe.lang.EmptyObject.EMPTY) ));
+		return new global::HxGuessActivity(global::haxe.lang.EmptyObject.EMPTY);
 	}
 	
 	
@@ -110,17 +110,17 @@ public class HxGuessActivity : HxObject
 	/// </summary>
 	public virtual void DinitGuessAcivity(object msg)
 	{
-		if (global::haxe.lang.Runtime.eq(((object) (global::haxe.lang.Runtime.getField(msg, "code", 1103409453, true)) ), ((object) (0) )))
+		if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(msg, "code", 1103409453, true), 0))
 		{
 			int a = 0;
 			// The content array is read again on every pass through the loop. An empty array
 			// leaves both slots and all quiz fields unchanged.
-			int b = ((int) (global::HxArray.getLength(((global::Array) (global::haxe.lang.Runtime.getField(msg, "content", 427265337, true)) ))) );
+			int b = global::HxArray.getLength(((global::Array) (global::haxe.lang.Runtime.getField(msg, "content", 427265337, true)) ));
 			while (a < b)
 			{
 				int c = a++;
 				object d = global::HxArray.getChildByIndex(((global::Array) (global::haxe.lang.Runtime.getField(msg, "content", 427265337, true)) ), c);
-				if (global::haxe.lang.Runtime.eq(((object) (global::haxe.lang.Runtime.getField(d, "id", 23515, true)) ), ((object) (global::HxActivity.GUESS_ACTIVITY) )))
+				if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(d, "id", 23515, true), global::HxActivity.GUESS_ACTIVITY))
 				{
 					if (((bool) (global::haxe.lang.Runtime.getField(d, "start", 67859554, true)) ))
 					{
@@ -136,7 +136,7 @@ public class HxGuessActivity : HxObject
 				}
 				
 				
-				if (global::haxe.lang.Runtime.eq(((object) (global::haxe.lang.Runtime.getField(d, "id", 23515, true)) ), ((object) (global::HxActivity.GUESS_ACTIVITY_TWO) )))
+				if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(d, "id", 23515, true), global::HxActivity.GUESS_ACTIVITY_TWO))
 				{
 					if (((bool) (global::haxe.lang.Runtime.getField(d, "start", 67859554, true)) ))
 					{
@@ -158,7 +158,7 @@ public class HxGuessActivity : HxObject
 			// set. If both slots are open, the last such entry in the list wins for question, end
 			// time and flags.
 			int e = 0;
-			int f = ((int) (global::HxArray.getLength(((global::Array) (global::haxe.lang.Runtime.getField(msg, "content", 427265337, true)) ))) );
+			int f = global::HxArray.getLength(((global::Array) (global::haxe.lang.Runtime.getField(msg, "content", 427265337, true)) ));
 			while (e < f)
 			{
 				int g = e++;
@@ -176,12 +176,12 @@ public class HxGuessActivity : HxObject
 					}
 					
 					
-					this.endTime = ((int) (global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(h, "endTime", 790726024, true))) );
+					this.endTime = global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(h, "endTime", 790726024, true));
 					this.rewardsResult = global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(h, "rewardsResult", 1984689697, true));
 					// Loading is started with no callback. The getGuessSO lookup further down only
 					// finds the question if its data is already there. Otherwise the player sees
 					// notice 480 and the window is hidden.
-					global::HxDataManager.instance().loadGuessModelByIds(new global::Array<object>(new object[]{this.currenQuestion}), ((global::System.Action) (null) ));
+					global::HxDataManager.instance().loadGuessModelByIds(new global::Array<object>(new object[]{this.currenQuestion}), null);
 				}
 				
 			}
@@ -197,15 +197,15 @@ public class HxGuessActivity : HxObject
 			this.Show = false;
 			if (!( this.start ))
 			{
-				global::HxMessageManager.Notice(global::HxTEXT.OneString(473), ((global::System.Action) (null) ));
-				this.GuessOut(((global::haxe.lang.Null<int>) (new global::haxe.lang.Null<int>(4, true)) ), ((object) (null) ));
+				global::HxMessageManager.Notice(global::HxTEXT.OneString(473), null);
+				this.GuessOut(new global::haxe.lang.Null<int>(4, true), null);
 				return;
 			}
 			
 			if (( this.answered ))
 			{
-				global::HxMessageManager.Notice(global::HxTEXT.OneString(479), ((global::System.Action) (null) ));
-				this.GuessOut(((global::haxe.lang.Null<int>) (new global::haxe.lang.Null<int>(4, true)) ), ((object) (null) ));
+				global::HxMessageManager.Notice(global::HxTEXT.OneString(479), null);
+				this.GuessOut(new global::haxe.lang.Null<int>(4, true), null);
 				return;
 			}
 			
@@ -213,13 +213,13 @@ public class HxGuessActivity : HxObject
 			object k = global::HxDataManager.instance().getGuessSO(this.currenQuestion);
 			if (k == null)
 			{
-				global::HxMessageManager.Notice(global::HxTEXT.OneString(480), ((global::System.Action) (null) ));
-				this.GuessOut(((global::haxe.lang.Null<int>) (new global::haxe.lang.Null<int>(4, true)) ), ((object) (null) ));
+				global::HxMessageManager.Notice(global::HxTEXT.OneString(480), null);
+				this.GuessOut(new global::haxe.lang.Null<int>(4, true), null);
 				return;
 			}
 			
-			global::haxe.lang.Runtime.setField(i, "Question", 6444870, ((object) (global::haxe.lang.Runtime.concat("", global::Std.@string(global::haxe.lang.Runtime.getField(k, "question", 649108262, true)))) ));
-			global::haxe.lang.Runtime.setField(i, "Time", 936769581, ((object) (this.endTime) ));
+			global::haxe.lang.Runtime.setField(i, "Question", 6444870, global::haxe.lang.Runtime.concat("", global::Std.@string(global::haxe.lang.Runtime.getField(k, "question", 649108262, true))));
+			global::haxe.lang.Runtime.setField(i, "Time", 936769581, this.endTime);
 			this.Answers = new global::Array<object>(new object[]{});
 			int l;
 			int m = 0;
@@ -287,15 +287,15 @@ public class HxGuessActivity : HxObject
 			// Answer text is read from the fields named "anser" plus the number, in IntArr order.
 			// Example: IntArr[0] = 3 reads field "anser3". The same IntArr must still be in place
 			// when the player picks, or the index sent back will not match the text shown.
-			global::haxe.lang.Runtime.callField(((object) (this.Answers) ), "push", 1247875546, ((global::Array) (new global::Array<object>(new object[]{global::Reflect.field(k, global::haxe.lang.Runtime.concat("anser", global::Std.@string(((object) (this.IntArr[0]) ))))})) ));
-			global::haxe.lang.Runtime.callField(((object) (this.Answers) ), "push", 1247875546, ((global::Array) (new global::Array<object>(new object[]{global::Reflect.field(k, global::haxe.lang.Runtime.concat("anser", global::Std.@string(((object) (this.IntArr[1]) ))))})) ));
-			global::haxe.lang.Runtime.callField(((object) (this.Answers) ), "push", 1247875546, ((global::Array) (new global::Array<object>(new object[]{global::Reflect.field(k, global::haxe.lang.Runtime.concat("anser", global::Std.@string(((object) (this.IntArr[2]) ))))})) ));
-			global::haxe.lang.Runtime.callField(((object) (this.Answers) ), "push", 1247875546, ((global::Array) (new global::Array<object>(new object[]{global::Reflect.field(k, global::haxe.lang.Runtime.concat("anser", global::Std.@string(((object) (this.IntArr[3]) ))))})) ));
-			global::haxe.lang.Runtime.setField(i, "Answers", 272562453, ((object) (this.Answers) ));
+			global::haxe.lang.Runtime.callField(this.Answers, "push", 1247875546, new global::Array<object>(new object[]{global::Reflect.field(k, global::haxe.lang.Runtime.concat("anser", global::Std.@string(this.IntArr[0])))}));
+			global::haxe.lang.Runtime.callField(this.Answers, "push", 1247875546, new global::Array<object>(new object[]{global::Reflect.field(k, global::haxe.lang.Runtime.concat("anser", global::Std.@string(this.IntArr[1])))}));
+			global::haxe.lang.Runtime.callField(this.Answers, "push", 1247875546, new global::Array<object>(new object[]{global::Reflect.field(k, global::haxe.lang.Runtime.concat("anser", global::Std.@string(this.IntArr[2])))}));
+			global::haxe.lang.Runtime.callField(this.Answers, "push", 1247875546, new global::Array<object>(new object[]{global::Reflect.field(k, global::haxe.lang.Runtime.concat("anser", global::Std.@string(this.IntArr[3])))}));
+			global::haxe.lang.Runtime.setField(i, "Answers", 272562453, this.Answers);
 			// Init is sent with the question data before Show, so the window has its content
 			// before it is made visible.
-			this.GuessOut(((global::haxe.lang.Null<int>) (new global::haxe.lang.Null<int>(1, true)) ), i);
-			this.GuessOut(((global::haxe.lang.Null<int>) (new global::haxe.lang.Null<int>(3, true)) ), ((object) (null) ));
+			this.GuessOut(new global::haxe.lang.Null<int>(1, true), i);
+			this.GuessOut(new global::haxe.lang.Null<int>(3, true), null);
 		}
 		
 	}
@@ -309,7 +309,7 @@ public class HxGuessActivity : HxObject
 	{
 		this.start = ((bool) (global::haxe.lang.Runtime.getField(msg, "start", 67859554, true)) );
 		this.answered = ((bool) (global::haxe.lang.Runtime.getField(msg, "answered", 1294545245, true)) );
-		if (global::haxe.lang.Runtime.eq(((object) (global::haxe.lang.Runtime.getField(msg, "id", 23515, true)) ), ((object) (global::HxActivity.GUESS_ACTIVITY) )))
+		if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(msg, "id", 23515, true), global::HxActivity.GUESS_ACTIVITY))
 		{
 			if (((bool) (global::haxe.lang.Runtime.getField(msg, "start", 67859554, true)) ))
 			{
@@ -322,7 +322,7 @@ public class HxGuessActivity : HxObject
 			
 		}
 		
-		if (global::haxe.lang.Runtime.eq(((object) (global::haxe.lang.Runtime.getField(msg, "id", 23515, true)) ), ((object) (global::HxActivity.GUESS_ACTIVITY_TWO) )))
+		if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(msg, "id", 23515, true), global::HxActivity.GUESS_ACTIVITY_TWO))
 		{
 			if (((bool) (global::haxe.lang.Runtime.getField(msg, "start", 67859554, true)) ))
 			{
@@ -345,7 +345,7 @@ public class HxGuessActivity : HxObject
 	/// </summary>
 	public virtual void D_Guess(object _v)
 	{
-		if (global::Reflect.hasField(_v, "content") && global::haxe.lang.Runtime.eq(((object) (global::haxe.lang.Runtime.getField(_v, "code", 1103409453, true)) ), ((object) (0) )))
+		if (global::Reflect.hasField(_v, "content") && global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "code", 1103409453, true), 0))
 		{
 			object b = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
 			// A success code with null content is ignored. No state changes and no notice is
@@ -355,26 +355,26 @@ public class HxGuessActivity : HxObject
 				return;
 			}
 			
-			this.endTime = ((int) (global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(b, "endTime", 790726024, true))) );
+			this.endTime = global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(b, "endTime", 790726024, true));
 			this.start = ((bool) (global::haxe.lang.Runtime.getField(b, "start", 67859554, true)) );
 			this.answered = ((bool) (global::haxe.lang.Runtime.getField(b, "answered", 1294545245, true)) );
 			this.currenQuestion = global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(b, "currentQuestion", 2063750271, true));
 			global::HxRewardsResult c = new global::HxRewardsResult();
 			c.setRewards(global::haxe.lang.Runtime.getField(b, "rewardsResult", 1984689697, true));
-			if (global::haxe.lang.Runtime.eq(((object) (global::haxe.lang.Runtime.getField(b, "correct", 1707042922, true)) ), ((object) (true) )))
+			if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(b, "correct", 1707042922, true), true))
 			{
-				global::HxMessageManager.Notice(global::HxTEXT.OneString(475), ((global::System.Action) (null) ));
+				global::HxMessageManager.Notice(global::HxTEXT.OneString(475), null);
 			}
 			else
 			{
-				global::HxMessageManager.Notice(global::HxTEXT.OneString(476), ((global::System.Action) (null) ));
+				global::HxMessageManager.Notice(global::HxTEXT.OneString(476), null);
 			}
 			
 			// Rewards are applied after the right-or-wrong notice has been queued.
-			c.Deal(((global::haxe.lang.Null<int>) (default(global::haxe.lang.Null<int>)) ));
+			c.Deal(default(global::haxe.lang.Null<int>));
 			// Any id other than GUESS_ACTIVITY is treated as the second slot. This differs from
 			// the other handlers, which check both ids explicitly.
-			if (global::haxe.lang.Runtime.eq(((object) (global::haxe.lang.Runtime.getField(b, "id", 23515, true)) ), ((object) (global::HxActivity.GUESS_ACTIVITY) )))
+			if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(b, "id", 23515, true), global::HxActivity.GUESS_ACTIVITY))
 			{
 				if (((bool) (global::haxe.lang.Runtime.getField(b, "start", 67859554, true)) ))
 				{
@@ -403,8 +403,8 @@ public class HxGuessActivity : HxObject
 			// further question is loaded.
 			if (!( ((bool) (global::haxe.lang.Runtime.getField(b, "start", 67859554, true)) ) ))
 			{
-				this.GuessOut(((global::haxe.lang.Null<int>) (new global::haxe.lang.Null<int>(4, true)) ), ((object) (null) ));
-				global::HxMessageManager.Notice(global::HxTEXT.OneString(471), ((global::System.Action) (null) ));
+				this.GuessOut(new global::haxe.lang.Null<int>(4, true), null);
+				global::HxMessageManager.Notice(global::HxTEXT.OneString(471), null);
 				global::HxActivity.instance().activityOut(1, global::HxActivity.instance().getActivityObj());
 				return;
 			}
@@ -416,20 +416,20 @@ public class HxGuessActivity : HxObject
 					this.currenQuestion = "";
 				}
 				
-				global::HxDataManager.instance().loadGuessModelByIds(new global::Array<object>(new object[]{this.currenQuestion}), ((global::System.Action) (null) ));
+				global::HxDataManager.instance().loadGuessModelByIds(new global::Array<object>(new object[]{this.currenQuestion}), null);
 			}
 			
 			object d = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{}), new global::Array<object>(new object[]{}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 			object f = global::HxDataManager.instance().getGuessSO(this.currenQuestion);
 			if (f == null)
 			{
-				global::HxMessageManager.Notice(global::HxTEXT.OneString(480), ((global::System.Action) (null) ));
-				this.GuessOut(((global::haxe.lang.Null<int>) (new global::haxe.lang.Null<int>(4, true)) ), ((object) (null) ));
+				global::HxMessageManager.Notice(global::HxTEXT.OneString(480), null);
+				this.GuessOut(new global::haxe.lang.Null<int>(4, true), null);
 				return;
 			}
 			
-			global::haxe.lang.Runtime.setField(d, "Question", 6444870, ((object) (global::haxe.lang.Runtime.concat("", global::Std.@string(global::haxe.lang.Runtime.getField(f, "question", 649108262, true)))) ));
-			global::haxe.lang.Runtime.setField(d, "Time", 936769581, ((object) (this.endTime) ));
+			global::haxe.lang.Runtime.setField(d, "Question", 6444870, global::haxe.lang.Runtime.concat("", global::Std.@string(global::haxe.lang.Runtime.getField(f, "question", 649108262, true))));
+			global::haxe.lang.Runtime.setField(d, "Time", 936769581, this.endTime);
 			this.Answers = new global::Array<object>(new object[]{});
 			int e;
 			int g = 0;
@@ -490,25 +490,25 @@ public class HxGuessActivity : HxObject
 				
 			}
 			
-			global::haxe.lang.Runtime.callField(((object) (this.Answers) ), "push", 1247875546, ((global::Array) (new global::Array<object>(new object[]{global::Reflect.field(f, global::haxe.lang.Runtime.concat("anser", global::Std.@string(((object) (this.IntArr[0]) ))))})) ));
-			global::haxe.lang.Runtime.callField(((object) (this.Answers) ), "push", 1247875546, ((global::Array) (new global::Array<object>(new object[]{global::Reflect.field(f, global::haxe.lang.Runtime.concat("anser", global::Std.@string(((object) (this.IntArr[1]) ))))})) ));
-			global::haxe.lang.Runtime.callField(((object) (this.Answers) ), "push", 1247875546, ((global::Array) (new global::Array<object>(new object[]{global::Reflect.field(f, global::haxe.lang.Runtime.concat("anser", global::Std.@string(((object) (this.IntArr[2]) ))))})) ));
-			global::haxe.lang.Runtime.callField(((object) (this.Answers) ), "push", 1247875546, ((global::Array) (new global::Array<object>(new object[]{global::Reflect.field(f, global::haxe.lang.Runtime.concat("anser", global::Std.@string(((object) (this.IntArr[3]) ))))})) ));
-			global::haxe.lang.Runtime.setField(d, "Answers", 272562453, ((object) (this.Answers) ));
-			this.GuessOut(((global::haxe.lang.Null<int>) (new global::haxe.lang.Null<int>(1, true)) ), d);
-			this.GuessOut(((global::haxe.lang.Null<int>) (new global::haxe.lang.Null<int>(3, true)) ), ((object) (null) ));
+			global::haxe.lang.Runtime.callField(this.Answers, "push", 1247875546, new global::Array<object>(new object[]{global::Reflect.field(f, global::haxe.lang.Runtime.concat("anser", global::Std.@string(this.IntArr[0])))}));
+			global::haxe.lang.Runtime.callField(this.Answers, "push", 1247875546, new global::Array<object>(new object[]{global::Reflect.field(f, global::haxe.lang.Runtime.concat("anser", global::Std.@string(this.IntArr[1])))}));
+			global::haxe.lang.Runtime.callField(this.Answers, "push", 1247875546, new global::Array<object>(new object[]{global::Reflect.field(f, global::haxe.lang.Runtime.concat("anser", global::Std.@string(this.IntArr[2])))}));
+			global::haxe.lang.Runtime.callField(this.Answers, "push", 1247875546, new global::Array<object>(new object[]{global::Reflect.field(f, global::haxe.lang.Runtime.concat("anser", global::Std.@string(this.IntArr[3])))}));
+			global::haxe.lang.Runtime.setField(d, "Answers", 272562453, this.Answers);
+			this.GuessOut(new global::haxe.lang.Null<int>(1, true), d);
+			this.GuessOut(new global::haxe.lang.Null<int>(3, true), null);
 		}
 		else
 		{
 			object h = global::haxe.lang.Runtime.getField(_v, "code", 1103409453, true);
 			{
-				if (global::haxe.lang.Runtime.eq(h, ((object) (( - 1) ) )))
+				if (global::haxe.lang.Runtime.eq(h, -1))
 				{
-					global::HxMessageManager.Notice(global::HxTEXT.OneString(473), ((global::System.Action) (null) ));
+					global::HxMessageManager.Notice(global::HxTEXT.OneString(473), null);
 				}
-				else if (global::haxe.lang.Runtime.eq(h, ((object) (( - 2) ) )))
+				else if (global::haxe.lang.Runtime.eq(h, -2))
 				{
-					global::HxMessageManager.Notice(global::HxTEXT.OneString(477), ((global::System.Action) (null) ));
+					global::HxMessageManager.Notice(global::HxTEXT.OneString(477), null);
 				}
 				
 			}
@@ -525,7 +525,7 @@ public class HxGuessActivity : HxObject
 	{
 		if (param1 == 0)
 		{
-			global::HxMessageManager.Notice(global::HxTEXT.OneString(474), ((global::System.Action) (null) ));
+			global::HxMessageManager.Notice(global::HxTEXT.OneString(474), null);
 			return;
 		}
 		
@@ -533,7 +533,7 @@ public class HxGuessActivity : HxObject
 		a.code = global::HxMessageCode.U_GUESS;
 		// The JSON body is built by plain string concatenation, with no escaping of the activity
 		// id.
-		a.serverData = global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("{", "\"activityId\":\""), this._currentQuess), "\",\"answer\":\""), global::haxe.lang.Runtime.toString(((object) (param1) ))), "\"}");
+		a.serverData = global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("{", "\"activityId\":\""), this._currentQuess), "\",\"answer\":\""), global::haxe.lang.Runtime.toString(param1)), "\"}");
 		global::HxMessageManager.instance().sendMessage(a.gcontent(), default(global::haxe.lang.Null<bool>));
 	}
 	
@@ -561,20 +561,20 @@ public class HxGuessActivity : HxObject
 	{
 		if (( this.answered ))
 		{
-			global::HxMessageManager.Notice(global::HxTEXT.OneString(472), ((global::System.Action) (null) ));
-			this.GuessOut(((global::haxe.lang.Null<int>) (new global::haxe.lang.Null<int>(4, true)) ), ((object) (null) ));
+			global::HxMessageManager.Notice(global::HxTEXT.OneString(472), null);
+			this.GuessOut(new global::haxe.lang.Null<int>(4, true), null);
 			return;
 		}
 		
 		if (!( this.start ))
 		{
-			global::HxMessageManager.Notice(global::HxTEXT.OneString(473), ((global::System.Action) (null) ));
-			this.GuessOut(((global::haxe.lang.Null<int>) (new global::haxe.lang.Null<int>(4, true)) ), ((object) (null) ));
+			global::HxMessageManager.Notice(global::HxTEXT.OneString(473), null);
+			this.GuessOut(new global::haxe.lang.Null<int>(4, true), null);
 			return;
 		}
 		
 		object a = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{((global::HxGuessActivity) (this) )}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{global::HxWinIds.WIN_Answer}));
-		this.UICreated(((object) (null) ));
+		this.UICreated(null);
 	}
 	
 	
@@ -584,28 +584,28 @@ public class HxGuessActivity : HxObject
 	/// </summary>
 	public virtual void UICreated(object Mark)
 	{
-		this.initGuessAcivity(((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(true, true)) ));
+		this.initGuessAcivity(new global::haxe.lang.Null<bool>(true, true));
 	}
 	
 	
 	public virtual void event_in(object _v)
 	{
-		if (global::haxe.lang.Runtime.eq(((object) (global::haxe.lang.Runtime.getField(_v, "EventNode", 434762524, true)) ), ((object) ("Answer") )))
+		if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventNode", 434762524, true), "Answer"))
 		{
-			if (global::haxe.lang.Runtime.eq(((object) (global::haxe.lang.Runtime.getField(_v, "EventFrom", 346197636, true)) ), ((object) ("UIAnswer") )))
+			if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventFrom", 346197636, true), "UIAnswer"))
 			{
-				if (global::haxe.lang.Runtime.eq(((object) (global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true)) ), ((object) ("TimeOut") )))
+				if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true), "TimeOut"))
 				{
-					this.GuessOut(((global::haxe.lang.Null<int>) (new global::haxe.lang.Null<int>(4, true)) ), ((object) (null) ));
-					global::HxMessageManager.Notice(global::HxTEXT.OneString(471), ((global::System.Action) (null) ));
+					this.GuessOut(new global::haxe.lang.Null<int>(4, true), null);
+					global::HxMessageManager.Notice(global::HxTEXT.OneString(471), null);
 				}
-				else if (global::haxe.lang.Runtime.eq(((object) (global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true)) ), ((object) ("Hide") )))
+				else if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true), "Hide"))
 				{
-					this.GuessOut(((global::haxe.lang.Null<int>) (new global::haxe.lang.Null<int>(4, true)) ), ((object) (null) ));
+					this.GuessOut(new global::haxe.lang.Null<int>(4, true), null);
 				}
-				else if (global::haxe.lang.Runtime.eq(((object) (global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true)) ), ((object) ("SelectSure") )))
+				else if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true), "SelectSure"))
 				{
-					int b = ((int) (global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true))) );
+					int b = global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true));
 					// EventParam is the 1-based position of the answer as shown in the window.
 					// IntArr maps that position back to the answer's own number, so the server
 					// gets the number in the question data, not the screen slot. Example: with
@@ -633,21 +633,21 @@ public class HxGuessActivity : HxObject
 		{
 			case 1:
 			{
-				global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, ((global::Array) (new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxAnswer", "Answer", "click", param, "Init"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))})) ));
+				global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxAnswer", "Answer", "click", param, "Init"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
 				break;
 			}
 			
 			
 			case 3:
 			{
-				global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, ((global::Array) (new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxAnswer", "Answer", "click", param, "Show"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))})) ));
+				global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxAnswer", "Answer", "click", param, "Show"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
 				break;
 			}
 			
 			
 			case 4:
 			{
-				global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, ((global::Array) (new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxAnswer", "Answer", "click", param, "Hide"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))})) ));
+				global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxAnswer", "Answer", "click", param, "Hide"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
 				break;
 			}
 			
@@ -725,7 +725,7 @@ public class HxGuessActivity : HxObject
 			
 			case 1324191748:
 			{
-				return this.m_status = ((int) (global::haxe.lang.Runtime.toInt(value)) );
+				return this.m_status = global::haxe.lang.Runtime.toInt(value);
 			}
 			
 			
@@ -737,7 +737,7 @@ public class HxGuessActivity : HxObject
 			
 			case 790726024:
 			{
-				return this.endTime = ((int) (global::haxe.lang.Runtime.toInt(value)) );
+				return this.endTime = global::haxe.lang.Runtime.toInt(value);
 			}
 			
 			
@@ -803,7 +803,7 @@ public class HxGuessActivity : HxObject
 			
 			case 1392483538:
 			{
-				return this.IntArr = ((global::Array<int>) (((global::Array) (value) ).cast<int>()) );
+				return this.IntArr = ((global::Array) (value) ).cast<int>();
 			}
 			
 			
@@ -1038,7 +1038,7 @@ public class HxGuessActivity : HxObject
 			
 			case 1135408663:
 			{
-				this.GuessOut(((global::haxe.lang.Null<int>) (global::haxe.lang.Null<object>.ofDynamic<int>(dynargs[0])) ), dynargs[1]);
+				this.GuessOut(global::haxe.lang.Null<object>.ofDynamic<int>(dynargs[0]), dynargs[1]);
 				break;
 			}
 			
@@ -1066,14 +1066,14 @@ public class HxGuessActivity : HxObject
 			
 			case 102023512:
 			{
-				this.initGuessAcivity(((global::haxe.lang.Null<bool>) (global::haxe.lang.Null<object>.ofDynamic<bool>(dynargs[0])) ));
+				this.initGuessAcivity(global::haxe.lang.Null<object>.ofDynamic<bool>(dynargs[0]));
 				break;
 			}
 			
 			
 			case 939497237:
 			{
-				this.startGuess(((int) (global::haxe.lang.Runtime.toInt(dynargs[0])) ));
+				this.startGuess(global::haxe.lang.Runtime.toInt(dynargs[0]));
 				break;
 			}
 			
@@ -1101,7 +1101,7 @@ public class HxGuessActivity : HxObject
 			
 			case 1281239699:
 			{
-				this.swap(((global::Array) (dynargs[0]) ), ((int) (global::haxe.lang.Runtime.toInt(dynargs[1])) ), ((int) (global::haxe.lang.Runtime.toInt(dynargs[2])) ));
+				this.swap(((global::Array) (dynargs[0]) ), global::haxe.lang.Runtime.toInt(dynargs[1]), global::haxe.lang.Runtime.toInt(dynargs[2]));
 				break;
 			}
 			

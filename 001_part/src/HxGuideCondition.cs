@@ -66,7 +66,7 @@ public class HxGuideCondition : HxObject
 	
 	public static new object __hx_createEmpty()
 	{
-		return new global::HxGuideCondition(((global::haxe.lang.EmptyObject) (global::haxe.lang.EmptyObject.EMPTY) ));
+		return new global::HxGuideCondition(global::haxe.lang.EmptyObject.EMPTY);
 	}
 	
 	

@@ -75,7 +75,7 @@ public class HxOpenActivity : haxe.lang.HxObject {
         object msg = null;
         Array resData = HxOpenActivityManager.instance().redPot;
         msg = new haxe.lang.DynamicObject(new Array<int>(new int[] { 346197636, 434762524, 501799892, 811699763, 1171064394 }), new Array<object>(new object[] { "HxServicePacksRedPot", "ServicePacks", "click", resData, "RedPot" }), new Array<int>(new int[] { }), new Array<double>(new double[] { }));
-        haxe.lang.Runtime.callField(this.root, "event_out", 55820969, (( Array<object> )(new Array<object>(new object[]{(( object )(msg) )}))));
+        haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new Array<object>(new object[]{msg}));
     }
 
     /// <summary>
@@ -89,25 +89,25 @@ public class HxOpenActivity : haxe.lang.HxObject {
         // but still triggers the indicator refresh below.
         if ((global::haxe.lang.Runtime.eq(haxe.lang.Runtime.getField(_v, "EventNode", 434762524, true), "ServicePacks") && global::haxe.lang.Runtime.eq(haxe.lang.Runtime.getField(_v, "EventFrom", 346197636, true), "UIServicePacks"))) {
             object id = haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true);
-            if (global::haxe.lang.Runtime.eq((( object )(id) ), "Hide")) {
+            if (global::haxe.lang.Runtime.eq(id, "Hide")) {
                 activityOut(3, null);
-            } else if (global::haxe.lang.Runtime.eq((( object )(id) ), "CelebrateOpen")) {
+            } else if (global::haxe.lang.Runtime.eq(id, "CelebrateOpen")) {
                 activityOut(1, activityManager.getActivityData(new haxe.lang.Null<int>(1, true)));
-            } else if (global::haxe.lang.Runtime.eq((( object )(id) ), "RegisteTwo")) {
+            } else if (global::haxe.lang.Runtime.eq(id, "RegisteTwo")) {
                 activityOut(4, activityManager.getActivityData(new haxe.lang.Null<int>(2, true)));
-            } else if (global::haxe.lang.Runtime.eq((( object )(id) ), "RegisteThree")) {
+            } else if (global::haxe.lang.Runtime.eq(id, "RegisteThree")) {
                 activityOut(5, activityManager.getActivityData(new haxe.lang.Null<int>(3, true)));
-            } else if (global::haxe.lang.Runtime.eq((( object )(id) ), "RegisteSeven")) {
+            } else if (global::haxe.lang.Runtime.eq(id, "RegisteSeven")) {
                 activityOut(6, activityManager.getActivityData(new haxe.lang.Null<int>(4, true)));
-            } else if (global::haxe.lang.Runtime.eq((( object )(id) ), "RegisteTwentyFirst")) {
+            } else if (global::haxe.lang.Runtime.eq(id, "RegisteTwentyFirst")) {
                 activityOut(7, activityManager.getActivityData(new haxe.lang.Null<int>(5, true)));
-            } else if (global::haxe.lang.Runtime.eq((( object )(id) ), "RegisteTwentyEighth")) {
+            } else if (global::haxe.lang.Runtime.eq(id, "RegisteTwentyEighth")) {
                 activityOut(8, activityManager.getActivityData(new haxe.lang.Null<int>(6, true)));
-            } else if (global::haxe.lang.Runtime.eq((( object )(id) ), "GainReward")) {
+            } else if (global::haxe.lang.Runtime.eq(id, "GainReward")) {
                 // EventParam is turned into a string before the claim, so a numeric or null
                 // parameter reaches the manager in its string form.
                 activityManager.activityFinish(haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)));
-            } else if (global::haxe.lang.Runtime.eq((( object )(id) ), "GainCardReward")) {
+            } else if (global::haxe.lang.Runtime.eq(id, "GainCardReward")) {
                 // An empty EventParam shows notice text 260 instead of requesting a card. Only the
                 // exact empty string is caught here; a missing field goes through to getNewCard.
                 if (global::haxe.lang.Runtime.eq(haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true), string.Empty)) {
@@ -115,11 +115,11 @@ public class HxOpenActivity : haxe.lang.HxObject {
                 } else {
                     activityManager.getNewCard(haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)));
                 }
-            } else if (global::haxe.lang.Runtime.eq((( object )(id) ), "CheckVIPInfo")) {
+            } else if (global::haxe.lang.Runtime.eq(id, "CheckVIPInfo")) {
                 // Both gift-detail ids send output code 9 and differ only in the mode passed to
                 // giftTips: 1 for the VIP view and 2 for the plain view.
                 activityOut(9, activityManager.giftTips(haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)), 1));
-            } else if (global::haxe.lang.Runtime.eq((( object )(id) ), "CheckInfo")) {
+            } else if (global::haxe.lang.Runtime.eq(id, "CheckInfo")) {
                 activityOut(9, activityManager.giftTips(haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)), 2));
             }
             // Runs after every handled id, including "Hide" and the claims, so the indicator is
@@ -128,7 +128,7 @@ public class HxOpenActivity : haxe.lang.HxObject {
             object msg = null;
             Array resData = HxOpenActivityManager.instance().redPot;
             msg = new haxe.lang.DynamicObject(new Array<int>(new int[] { 346197636, 434762524, 501799892, 811699763, 1171064394 }), new Array<object>(new object[] { "HxServicePacksRedPot", "ServicePacks", "click", resData, "RedPot" }), new Array<int>(new int[] { }), new Array<double>(new double[] { }));
-            haxe.lang.Runtime.callField(this.root, "event_out", 55820969, (( Array<object> )(new Array<object>(new object[]{(( object )(msg) )}))));
+            haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new Array<object>(new object[]{msg}));
         }
     }
 
@@ -141,45 +141,45 @@ public class HxOpenActivity : haxe.lang.HxObject {
     public virtual void activityOut(int mark, object param) {
         switch (mark) {
         case 1:
-            haxe.lang.Runtime.callField(this.root, "event_out", 55820969, (( Array<object> )(new Array<object>(new object[]{(( object )(new haxe.lang.DynamicObject(new Array<int>(new int[] { 346197636, 434762524, 501799892, 811699763, 1171064394 }), new Array<object>(new object[] { "HxServicePacks", "ServicePacks", "click", (( object )(param) ), "CelebrateOpen" }), new Array<int>(new int[] { }), new Array<double>(new double[] { }))) )}))));
+            haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new Array<object>(new object[]{new haxe.lang.DynamicObject(new Array<int>(new int[] { 346197636, 434762524, 501799892, 811699763, 1171064394 }), new Array<object>(new object[] { "HxServicePacks", "ServicePacks", "click", param, "CelebrateOpen" }), new Array<int>(new int[] { }), new Array<double>(new double[] { }))}));
             break;
 
         case 2:
-            haxe.lang.Runtime.callField(this.root, "event_out", 55820969, (( Array<object> )(new Array<object>(new object[]{(( object )(new haxe.lang.DynamicObject(new Array<int>(new int[] { 346197636, 434762524, 501799892, 811699763, 1171064394 }), new Array<object>(new object[] { "HxServicePacks", "ServicePacks", "click", (( object )(param) ), "Show" }), new Array<int>(new int[] { }), new Array<double>(new double[] { }))) )}))));
+            haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new Array<object>(new object[]{new haxe.lang.DynamicObject(new Array<int>(new int[] { 346197636, 434762524, 501799892, 811699763, 1171064394 }), new Array<object>(new object[] { "HxServicePacks", "ServicePacks", "click", param, "Show" }), new Array<int>(new int[] { }), new Array<double>(new double[] { }))}));
             break;
 
         case 3:
-            haxe.lang.Runtime.callField(this.root, "event_out", 55820969, (( Array<object> )(new Array<object>(new object[]{(( object )(new haxe.lang.DynamicObject(new Array<int>(new int[] { 346197636, 434762524, 501799892, 811699763, 1171064394 }), new Array<object>(new object[] { "HxServicePacks", "ServicePacks", "click", (( object )(param) ), "Hide" }), new Array<int>(new int[] { }), new Array<double>(new double[] { }))) )}))));
+            haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new Array<object>(new object[]{new haxe.lang.DynamicObject(new Array<int>(new int[] { 346197636, 434762524, 501799892, 811699763, 1171064394 }), new Array<object>(new object[] { "HxServicePacks", "ServicePacks", "click", param, "Hide" }), new Array<int>(new int[] { }), new Array<double>(new double[] { }))}));
             break;
 
         case 4:
-            haxe.lang.Runtime.callField(this.root, "event_out", 55820969, (( Array<object> )(new Array<object>(new object[]{(( object )(new haxe.lang.DynamicObject(new Array<int>(new int[] { 346197636, 434762524, 501799892, 811699763, 1171064394 }), new Array<object>(new object[] { "HxServicePacks", "ServicePacks", "click", (( object )(param) ), "RegisteTwo" }), new Array<int>(new int[] { }), new Array<double>(new double[] { }))) )}))));
+            haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new Array<object>(new object[]{new haxe.lang.DynamicObject(new Array<int>(new int[] { 346197636, 434762524, 501799892, 811699763, 1171064394 }), new Array<object>(new object[] { "HxServicePacks", "ServicePacks", "click", param, "RegisteTwo" }), new Array<int>(new int[] { }), new Array<double>(new double[] { }))}));
             break;
 
         case 5:
-            haxe.lang.Runtime.callField(this.root, "event_out", 55820969, (( Array<object> )(new Array<object>(new object[]{(( object )(new haxe.lang.DynamicObject(new Array<int>(new int[] { 346197636, 434762524, 501799892, 811699763, 1171064394 }), new Array<object>(new object[] { "HxServicePacks", "ServicePacks", "click", (( object )(param) ), "RegisteThree" }), new Array<int>(new int[] { }), new Array<double>(new double[] { }))) )}))));
+            haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new Array<object>(new object[]{new haxe.lang.DynamicObject(new Array<int>(new int[] { 346197636, 434762524, 501799892, 811699763, 1171064394 }), new Array<object>(new object[] { "HxServicePacks", "ServicePacks", "click", param, "RegisteThree" }), new Array<int>(new int[] { }), new Array<double>(new double[] { }))}));
             break;
 
         case 6:
-            haxe.lang.Runtime.callField(this.root, "event_out", 55820969, (( Array<object> )(new Array<object>(new object[]{(( object )(new haxe.lang.DynamicObject(new Array<int>(new int[] { 346197636, 434762524, 501799892, 811699763, 1171064394 }), new Array<object>(new object[] { "HxServicePacks", "ServicePacks", "click", (( object )(param) ), "RegisteSeven" }), new Array<int>(new int[] { }), new Array<double>(new double[] { }))) )}))));
+            haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new Array<object>(new object[]{new haxe.lang.DynamicObject(new Array<int>(new int[] { 346197636, 434762524, 501799892, 811699763, 1171064394 }), new Array<object>(new object[] { "HxServicePacks", "ServicePacks", "click", param, "RegisteSeven" }), new Array<int>(new int[] { }), new Array<double>(new double[] { }))}));
             break;
 
         case 7:
-            haxe.lang.Runtime.callField(this.root, "event_out", 55820969, (( Array<object> )(new Array<object>(new object[]{(( object )(new haxe.lang.DynamicObject(new Array<int>(new int[] { 346197636, 434762524, 501799892, 811699763, 1171064394 }), new Array<object>(new object[] { "HxServicePacks", "ServicePacks", "click", (( object )(param) ), "RegisteTwentyFirst" }), new Array<int>(new int[] { }), new Array<double>(new double[] { }))) )}))));
+            haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new Array<object>(new object[]{new haxe.lang.DynamicObject(new Array<int>(new int[] { 346197636, 434762524, 501799892, 811699763, 1171064394 }), new Array<object>(new object[] { "HxServicePacks", "ServicePacks", "click", param, "RegisteTwentyFirst" }), new Array<int>(new int[] { }), new Array<double>(new double[] { }))}));
             break;
 
         case 8:
-            haxe.lang.Runtime.callField(this.root, "event_out", 55820969, (( Array<object> )(new Array<object>(new object[]{(( object )(new haxe.lang.DynamicObject(new Array<int>(new int[] { 346197636, 434762524, 501799892, 811699763, 1171064394 }), new Array<object>(new object[] { "HxServicePacks", "ServicePacks", "click", (( object )(param) ), "RegisteTwentyEighth" }), new Array<int>(new int[] { }), new Array<double>(new double[] { }))) )}))));
+            haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new Array<object>(new object[]{new haxe.lang.DynamicObject(new Array<int>(new int[] { 346197636, 434762524, 501799892, 811699763, 1171064394 }), new Array<object>(new object[] { "HxServicePacks", "ServicePacks", "click", param, "RegisteTwentyEighth" }), new Array<int>(new int[] { }), new Array<double>(new double[] { }))}));
             break;
 
         // Code 9 is always sent as "CheckInfo", even when the request came from "CheckVIPInfo".
         // The interface tells the two apart only through the giftTips result.
         case 9:
-            haxe.lang.Runtime.callField(this.root, "event_out", 55820969, (( Array<object> )(new Array<object>(new object[]{(( object )(new haxe.lang.DynamicObject(new Array<int>(new int[] { 346197636, 434762524, 501799892, 811699763, 1171064394 }), new Array<object>(new object[] { "HxServicePacks", "ServicePacks", "click", (( object )(param) ), "CheckInfo" }), new Array<int>(new int[] { }), new Array<double>(new double[] { }))) )}))));
+            haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new Array<object>(new object[]{new haxe.lang.DynamicObject(new Array<int>(new int[] { 346197636, 434762524, 501799892, 811699763, 1171064394 }), new Array<object>(new object[] { "HxServicePacks", "ServicePacks", "click", param, "CheckInfo" }), new Array<int>(new int[] { }), new Array<double>(new double[] { }))}));
             break;
 
         case 10:
-            haxe.lang.Runtime.callField(this.root, "event_out", 55820969, (( Array<object> )(new Array<object>(new object[]{(( object )(new haxe.lang.DynamicObject(new Array<int>(new int[] { 346197636, 434762524, 501799892, 811699763, 1171064394 }), new Array<object>(new object[] { "HxServicePacks", "ServicePacks", "click", (( object )(param) ), "MainMenuOpen" }), new Array<int>(new int[] { }), new Array<double>(new double[] { }))) )}))));
+            haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new Array<object>(new object[]{new haxe.lang.DynamicObject(new Array<int>(new int[] { 346197636, 434762524, 501799892, 811699763, 1171064394 }), new Array<object>(new object[] { "HxServicePacks", "ServicePacks", "click", param, "MainMenuOpen" }), new Array<int>(new int[] { }), new Array<double>(new double[] { }))}));
             break;
         }
     }
@@ -206,7 +206,7 @@ public class HxOpenActivity : haxe.lang.HxObject {
         switch (hash) {
         case 1269755426:
             {
-                return global::haxe.lang.Runtime.toDouble(this.root = (( object )(value) ));
+                return global::haxe.lang.Runtime.toDouble(this.root = value);
             }
 
         }
@@ -330,7 +330,7 @@ public class HxOpenActivity : haxe.lang.HxObject {
 
         case 2100786687:
             {
-                this.activityOut(((int) ((global::haxe.lang.Runtime.toInt(dynargs[0]))) ), dynargs[1]);
+                this.activityOut(global::haxe.lang.Runtime.toInt(dynargs[0]), dynargs[1]);
                 break;
             }
 

@@ -83,13 +83,13 @@ public class HxPointHero : haxe.lang.HxObject
 	/// </summary>
 	public virtual    void DataReady(object _v)
 	{
-		if (haxe.lang.Runtime.eq(((object) (haxe.lang.Runtime.getField(haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true), "Id", 16379, true)) ), ((object) (global::HxDataManager.LOAD_Generalsample) )))
+		if (haxe.lang.Runtime.eq(haxe.lang.Runtime.getField(haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true), "Id", 16379, true), global::HxDataManager.LOAD_Generalsample))
 		{
 			this.generalsample = ((Array) (haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)) );
 		}
 		else
 		{
-			if (haxe.lang.Runtime.eq(((object) (haxe.lang.Runtime.getField(haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true), "Id", 16379, true)) ), ((object) (global::HxDataManager.LOAD_Generalpatternsample) )))
+			if (haxe.lang.Runtime.eq(haxe.lang.Runtime.getField(haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true), "Id", 16379, true), global::HxDataManager.LOAD_Generalpatternsample))
 			{
 				this.generalpattersample = ((Array) (haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)) );
 				this.MenuOpen();
@@ -115,8 +115,8 @@ public class HxPointHero : haxe.lang.HxObject
 	
 	public virtual    void MenuOpen()
 	{
-		object createParam = new haxe.lang.DynamicObject(new Array<int>(new int[]{3955238}), new Array<object>(new object[]{((object) (this) )}), new Array<int>(new int[]{1570215671}), new Array<double>(new double[]{(global::HxWinIds.WIN_PointHero)}));
-		global::HxCreate.Create(((object) (createParam) ), default(haxe.lang.Null<bool>));
+		object createParam = new haxe.lang.DynamicObject(new Array<int>(new int[]{3955238}), new Array<object>(new object[]{this}), new Array<int>(new int[]{1570215671}), new Array<double>(new double[]{(global::HxWinIds.WIN_PointHero)}));
+		global::HxCreate.Create(createParam, default(haxe.lang.Null<bool>));
 	}
 	
 	
@@ -131,16 +131,16 @@ public class HxPointHero : haxe.lang.HxObject
 		// generalNums first.
 		if (( this.generalNums.length == 0 ))
 		{
-			haxe.lang.Runtime.setField(obj, "Type", 937565914, ((object) (1) ));
+			haxe.lang.Runtime.setField(obj, "Type", 937565914, 1);
 		}
 		else
 		{
 			obj = this.getPointHeroData();
-			haxe.lang.Runtime.setField(obj, "Type", 937565914, ((object) (2) ));
+			haxe.lang.Runtime.setField(obj, "Type", 937565914, 2);
 		}
 		
-		haxe.lang.Runtime.setField(obj, "Residue", 817094699, ((object) (this.residue) ));
-		this.pointHeroOut(1, ((object) (obj) ));
+		haxe.lang.Runtime.setField(obj, "Residue", 817094699, this.residue);
+		this.pointHeroOut(1, obj);
 	}
 	
 	
@@ -154,7 +154,7 @@ public class HxPointHero : haxe.lang.HxObject
 		{
 			int _g1 = 0;
 			Array _g = this.generalpattersample;
-			while (( _g1 < ((int) (haxe.lang.Runtime.getField_f(((object) (_g) ), "length", 520590566, true)) )))
+			while (( _g1 < ((int) (haxe.lang.Runtime.getField_f(_g, "length", 520590566, true)) )))
 			{
 				object item = _g[_g1];
 				_g1++;
@@ -163,7 +163,7 @@ public class HxPointHero : haxe.lang.HxObject
 				haxe.lang.Runtime.setField(obj, "RewardDesc", 2133757312, haxe.lang.Runtime.getField(item, "desc", 1114005073, true));
 				haxe.lang.Runtime.setField(obj, "RewardCopper", 1807872008, haxe.lang.Runtime.getField(item, "copper", 1227642649, true));
 				haxe.lang.Runtime.setField(obj, "RewardGeste", 62983991, haxe.lang.Runtime.getField(item, "geste", 291501382, true));
-				haxe.lang.Runtime.callField(((object) (rewardArr) ), "push", 1247875546, ((Array) (new Array<object>(new object[]{((object) (obj) )})) ));
+				haxe.lang.Runtime.callField(rewardArr, "push", 1247875546, new Array<object>(new object[]{obj}));
 			}
 			
 		}
@@ -183,22 +183,22 @@ public class HxPointHero : haxe.lang.HxObject
 		{
 			int _g = 0;
 			Array<object> _g1 = this.generalNums;
-			while (( _g < ((Array<object>) (_g1) ).length ))
+			while (( _g < _g1.length ))
 			{
 				// Ids are compared as strings, so numeric ids from the server are converted before
 				// matching.
-				string n = haxe.lang.Runtime.toString(((Array<object>) (_g1) )[_g]);
+				string n = haxe.lang.Runtime.toString(_g1[_g]);
 				_g++;
 				{
 					int _g2 = 0;
 					Array _g11 = this.generalsample;
-					while (( _g2 < ((int) (haxe.lang.Runtime.getField_f(((object) (_g11) ), "length", 520590566, true)) )))
+					while (( _g2 < ((int) (haxe.lang.Runtime.getField_f(_g11, "length", 520590566, true)) )))
 					{
 						object item = _g11[_g2];
 						_g2++;
-						if (haxe.lang.Runtime.eq(((object) (haxe.lang.Runtime.getField(item, "id", 23515, true)) ), ((object) (n) )))
+						if (haxe.lang.Runtime.eq(haxe.lang.Runtime.getField(item, "id", 23515, true), n))
 						{
-							haxe.lang.Runtime.callField(((object) (heroArr) ), "push", 1247875546, ((Array) (new Array<object>(new object[]{((object) (haxe.lang.Runtime.getField(item, "id", 23515, true)) )})) ));
+							haxe.lang.Runtime.callField(heroArr, "push", 1247875546, new Array<object>(new object[]{haxe.lang.Runtime.getField(item, "id", 23515, true)}));
 						}
 						
 					}
@@ -217,10 +217,10 @@ public class HxPointHero : haxe.lang.HxObject
 		haxe.lang.Runtime.setField(obj, "RewardCopper", 1807872008, haxe.lang.Runtime.getField(this.generalpattersample[rewardIndex], "copper", 1227642649, true));
 		haxe.lang.Runtime.setField(obj, "RewardGeste", 62983991, haxe.lang.Runtime.getField(this.generalpattersample[rewardIndex], "geste", 291501382, true));
 		// Lets the window highlight the same position as in the RewardInit list.
-		haxe.lang.Runtime.setField(obj, "RewardIndex", 813020419, ((object) (rewardIndex) ));
-		haxe.lang.Runtime.setField(obj, "HeroArr", 22240871, ((object) (heroArr) ));
-		haxe.lang.Runtime.setField(obj, "CostGold", 1959453613, ((object) (this.expendGolds) ));
-		return ((object) (obj) );
+		haxe.lang.Runtime.setField(obj, "RewardIndex", 813020419, rewardIndex);
+		haxe.lang.Runtime.setField(obj, "HeroArr", 22240871, heroArr);
+		haxe.lang.Runtime.setField(obj, "CostGold", 1959453613, this.expendGolds);
+		return obj;
 	}
 	
 	
@@ -230,8 +230,8 @@ public class HxPointHero : haxe.lang.HxObject
 	/// </summary>
 	public virtual    void setServerData(object content)
 	{
-		this.generalNums = ((Array<object>) (((Array) (((Array) (haxe.lang.Runtime.getField(content, "generalNums", 467397301, true)) )).cast<object>())) );
-		this.residue = ((int) (haxe.lang.Runtime.toInt(haxe.lang.Runtime.getField(content, "residue", 1667414091, true))) );
+		this.generalNums = ((Array) (haxe.lang.Runtime.getField(content, "generalNums", 467397301, true)) ).cast<object>();
+		this.residue = haxe.lang.Runtime.toInt(haxe.lang.Runtime.getField(content, "residue", 1667414091, true));
 		// With no draws left, the menu button stops flashing.
 		if (( this.residue == 0 ))
 		{
@@ -240,7 +240,7 @@ public class HxPointHero : haxe.lang.HxObject
 		
 		if ((haxe.lang.Runtime.getField(content, "expendGolds", 1513799061, true) != null))
 		{
-			this.expendGolds = ((int) (haxe.lang.Runtime.toInt(haxe.lang.Runtime.getField(content, "expendGolds", 1513799061, true))) );
+			this.expendGolds = haxe.lang.Runtime.toInt(haxe.lang.Runtime.getField(content, "expendGolds", 1513799061, true));
 		}
 		
 		if ((haxe.lang.Runtime.getField(content, "rewardFixed", 248544133, true) != null))
@@ -258,7 +258,7 @@ public class HxPointHero : haxe.lang.HxObject
 	public virtual    void DreceiveReward(object _v)
 	{
 		global::HxLoading.Release(global::HxLoading.Common, new haxe.lang.Null<bool>(false, true));
-		if (haxe.lang.Runtime.eq(((object) (haxe.lang.Runtime.getField(_v, "code", 1103409453, true)) ), ((object) (0) )))
+		if (haxe.lang.Runtime.eq(haxe.lang.Runtime.getField(_v, "code", 1103409453, true), 0))
 		{
 			global::HxRoleUser.instance().refreshPurse(haxe.lang.Runtime.getField(haxe.lang.Runtime.getField(_v, "content", 427265337, true), "purse", 1250808991, true));
 			// The notices look up copper and geste of the claimed reward before the server's new
@@ -287,7 +287,7 @@ public class HxPointHero : haxe.lang.HxObject
 	public virtual    void DchangePointHero(object _v)
 	{
 		global::HxLoading.Release(global::HxLoading.Common, new haxe.lang.Null<bool>(false, true));
-		if (haxe.lang.Runtime.eq(((object) (haxe.lang.Runtime.getField(_v, "code", 1103409453, true)) ), ((object) (0) )))
+		if (haxe.lang.Runtime.eq(haxe.lang.Runtime.getField(_v, "code", 1103409453, true), 0))
 		{
 			this.setServerData(haxe.lang.Runtime.getField(_v, "content", 427265337, true));
 			global::HxRoleUser.instance().refreshPurse(haxe.lang.Runtime.getField(haxe.lang.Runtime.getField(_v, "content", 427265337, true), "purse", 1250808991, true));
@@ -296,12 +296,12 @@ public class HxPointHero : haxe.lang.HxObject
 		else
 		{
 			object code = haxe.lang.Runtime.getField(_v, "code", 1103409453, true);
-			if (haxe.lang.Runtime.eq(code, ((object) (-2) )))
+			if (haxe.lang.Runtime.eq(code, -2))
 			{
 				global::HxMessageManager.Notice(global::HxTEXT.OneString(130), default(haxe.lang.Null<bool>));
 				global::HxCharge.CallCharge();
 			}
-			else if (haxe.lang.Runtime.eq(code, ((object) (-3) )))
+			else if (haxe.lang.Runtime.eq(code, -3))
 			{
 				global::HxMessageManager.Notice(global::HxTEXT.OneString(957), default(haxe.lang.Null<bool>));
 			}
@@ -318,7 +318,7 @@ public class HxPointHero : haxe.lang.HxObject
 	public virtual    void DstartPointHero(object _v)
 	{
 		global::HxLoading.Release(global::HxLoading.Common, new haxe.lang.Null<bool>(false, true));
-		if (haxe.lang.Runtime.eq(((object) (haxe.lang.Runtime.getField(_v, "code", 1103409453, true)) ), ((object) (0) )))
+		if (haxe.lang.Runtime.eq(haxe.lang.Runtime.getField(_v, "code", 1103409453, true), 0))
 		{
 			this.setServerData(haxe.lang.Runtime.getField(_v, "content", 427265337, true));
 			this.sendUIdatainit();
@@ -326,7 +326,7 @@ public class HxPointHero : haxe.lang.HxObject
 		else
 		{
 			object code = haxe.lang.Runtime.getField(_v, "code", 1103409453, true);
-			if (haxe.lang.Runtime.eq(code, ((object) (-1) )))
+			if (haxe.lang.Runtime.eq(code, -1))
 			{
 				global::HxMessageManager.Notice(global::HxTEXT.OneString(956), default(haxe.lang.Null<bool>));
 			}
@@ -343,12 +343,12 @@ public class HxPointHero : haxe.lang.HxObject
 	/// </summary>
 	public virtual    void DinitPointHero(object _v)
 	{
-		if (haxe.lang.Runtime.eq(((object) (haxe.lang.Runtime.getField(_v, "code", 1103409453, true)) ), ((object) (0) )))
+		if (haxe.lang.Runtime.eq(haxe.lang.Runtime.getField(_v, "code", 1103409453, true), 0))
 		{
 			if (this.isFirstIn)
 			{
 				// Flashes only when draws remain and the feature's menu entry is open.
-				if (haxe.lang.Runtime.compare(((object) (haxe.lang.Runtime.getField(haxe.lang.Runtime.getField(_v, "content", 427265337, true), "residue", 1667414091, true)) ), ((object) (0) )) > 0)
+				if (haxe.lang.Runtime.compare(haxe.lang.Runtime.getField(haxe.lang.Runtime.getField(_v, "content", 427265337, true), "residue", 1667414091, true), 0) > 0)
 				{
 					if (global::HxMainMenu.CheckOpen("dianjiang,72", new haxe.lang.Null<bool>(false, true), default(haxe.lang.Null<int>)))
 					{
@@ -363,7 +363,7 @@ public class HxPointHero : haxe.lang.HxObject
 			this.setServerData(haxe.lang.Runtime.getField(_v, "content", 427265337, true));
 			// An empty pattern sample means the sample data has not been loaded yet, so the load
 			// is requested and DataReady opens the window when it arrives.
-			if (( ((int) (haxe.lang.Runtime.getField_f(((object) (this.generalpattersample) ), "length", 520590566, true)) ) == 0 ))
+			if (( ((int) (haxe.lang.Runtime.getField_f(this.generalpattersample, "length", 520590566, true)) ) == 0 ))
 			{
 				global::HxDataManager.instance().loadGeneralsample();
 			}
@@ -387,7 +387,7 @@ public class HxPointHero : haxe.lang.HxObject
 	public virtual    void receiveReward()
 	{
 		global::HxMessage gameMsg = new global::HxMessage();
-		gameMsg.code = ((string) (global::HxMessageCode.POINTHERO_REWARD) );
+		gameMsg.code = global::HxMessageCode.POINTHERO_REWARD;
 		global::HxMessageManager.instance().sendMessage(gameMsg.gcontent(), default(haxe.lang.Null<bool>));
 	}
 	
@@ -399,7 +399,7 @@ public class HxPointHero : haxe.lang.HxObject
 	public virtual    void changePointHero(string changeStr)
 	{
 		global::HxMessage gameMsg = new global::HxMessage();
-		gameMsg.code = ((string) (global::HxMessageCode.POINTHERO_CHANGE) );
+		gameMsg.code = global::HxMessageCode.POINTHERO_CHANGE;
 		gameMsg.serverData = haxe.lang.Runtime.concat(haxe.lang.Runtime.concat("{\"changeStatus\":\"", changeStr), "\"}");
 		global::HxMessageManager.instance().sendMessage(gameMsg.gcontent(), default(haxe.lang.Null<bool>));
 	}
@@ -408,7 +408,7 @@ public class HxPointHero : haxe.lang.HxObject
 	public virtual    void startPointHero()
 	{
 		global::HxMessage gameMsg = new global::HxMessage();
-		gameMsg.code = ((string) (global::HxMessageCode.POINTHERO_START) );
+		gameMsg.code = global::HxMessageCode.POINTHERO_START;
 		global::HxMessageManager.instance().sendMessage(gameMsg.gcontent(), default(haxe.lang.Null<bool>));
 	}
 	
@@ -426,7 +426,7 @@ public class HxPointHero : haxe.lang.HxObject
 		}
 		
 		global::HxMessage gameMsg = new global::HxMessage();
-		gameMsg.code = ((string) (global::HxMessageCode.POINTHERO_INIT) );
+		gameMsg.code = global::HxMessageCode.POINTHERO_INIT;
 		global::HxMessageManager.instance().sendMessage(gameMsg.gcontent(), default(haxe.lang.Null<bool>));
 	}
 	
@@ -437,32 +437,32 @@ public class HxPointHero : haxe.lang.HxObject
 	/// </summary>
 	public virtual    void event_in(object _v)
 	{
-		if (haxe.lang.Runtime.eq(((object) (haxe.lang.Runtime.getField(_v, "EventNode", 434762524, true)) ), ((object) ("PointHero") )))
+		if (haxe.lang.Runtime.eq(haxe.lang.Runtime.getField(_v, "EventNode", 434762524, true), "PointHero"))
 		{
-			if (haxe.lang.Runtime.eq(((object) (haxe.lang.Runtime.getField(_v, "EventFrom", 346197636, true)) ), ((object) ("UIPointHero") )))
+			if (haxe.lang.Runtime.eq(haxe.lang.Runtime.getField(_v, "EventFrom", 346197636, true), "UIPointHero"))
 			{
 				object action = haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true);
-				if (haxe.lang.Runtime.eq(((object) (action) ), ((object) ("Hide") )))
+				if (haxe.lang.Runtime.eq(action, "Hide"))
 				{
 					this.pointHeroOut(3, default(object));
 				}
 				else
 				{
-					if (haxe.lang.Runtime.eq(((object) (action) ), ((object) ("StartPoint") )))
+					if (haxe.lang.Runtime.eq(action, "StartPoint"))
 					{
 						global::HxLoading.Register(global::HxLoading.Common, new haxe.lang.Null<bool>(false, true));
 						this.startPointHero();
 					}
 					else
 					{
-						if (haxe.lang.Runtime.eq(((object) (action) ), ((object) ("ChangeHero") )))
+						if (haxe.lang.Runtime.eq(action, "ChangeHero"))
 						{
 							global::HxLoading.Register(global::HxLoading.Common, new haxe.lang.Null<bool>(false, true));
 							this.changePointHero(haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)));
 						}
 						else
 						{
-							if (haxe.lang.Runtime.eq(((object) (action) ), ((object) ("ReceiveReward") )))
+							if (haxe.lang.Runtime.eq(action, "ReceiveReward"))
 							{
 								global::HxLoading.Register(global::HxLoading.Common, new haxe.lang.Null<bool>(false, true));
 								this.receiveReward();
@@ -487,18 +487,18 @@ public class HxPointHero : haxe.lang.HxObject
 	/// </summary>
 	public virtual    void pointHeroOut(int mark, object param)
 	{
-		switch (((int) (mark) ))
+		switch (mark)
 		{
 			case 1:
 			{
-				haxe.lang.Runtime.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(new object[]{((object) (new haxe.lang.DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{((object) ("HxPointHero") ), ((object) ("PointHero") ), ((object) ("click") ), ((object) (param) ), ((object) ("Init") )}), new Array<int>(new int[]{}), new Array<double>(new double[]{}))) )})) ));
+				haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new Array<object>(new object[]{new haxe.lang.DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{"HxPointHero", "PointHero", "click", param, "Init"}), new Array<int>(new int[]{}), new Array<double>(new double[]{}))}));
 				break;
 			}
 			
 			
 			case 2:
 			{
-				haxe.lang.Runtime.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(new object[]{((object) (new haxe.lang.DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{((object) ("HxPointHero") ), ((object) ("PointHero") ), ((object) ("click") ), ((object) (param) ), ((object) ("Show") )}), new Array<int>(new int[]{}), new Array<double>(new double[]{}))) )})) ));
+				haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new Array<object>(new object[]{new haxe.lang.DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{"HxPointHero", "PointHero", "click", param, "Show"}), new Array<int>(new int[]{}), new Array<double>(new double[]{}))}));
 				break;
 			}
 			
@@ -507,14 +507,14 @@ public class HxPointHero : haxe.lang.HxObject
 			{
 				// Hide also toggles the main camera before the window is told to hide.
 				global::HxMainMenu.instance().cameraCloseOrOpen("SHmain");
-				haxe.lang.Runtime.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(new object[]{((object) (new haxe.lang.DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{((object) ("HxPointHero") ), ((object) ("PointHero") ), ((object) ("click") ), ((object) (param) ), ((object) ("Hide") )}), new Array<int>(new int[]{}), new Array<double>(new double[]{}))) )})) ));
+				haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new Array<object>(new object[]{new haxe.lang.DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{"HxPointHero", "PointHero", "click", param, "Hide"}), new Array<int>(new int[]{}), new Array<double>(new double[]{}))}));
 				break;
 			}
 			
 			
 			case 4:
 			{
-				haxe.lang.Runtime.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(new object[]{((object) (new haxe.lang.DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{((object) ("HxPointHero") ), ((object) ("PointHero") ), ((object) ("click") ), ((object) (param) ), ((object) ("RewardInit") )}), new Array<int>(new int[]{}), new Array<double>(new double[]{}))) )})) ));
+				haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new Array<object>(new object[]{new haxe.lang.DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{"HxPointHero", "PointHero", "click", param, "RewardInit"}), new Array<int>(new int[]{}), new Array<double>(new double[]{}))}));
 				break;
 			}
 			
@@ -575,49 +575,49 @@ public class HxPointHero : haxe.lang.HxObject
 		{
 			case 1667414091:
 			{
-				return ((object) (this.residue = ((int) (haxe.lang.Runtime.toInt(@value)) )) );
+				return this.residue = haxe.lang.Runtime.toInt(@value);
 			}
 			
 			
 			case 1513799061:
 			{
-				return ((object) (this.expendGolds = ((int) (haxe.lang.Runtime.toInt(@value)) )) );
+				return this.expendGolds = haxe.lang.Runtime.toInt(@value);
 			}
 			
 			
 			case 248544133:
 			{
-				return ((object) (this.rewardFixed = haxe.lang.Runtime.toString(@value)) );
+				return this.rewardFixed = haxe.lang.Runtime.toString(@value);
 			}
 			
 			
 			case 17736043:
 			{
-				return ((object) (this.isFirstIn = ((bool) (@value) )) );
+				return this.isFirstIn = ((bool) (@value) );
 			}
 			
 			
 			case 467397301:
 			{
-				return ((object) (this.generalNums = ((Array<object>) (((Array) (((Array) (@value) )).cast<object>())) )) );
+				return this.generalNums = ((Array) (@value) ).cast<object>();
 			}
 			
 			
 			case 793529904:
 			{
-				return ((object) (this.generalpattersample = ((Array) (@value) )) );
+				return this.generalpattersample = ((Array) (@value) );
 			}
 			
 			
 			case 31627602:
 			{
-				return ((object) (this.generalsample = ((Array) (@value) )) );
+				return this.generalsample = ((Array) (@value) );
 			}
 			
 			
 			case 1269755426:
 			{
-				return ((object) (this.root = ((object) (@value) )) );
+				return this.root = @value;
 			}
 			
 			
@@ -637,163 +637,163 @@ public class HxPointHero : haxe.lang.HxObject
 		{
 			case 1316815289:
 			{
-				return ((object) (new haxe.lang.Closure(this, "DataReady", 1316815289)) );
+				return new haxe.lang.Closure(this, "DataReady", 1316815289);
 			}
 			
 			
 			case 944129524:
 			{
-				return ((object) (new haxe.lang.Closure(this, "UICreated", 944129524)) );
+				return new haxe.lang.Closure(this, "UICreated", 944129524);
 			}
 			
 			
 			case 701820201:
 			{
-				return ((object) (new haxe.lang.Closure(this, "MenuOpen", 701820201)) );
+				return new haxe.lang.Closure(this, "MenuOpen", 701820201);
 			}
 			
 			
 			case 701998038:
 			{
-				return ((object) (new haxe.lang.Closure(this, "sendUIdatainit", 701998038)) );
+				return new haxe.lang.Closure(this, "sendUIdatainit", 701998038);
 			}
 			
 			
 			case 315606716:
 			{
-				return ((object) (new haxe.lang.Closure(this, "getRewardArr", 315606716)) );
+				return new haxe.lang.Closure(this, "getRewardArr", 315606716);
 			}
 			
 			
 			case 713238846:
 			{
-				return ((object) (new haxe.lang.Closure(this, "getPointHeroData", 713238846)) );
+				return new haxe.lang.Closure(this, "getPointHeroData", 713238846);
 			}
 			
 			
 			case 310126799:
 			{
-				return ((object) (new haxe.lang.Closure(this, "setServerData", 310126799)) );
+				return new haxe.lang.Closure(this, "setServerData", 310126799);
 			}
 			
 			
 			case 1939350254:
 			{
-				return ((object) (new haxe.lang.Closure(this, "DreceiveReward", 1939350254)) );
+				return new haxe.lang.Closure(this, "DreceiveReward", 1939350254);
 			}
 			
 			
 			case 1037176086:
 			{
-				return ((object) (new haxe.lang.Closure(this, "DchangePointHero", 1037176086)) );
+				return new haxe.lang.Closure(this, "DchangePointHero", 1037176086);
 			}
 			
 			
 			case 1283309292:
 			{
-				return ((object) (new haxe.lang.Closure(this, "DstartPointHero", 1283309292)) );
+				return new haxe.lang.Closure(this, "DstartPointHero", 1283309292);
 			}
 			
 			
 			case 1266051190:
 			{
-				return ((object) (new haxe.lang.Closure(this, "DinitPointHero", 1266051190)) );
+				return new haxe.lang.Closure(this, "DinitPointHero", 1266051190);
 			}
 			
 			
 			case 1032715698:
 			{
-				return ((object) (new haxe.lang.Closure(this, "receiveReward", 1032715698)) );
+				return new haxe.lang.Closure(this, "receiveReward", 1032715698);
 			}
 			
 			
 			case 1426530522:
 			{
-				return ((object) (new haxe.lang.Closure(this, "changePointHero", 1426530522)) );
+				return new haxe.lang.Closure(this, "changePointHero", 1426530522);
 			}
 			
 			
 			case 967266216:
 			{
-				return ((object) (new haxe.lang.Closure(this, "startPointHero", 967266216)) );
+				return new haxe.lang.Closure(this, "startPointHero", 967266216);
 			}
 			
 			
 			case 359416634:
 			{
-				return ((object) (new haxe.lang.Closure(this, "initPointHero", 359416634)) );
+				return new haxe.lang.Closure(this, "initPointHero", 359416634);
 			}
 			
 			
 			case 17736043:
 			{
-				return ((object) (this.isFirstIn) );
+				return this.isFirstIn;
 			}
 			
 			
 			case 248544133:
 			{
-				return ((object) (this.rewardFixed) );
+				return this.rewardFixed;
 			}
 			
 			
 			case 1513799061:
 			{
-				return ((object) (this.expendGolds) );
+				return this.expendGolds;
 			}
 			
 			
 			case 1667414091:
 			{
-				return ((object) (this.residue) );
+				return this.residue;
 			}
 			
 			
 			case 467397301:
 			{
-				return ((object) (this.generalNums) );
+				return this.generalNums;
 			}
 			
 			
 			case 793529904:
 			{
-				return ((object) (this.generalpattersample) );
+				return this.generalpattersample;
 			}
 			
 			
 			case 31627602:
 			{
-				return ((object) (this.generalsample) );
+				return this.generalsample;
 			}
 			
 			
 			case 313554500:
 			{
-				return ((object) (new haxe.lang.Closure(this, "pointHeroOut", 313554500)) );
+				return new haxe.lang.Closure(this, "pointHeroOut", 313554500);
 			}
 			
 			
 			case 1169898256:
 			{
-				return ((object) (new haxe.lang.Closure(this, "init", 1169898256)) );
+				return new haxe.lang.Closure(this, "init", 1169898256);
 			}
 			
 			
 			case 1269755426:
 			{
-				return ((object) (this.root) );
+				return this.root;
 			}
 			
 			
 			case 1088435754:
 			{
-				return ((object) (new haxe.lang.Closure(this, "event_in", 1088435754)) );
+				return new haxe.lang.Closure(this, "event_in", 1088435754);
 			}
 			
 			
 			case 612624596:
 			{
-				return ((object) (new haxe.lang.Closure(this, "destory", 612624596)) );
+				return new haxe.lang.Closure(this, "destory", 612624596);
 			}
 			
 			
@@ -845,14 +845,14 @@ public class HxPointHero : haxe.lang.HxObject
 		{
 			case 944129524:
 			{
-				this.UICreated(((object) (dynargs[0]) ));
+				this.UICreated(dynargs[0]);
 				break;
 			}
 			
 			
 			case 1316815289:
 			{
-				this.DataReady(((object) (dynargs[0]) ));
+				this.DataReady(dynargs[0]);
 				break;
 			}
 			
@@ -873,47 +873,47 @@ public class HxPointHero : haxe.lang.HxObject
 			
 			case 315606716:
 			{
-				return ((object) (this.getRewardArr()) );
+				return this.getRewardArr();
 			}
 			
 			
 			case 713238846:
 			{
-				return ((object) (this.getPointHeroData()) );
+				return this.getPointHeroData();
 			}
 			
 			
 			case 310126799:
 			{
-				this.setServerData(((object) (dynargs[0]) ));
+				this.setServerData(dynargs[0]);
 				break;
 			}
 			
 			
 			case 1939350254:
 			{
-				this.DreceiveReward(((object) (dynargs[0]) ));
+				this.DreceiveReward(dynargs[0]);
 				break;
 			}
 			
 			
 			case 1037176086:
 			{
-				this.DchangePointHero(((object) (dynargs[0]) ));
+				this.DchangePointHero(dynargs[0]);
 				break;
 			}
 			
 			
 			case 1283309292:
 			{
-				this.DstartPointHero(((object) (dynargs[0]) ));
+				this.DstartPointHero(dynargs[0]);
 				break;
 			}
 			
 			
 			case 1266051190:
 			{
-				this.DinitPointHero(((object) (dynargs[0]) ));
+				this.DinitPointHero(dynargs[0]);
 				break;
 			}
 			
@@ -948,7 +948,7 @@ public class HxPointHero : haxe.lang.HxObject
 			
 			case 313554500:
 			{
-				this.pointHeroOut(((int) (haxe.lang.Runtime.toInt(dynargs[0])) ), ((object) (dynargs[1]) ));
+				this.pointHeroOut(haxe.lang.Runtime.toInt(dynargs[0]), dynargs[1]);
 				break;
 			}
 			
@@ -962,7 +962,7 @@ public class HxPointHero : haxe.lang.HxObject
 			
 			case 1088435754:
 			{
-				this.event_in(((object) (dynargs[0]) ));
+				this.event_in(dynargs[0]);
 				break;
 			}
 			
