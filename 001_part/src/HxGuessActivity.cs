@@ -98,9 +98,9 @@ public class HxGuessActivity : HxObject
 	/// </summary>
 	public virtual void swap(global::Array arr, int index1, int index2)
 	{
-		object a = arr[index1];
+		object first = arr[index1];
 		arr[index1] = arr[index2];
-		arr[index2] = a;
+		arr[index2] = first;
 	}
 	
 	
@@ -112,17 +112,16 @@ public class HxGuessActivity : HxObject
 	{
 		if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(msg, "code", 1103409453, true), 0))
 		{
-			int a = 0;
+			int i = 0;
 			// The content array is read again on every pass through the loop. An empty array
 			// leaves both slots and all quiz fields unchanged.
-			int b = global::HxArray.getLength(((global::Array) (global::haxe.lang.Runtime.getField(msg, "content", 427265337, true)) ));
-			while (a < b)
+			int slotCount = global::HxArray.getLength(((global::Array) (global::haxe.lang.Runtime.getField(msg, "content", 427265337, true)) ));
+			while (i < slotCount)
 			{
-				int c = a++;
-				object d = global::HxArray.getChildByIndex(((global::Array) (global::haxe.lang.Runtime.getField(msg, "content", 427265337, true)) ), c);
-				if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(d, "id", 23515, true), global::HxActivity.GUESS_ACTIVITY))
+				object slot = global::HxArray.getChildByIndex(((global::Array) (global::haxe.lang.Runtime.getField(msg, "content", 427265337, true)) ), i++);
+				if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(slot, "id", 23515, true), global::HxActivity.GUESS_ACTIVITY))
 				{
-					if (((bool) (global::haxe.lang.Runtime.getField(d, "start", 67859554, true)) ))
+					if (((bool) (global::haxe.lang.Runtime.getField(slot, "start", 67859554, true)) ))
 					{
 						global::HxActivity.instance().setActivityStatus(global::HxActivity.GUESS_ACTIVITY, global::HxActivity.STATUS_OPEN);
 					}
@@ -131,14 +130,14 @@ public class HxGuessActivity : HxObject
 						global::HxActivity.instance().setActivityStatus(global::HxActivity.GUESS_ACTIVITY, global::HxActivity.STATUS_TIMEOUT);
 					}
 					
-					this.StartOne = global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(d, "starhour", 985794038, true));
-					this.EndOne = global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(d, "endhour", 1012817535, true));
+					this.StartOne = global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(slot, "starhour", 985794038, true));
+					this.EndOne = global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(slot, "endhour", 1012817535, true));
 				}
 				
 				
-				if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(d, "id", 23515, true), global::HxActivity.GUESS_ACTIVITY_TWO))
+				if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(slot, "id", 23515, true), global::HxActivity.GUESS_ACTIVITY_TWO))
 				{
-					if (((bool) (global::haxe.lang.Runtime.getField(d, "start", 67859554, true)) ))
+					if (((bool) (global::haxe.lang.Runtime.getField(slot, "start", 67859554, true)) ))
 					{
 						global::HxActivity.instance().setActivityStatus(global::HxActivity.GUESS_ACTIVITY_TWO, global::HxActivity.STATUS_OPEN);
 					}
@@ -147,8 +146,8 @@ public class HxGuessActivity : HxObject
 						global::HxActivity.instance().setActivityStatus(global::HxActivity.GUESS_ACTIVITY_TWO, global::HxActivity.STATUS_TIMEOUT);
 					}
 					
-					this.StartTwo = global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(d, "starhour", 985794038, true));
-					this.EndTwo = global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(d, "endhour", 1012817535, true));
+					this.StartTwo = global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(slot, "starhour", 985794038, true));
+					this.EndTwo = global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(slot, "endhour", 1012817535, true));
 				}
 				
 			}
@@ -157,17 +156,16 @@ public class HxGuessActivity : HxObject
 			// This second pass reads the global quiz state from every entry whose start flag is
 			// set. If both slots are open, the last such entry in the list wins for question, end
 			// time and flags.
-			int e = 0;
-			int f = global::HxArray.getLength(((global::Array) (global::haxe.lang.Runtime.getField(msg, "content", 427265337, true)) ));
-			while (e < f)
+			int j = 0;
+			int entryCount = global::HxArray.getLength(((global::Array) (global::haxe.lang.Runtime.getField(msg, "content", 427265337, true)) ));
+			while (j < entryCount)
 			{
-				int g = e++;
-				object h = global::HxArray.getChildByIndex(((global::Array) (global::haxe.lang.Runtime.getField(msg, "content", 427265337, true)) ), g);
-				if (((bool) (global::haxe.lang.Runtime.getField(h, "start", 67859554, true)) ))
+				object entry = global::HxArray.getChildByIndex(((global::Array) (global::haxe.lang.Runtime.getField(msg, "content", 427265337, true)) ), j++);
+				if (((bool) (global::haxe.lang.Runtime.getField(entry, "start", 67859554, true)) ))
 				{
-					this.start = ((bool) (global::haxe.lang.Runtime.getField(h, "start", 67859554, true)) );
-					this.answered = ((bool) (global::haxe.lang.Runtime.getField(h, "answered", 1294545245, true)) );
-					this.currenQuestion = global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(h, "currentQuestion", 2063750271, true));
+					this.start = ((bool) (global::haxe.lang.Runtime.getField(entry, "start", 67859554, true)) );
+					this.answered = ((bool) (global::haxe.lang.Runtime.getField(entry, "answered", 1294545245, true)) );
+					this.currenQuestion = global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(entry, "currentQuestion", 2063750271, true));
 					// The question id is turned into an empty string when missing, so the load
 					// request and the lookup always get a string.
 					if (object.ReferenceEquals(this.currenQuestion, null))
@@ -176,8 +174,8 @@ public class HxGuessActivity : HxObject
 					}
 					
 					
-					this.endTime = global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(h, "endTime", 790726024, true));
-					this.rewardsResult = global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(h, "rewardsResult", 1984689697, true));
+					this.endTime = global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(entry, "endTime", 790726024, true));
+					this.rewardsResult = global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(entry, "rewardsResult", 1984689697, true));
 					// Loading is started with no callback. The getGuessSO lookup further down only
 					// finds the question if its data is already there. Otherwise the player sees
 					// notice 480 and the window is hidden.
@@ -209,29 +207,27 @@ public class HxGuessActivity : HxObject
 				return;
 			}
 			
-			object i = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{}), new global::Array<object>(new object[]{}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
-			object k = global::HxDataManager.instance().getGuessSO(this.currenQuestion);
-			if (k == null)
+			object data = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{}), new global::Array<object>(new object[]{}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
+			object question = global::HxDataManager.instance().getGuessSO(this.currenQuestion);
+			if (question == null)
 			{
 				global::HxMessageManager.Notice(global::HxTEXT.OneString(480), null);
 				this.GuessOut(new global::haxe.lang.Null<int>(4, true), null);
 				return;
 			}
 			
-			global::haxe.lang.Runtime.setField(i, "Question", 6444870, global::haxe.lang.Runtime.concat("", global::Std.@string(global::haxe.lang.Runtime.getField(k, "question", 649108262, true))));
-			global::haxe.lang.Runtime.setField(i, "Time", 936769581, this.endTime);
+			global::haxe.lang.Runtime.setField(data, "Question", 6444870, global::haxe.lang.Runtime.concat("", global::Std.@string(global::haxe.lang.Runtime.getField(question, "question", 649108262, true))));
+			global::haxe.lang.Runtime.setField(data, "Time", 936769581, this.endTime);
 			this.Answers = new global::Array<object>(new object[]{});
-			int l;
-			int m = 0;
+			int swaps = 0;
 			// Thirty random swaps of pairs drawn from the six index pairs mix the four answer
 			// numbers. IntArr is never reset, so each shuffle starts from the order the last one
 			// left. Every step is a swap, so IntArr always holds 1, 2, 3 and 4 exactly once. That
 			// keeps both the answer lookup and the mapping back in event_in valid.
-			while (m < 30)
+			while (swaps < 30)
 			{
-				int n = m++;
-				l = global::Std.random(6);
-				switch (l)
+				swaps++;
+				switch (global::Std.random(6))
 				{
 					case 0:
 					{
@@ -287,14 +283,14 @@ public class HxGuessActivity : HxObject
 			// Answer text is read from the fields named "anser" plus the number, in IntArr order.
 			// Example: IntArr[0] = 3 reads field "anser3". The same IntArr must still be in place
 			// when the player picks, or the index sent back will not match the text shown.
-			global::haxe.lang.Runtime.callField(this.Answers, "push", 1247875546, new global::Array<object>(new object[]{global::Reflect.field(k, global::haxe.lang.Runtime.concat("anser", global::Std.@string(this.IntArr[0])))}));
-			global::haxe.lang.Runtime.callField(this.Answers, "push", 1247875546, new global::Array<object>(new object[]{global::Reflect.field(k, global::haxe.lang.Runtime.concat("anser", global::Std.@string(this.IntArr[1])))}));
-			global::haxe.lang.Runtime.callField(this.Answers, "push", 1247875546, new global::Array<object>(new object[]{global::Reflect.field(k, global::haxe.lang.Runtime.concat("anser", global::Std.@string(this.IntArr[2])))}));
-			global::haxe.lang.Runtime.callField(this.Answers, "push", 1247875546, new global::Array<object>(new object[]{global::Reflect.field(k, global::haxe.lang.Runtime.concat("anser", global::Std.@string(this.IntArr[3])))}));
-			global::haxe.lang.Runtime.setField(i, "Answers", 272562453, this.Answers);
+			global::haxe.lang.Runtime.callField(this.Answers, "push", 1247875546, new global::Array<object>(new object[]{global::Reflect.field(question, global::haxe.lang.Runtime.concat("anser", global::Std.@string(this.IntArr[0])))}));
+			global::haxe.lang.Runtime.callField(this.Answers, "push", 1247875546, new global::Array<object>(new object[]{global::Reflect.field(question, global::haxe.lang.Runtime.concat("anser", global::Std.@string(this.IntArr[1])))}));
+			global::haxe.lang.Runtime.callField(this.Answers, "push", 1247875546, new global::Array<object>(new object[]{global::Reflect.field(question, global::haxe.lang.Runtime.concat("anser", global::Std.@string(this.IntArr[2])))}));
+			global::haxe.lang.Runtime.callField(this.Answers, "push", 1247875546, new global::Array<object>(new object[]{global::Reflect.field(question, global::haxe.lang.Runtime.concat("anser", global::Std.@string(this.IntArr[3])))}));
+			global::haxe.lang.Runtime.setField(data, "Answers", 272562453, this.Answers);
 			// Init is sent with the question data before Show, so the window has its content
 			// before it is made visible.
-			this.GuessOut(new global::haxe.lang.Null<int>(1, true), i);
+			this.GuessOut(new global::haxe.lang.Null<int>(1, true), data);
 			this.GuessOut(new global::haxe.lang.Null<int>(3, true), null);
 		}
 		
@@ -347,21 +343,21 @@ public class HxGuessActivity : HxObject
 	{
 		if (global::Reflect.hasField(_v, "content") && global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "code", 1103409453, true), 0))
 		{
-			object b = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
+			object content = global::haxe.lang.Runtime.getField(_v, "content", 427265337, true);
 			// A success code with null content is ignored. No state changes and no notice is
 			// shown.
-			if (b == null)
+			if (content == null)
 			{
 				return;
 			}
 			
-			this.endTime = global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(b, "endTime", 790726024, true));
-			this.start = ((bool) (global::haxe.lang.Runtime.getField(b, "start", 67859554, true)) );
-			this.answered = ((bool) (global::haxe.lang.Runtime.getField(b, "answered", 1294545245, true)) );
-			this.currenQuestion = global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(b, "currentQuestion", 2063750271, true));
-			global::HxRewardsResult c = new global::HxRewardsResult();
-			c.setRewards(global::haxe.lang.Runtime.getField(b, "rewardsResult", 1984689697, true));
-			if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(b, "correct", 1707042922, true), true))
+			this.endTime = global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(content, "endTime", 790726024, true));
+			this.start = ((bool) (global::haxe.lang.Runtime.getField(content, "start", 67859554, true)) );
+			this.answered = ((bool) (global::haxe.lang.Runtime.getField(content, "answered", 1294545245, true)) );
+			this.currenQuestion = global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(content, "currentQuestion", 2063750271, true));
+			global::HxRewardsResult rewards = new global::HxRewardsResult();
+			rewards.setRewards(global::haxe.lang.Runtime.getField(content, "rewardsResult", 1984689697, true));
+			if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(content, "correct", 1707042922, true), true))
 			{
 				global::HxMessageManager.Notice(global::HxTEXT.OneString(475), null);
 			}
@@ -371,12 +367,12 @@ public class HxGuessActivity : HxObject
 			}
 			
 			// Rewards are applied after the right-or-wrong notice has been queued.
-			c.Deal(default(global::haxe.lang.Null<int>));
+			rewards.Deal(default(global::haxe.lang.Null<int>));
 			// Any id other than GUESS_ACTIVITY is treated as the second slot. This differs from
 			// the other handlers, which check both ids explicitly.
-			if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(b, "id", 23515, true), global::HxActivity.GUESS_ACTIVITY))
+			if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(content, "id", 23515, true), global::HxActivity.GUESS_ACTIVITY))
 			{
-				if (((bool) (global::haxe.lang.Runtime.getField(b, "start", 67859554, true)) ))
+				if (((bool) (global::haxe.lang.Runtime.getField(content, "start", 67859554, true)) ))
 				{
 					global::HxActivity.instance().setActivityStatus(global::HxActivity.GUESS_ACTIVITY, global::HxActivity.STATUS_OPEN);
 				}
@@ -388,7 +384,7 @@ public class HxGuessActivity : HxObject
 			}
 			else
 			{
-				if (((bool) (global::haxe.lang.Runtime.getField(b, "start", 67859554, true)) ))
+				if (((bool) (global::haxe.lang.Runtime.getField(content, "start", 67859554, true)) ))
 				{
 					global::HxActivity.instance().setActivityStatus(global::HxActivity.GUESS_ACTIVITY_TWO, global::HxActivity.STATUS_OPEN);
 				}
@@ -401,7 +397,7 @@ public class HxGuessActivity : HxObject
 			
 			// When the quiz has ended, the window is hidden and the activity view is left. No
 			// further question is loaded.
-			if (!( ((bool) (global::haxe.lang.Runtime.getField(b, "start", 67859554, true)) ) ))
+			if (!( ((bool) (global::haxe.lang.Runtime.getField(content, "start", 67859554, true)) ) ))
 			{
 				this.GuessOut(new global::haxe.lang.Null<int>(4, true), null);
 				global::HxMessageManager.Notice(global::HxTEXT.OneString(471), null);
@@ -409,7 +405,7 @@ public class HxGuessActivity : HxObject
 				return;
 			}
 			
-			if (( ((bool) (global::haxe.lang.Runtime.getField(b, "start", 67859554, true)) ) ))
+			if (( ((bool) (global::haxe.lang.Runtime.getField(content, "start", 67859554, true)) ) ))
 			{
 				if (object.ReferenceEquals(this.currenQuestion, null))
 				{
@@ -419,25 +415,23 @@ public class HxGuessActivity : HxObject
 				global::HxDataManager.instance().loadGuessModelByIds(new global::Array<object>(new object[]{this.currenQuestion}), null);
 			}
 			
-			object d = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{}), new global::Array<object>(new object[]{}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
-			object f = global::HxDataManager.instance().getGuessSO(this.currenQuestion);
-			if (f == null)
+			object data = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{}), new global::Array<object>(new object[]{}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
+			object question = global::HxDataManager.instance().getGuessSO(this.currenQuestion);
+			if (question == null)
 			{
 				global::HxMessageManager.Notice(global::HxTEXT.OneString(480), null);
 				this.GuessOut(new global::haxe.lang.Null<int>(4, true), null);
 				return;
 			}
 			
-			global::haxe.lang.Runtime.setField(d, "Question", 6444870, global::haxe.lang.Runtime.concat("", global::Std.@string(global::haxe.lang.Runtime.getField(f, "question", 649108262, true))));
-			global::haxe.lang.Runtime.setField(d, "Time", 936769581, this.endTime);
+			global::haxe.lang.Runtime.setField(data, "Question", 6444870, global::haxe.lang.Runtime.concat("", global::Std.@string(global::haxe.lang.Runtime.getField(question, "question", 649108262, true))));
+			global::haxe.lang.Runtime.setField(data, "Time", 936769581, this.endTime);
 			this.Answers = new global::Array<object>(new object[]{});
-			int e;
-			int g = 0;
-			while (g < 30)
+			int swaps = 0;
+			while (swaps < 30)
 			{
-				int h = g++;
-				e = global::Std.random(6);
-				switch (e)
+				swaps++;
+				switch (global::Std.random(6))
 				{
 					case 0:
 					{
@@ -490,23 +484,23 @@ public class HxGuessActivity : HxObject
 				
 			}
 			
-			global::haxe.lang.Runtime.callField(this.Answers, "push", 1247875546, new global::Array<object>(new object[]{global::Reflect.field(f, global::haxe.lang.Runtime.concat("anser", global::Std.@string(this.IntArr[0])))}));
-			global::haxe.lang.Runtime.callField(this.Answers, "push", 1247875546, new global::Array<object>(new object[]{global::Reflect.field(f, global::haxe.lang.Runtime.concat("anser", global::Std.@string(this.IntArr[1])))}));
-			global::haxe.lang.Runtime.callField(this.Answers, "push", 1247875546, new global::Array<object>(new object[]{global::Reflect.field(f, global::haxe.lang.Runtime.concat("anser", global::Std.@string(this.IntArr[2])))}));
-			global::haxe.lang.Runtime.callField(this.Answers, "push", 1247875546, new global::Array<object>(new object[]{global::Reflect.field(f, global::haxe.lang.Runtime.concat("anser", global::Std.@string(this.IntArr[3])))}));
-			global::haxe.lang.Runtime.setField(d, "Answers", 272562453, this.Answers);
-			this.GuessOut(new global::haxe.lang.Null<int>(1, true), d);
+			global::haxe.lang.Runtime.callField(this.Answers, "push", 1247875546, new global::Array<object>(new object[]{global::Reflect.field(question, global::haxe.lang.Runtime.concat("anser", global::Std.@string(this.IntArr[0])))}));
+			global::haxe.lang.Runtime.callField(this.Answers, "push", 1247875546, new global::Array<object>(new object[]{global::Reflect.field(question, global::haxe.lang.Runtime.concat("anser", global::Std.@string(this.IntArr[1])))}));
+			global::haxe.lang.Runtime.callField(this.Answers, "push", 1247875546, new global::Array<object>(new object[]{global::Reflect.field(question, global::haxe.lang.Runtime.concat("anser", global::Std.@string(this.IntArr[2])))}));
+			global::haxe.lang.Runtime.callField(this.Answers, "push", 1247875546, new global::Array<object>(new object[]{global::Reflect.field(question, global::haxe.lang.Runtime.concat("anser", global::Std.@string(this.IntArr[3])))}));
+			global::haxe.lang.Runtime.setField(data, "Answers", 272562453, this.Answers);
+			this.GuessOut(new global::haxe.lang.Null<int>(1, true), data);
 			this.GuessOut(new global::haxe.lang.Null<int>(3, true), null);
 		}
 		else
 		{
-			object h = global::haxe.lang.Runtime.getField(_v, "code", 1103409453, true);
+			object code = global::haxe.lang.Runtime.getField(_v, "code", 1103409453, true);
 			{
-				if (global::haxe.lang.Runtime.eq(h, -1))
+				if (global::haxe.lang.Runtime.eq(code, -1))
 				{
 					global::HxMessageManager.Notice(global::HxTEXT.OneString(473), null);
 				}
-				else if (global::haxe.lang.Runtime.eq(h, -2))
+				else if (global::haxe.lang.Runtime.eq(code, -2))
 				{
 					global::HxMessageManager.Notice(global::HxTEXT.OneString(477), null);
 				}
@@ -521,20 +515,20 @@ public class HxGuessActivity : HxObject
 	/// <summary>
 	/// An answer of 0 counts as no selection. It shows a notice and is never sent.
 	/// </summary>
-	public virtual void startGuess(int param1)
+	public virtual void startGuess(int answer)
 	{
-		if (param1 == 0)
+		if (answer == 0)
 		{
 			global::HxMessageManager.Notice(global::HxTEXT.OneString(474), null);
 			return;
 		}
 		
-		global::HxMessage a = new global::HxMessage();
-		a.code = global::HxMessageCode.U_GUESS;
+		global::HxMessage gameMsg = new global::HxMessage();
+		gameMsg.code = global::HxMessageCode.U_GUESS;
 		// The JSON body is built by plain string concatenation, with no escaping of the activity
 		// id.
-		a.serverData = global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("{", "\"activityId\":\""), this._currentQuess), "\",\"answer\":\""), global::haxe.lang.Runtime.toString(param1)), "\"}");
-		global::HxMessageManager.instance().sendMessage(a.gcontent(), default(global::haxe.lang.Null<bool>));
+		gameMsg.serverData = global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("{", "\"activityId\":\""), this._currentQuess), "\",\"answer\":\""), global::haxe.lang.Runtime.toString(answer)), "\"}");
+		global::HxMessageManager.instance().sendMessage(gameMsg.gcontent(), default(global::haxe.lang.Null<bool>));
 	}
 	
 	
@@ -544,11 +538,11 @@ public class HxGuessActivity : HxObject
 	/// </summary>
 	public virtual void initGuessAcivity(global::haxe.lang.Null<bool> __temp_show182)
 	{
-		bool a = ( ( ! (__temp_show182.hasValue) ) ? (false) : (__temp_show182.value) );
-		this.Show = a;
-		global::HxMessage b = new global::HxMessage();
-		b.code = global::HxMessageCode.U_INIT_GUESS_NEW;
-		global::HxMessageManager.instance().sendMessage(b.gcontent(), default(global::haxe.lang.Null<bool>));
+		bool show = ( ( ! (__temp_show182.hasValue) ) ? (false) : (__temp_show182.value) );
+		this.Show = show;
+		global::HxMessage gameMsg = new global::HxMessage();
+		gameMsg.code = global::HxMessageCode.U_INIT_GUESS_NEW;
+		global::HxMessageManager.instance().sendMessage(gameMsg.gcontent(), default(global::haxe.lang.Null<bool>));
 	}
 	
 	
@@ -573,7 +567,7 @@ public class HxGuessActivity : HxObject
 			return;
 		}
 		
-		object a = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{((global::HxGuessActivity) (this) )}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{global::HxWinIds.WIN_Answer}));
+		object createParam = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{global::HxWinIds.WIN_Answer}));
 		this.UICreated(null);
 	}
 	
@@ -605,12 +599,12 @@ public class HxGuessActivity : HxObject
 				}
 				else if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true), "SelectSure"))
 				{
-					int b = global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true));
+					int position = global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true));
 					// EventParam is the 1-based position of the answer as shown in the window.
 					// IntArr maps that position back to the answer's own number, so the server
 					// gets the number in the question data, not the screen slot. Example: with
 					// IntArr = [3,1,4,2], picking the first slot sends 3.
-					this.startGuess(this.IntArr[b - 1]);
+					this.startGuess(this.IntArr[position - 1]);
 				}
 				
 			}
@@ -628,8 +622,8 @@ public class HxGuessActivity : HxObject
 	public virtual void GuessOut(global::haxe.lang.Null<int> __temp_mark183, object param)
 	{
 		// A null mark defaults to the Init event.
-		int a = ( ( ! (__temp_mark183.hasValue) ) ? (1) : (__temp_mark183.value) );
-		switch (a)
+		int mark = ( ( ! (__temp_mark183.hasValue) ) ? (1) : (__temp_mark183.value) );
+		switch (mark)
 		{
 			case 1:
 			{
