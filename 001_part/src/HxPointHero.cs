@@ -152,12 +152,12 @@ public class HxPointHero : haxe.lang.HxObject
 	{
 		Array rewardArr = new Array<object>(new object[]{});
 		{
-			int _g1 = 0;
-			Array _g = this.generalpattersample;
-			while (( _g1 < ((int) (haxe.lang.Runtime.getField_f(_g, "length", 520590566, true)) )))
+			int i = 0;
+			Array patterns = this.generalpattersample;
+			while (( i < ((int) (haxe.lang.Runtime.getField_f(patterns, "length", 520590566, true)) )))
 			{
-				object item = _g[_g1];
-				_g1++;
+				object item = patterns[i];
+				i++;
 				object obj = new haxe.lang.DynamicObject(new Array<int>(new int[]{}), new Array<object>(new object[]{}), new Array<int>(new int[]{}), new Array<double>(new double[]{}));
 				haxe.lang.Runtime.setField(obj, "RewardName", 96969082, haxe.lang.Runtime.getField(item, "resName", 1367844811, true));
 				haxe.lang.Runtime.setField(obj, "RewardDesc", 2133757312, haxe.lang.Runtime.getField(item, "desc", 1114005073, true));
@@ -181,22 +181,22 @@ public class HxPointHero : haxe.lang.HxObject
 		object obj = new haxe.lang.DynamicObject(new Array<int>(new int[]{}), new Array<object>(new object[]{}), new Array<int>(new int[]{}), new Array<double>(new double[]{}));
 		Array heroArr = new Array<object>(new object[]{});
 		{
-			int _g = 0;
-			Array<object> _g1 = this.generalNums;
-			while (( _g < _g1.length ))
+			int i = 0;
+			Array<object> drawn = this.generalNums;
+			while (( i < drawn.length ))
 			{
 				// Ids are compared as strings, so numeric ids from the server are converted before
 				// matching.
-				string n = haxe.lang.Runtime.toString(_g1[_g]);
-				_g++;
+				string heroId = haxe.lang.Runtime.toString(drawn[i]);
+				i++;
 				{
-					int _g2 = 0;
-					Array _g11 = this.generalsample;
-					while (( _g2 < ((int) (haxe.lang.Runtime.getField_f(_g11, "length", 520590566, true)) )))
+					int j = 0;
+					Array heroes = this.generalsample;
+					while (( j < ((int) (haxe.lang.Runtime.getField_f(heroes, "length", 520590566, true)) )))
 					{
-						object item = _g11[_g2];
-						_g2++;
-						if (haxe.lang.Runtime.eq(haxe.lang.Runtime.getField(item, "id", 23515, true), n))
+						object item = heroes[j];
+						j++;
+						if (haxe.lang.Runtime.eq(haxe.lang.Runtime.getField(item, "id", 23515, true), heroId))
 						{
 							haxe.lang.Runtime.callField(heroArr, "push", 1247875546, new Array<object>(new object[]{haxe.lang.Runtime.getField(item, "id", 23515, true)}));
 						}
