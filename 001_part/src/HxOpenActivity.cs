@@ -51,8 +51,8 @@ public class HxOpenActivity : haxe.lang.HxObject {
     /// HxCreate decides the default.
     /// </summary>
     public virtual void MenuOpen() {
-        object hxORCreate = new haxe.lang.DynamicObject(new Array<int>(new int[] { 3955238 }), new Array<object>(new object[] { this }), new Array<int>(new int[] { 1570215671 }), new Array<double>(new double[] { (HxWinIds.WIN_ServicePacks) }));
-        HxCreate.Create(hxORCreate, default(haxe.lang.Null<bool>));
+        object createParam = new haxe.lang.DynamicObject(new Array<int>(new int[] { 3955238 }), new Array<object>(new object[] { this }), new Array<int>(new int[] { 1570215671 }), new Array<double>(new double[] { (HxWinIds.WIN_ServicePacks) }));
+        HxCreate.Create(createParam, default(haxe.lang.Null<bool>));
     }
 
     /// <summary>
@@ -72,9 +72,8 @@ public class HxOpenActivity : haxe.lang.HxObject {
     /// shared instance rather than the activityManager field, so it works even before init().
     /// </summary>
     public virtual void RefreshRedPot() {
-        object msg = null;
         Array resData = HxOpenActivityManager.instance().redPot;
-        msg = new haxe.lang.DynamicObject(new Array<int>(new int[] { 346197636, 434762524, 501799892, 811699763, 1171064394 }), new Array<object>(new object[] { "HxServicePacksRedPot", "ServicePacks", "click", resData, "RedPot" }), new Array<int>(new int[] { }), new Array<double>(new double[] { }));
+        object msg = new haxe.lang.DynamicObject(new Array<int>(new int[] { 346197636, 434762524, 501799892, 811699763, 1171064394 }), new Array<object>(new object[] { "HxServicePacksRedPot", "ServicePacks", "click", resData, "RedPot" }), new Array<int>(new int[] { }), new Array<double>(new double[] { }));
         haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new Array<object>(new object[]{msg}));
     }
 
@@ -125,9 +124,8 @@ public class HxOpenActivity : haxe.lang.HxObject {
             // Runs after every handled id, including "Hide" and the claims, so the indicator is
             // always resent from redPot as it stands once the branch has returned. This is the
             // same message that RefreshRedPot builds.
-            object msg = null;
             Array resData = HxOpenActivityManager.instance().redPot;
-            msg = new haxe.lang.DynamicObject(new Array<int>(new int[] { 346197636, 434762524, 501799892, 811699763, 1171064394 }), new Array<object>(new object[] { "HxServicePacksRedPot", "ServicePacks", "click", resData, "RedPot" }), new Array<int>(new int[] { }), new Array<double>(new double[] { }));
+            object msg = new haxe.lang.DynamicObject(new Array<int>(new int[] { 346197636, 434762524, 501799892, 811699763, 1171064394 }), new Array<object>(new object[] { "HxServicePacksRedPot", "ServicePacks", "click", resData, "RedPot" }), new Array<int>(new int[] { }), new Array<double>(new double[] { }));
             haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new Array<object>(new object[]{msg}));
         }
     }
