@@ -16,8 +16,8 @@ public class C_ActivityStartTips : ControlBase
 		this.viewer = this.BuildView("V_ActivityStartTips", 6);
 		this.modeler = this.BuildModel("M_ActivityStartTips");
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this._model = ((M_ActivityStartTips) this.modeler.GetComponent<M_ActivityStartTips>() );
-		this._model.Viewer = ((V_ActivityStartTips) this.viewer.GetComponent<V_ActivityStartTips>() );
+		this._model = this.modeler.GetComponent<M_ActivityStartTips>();
+		this._model.Viewer = this.viewer.GetComponent<V_ActivityStartTips>();
 		this._model.Msger = newmsger;
 	}
 	

@@ -16,8 +16,8 @@ public class C_BlackShip : ControlBase
 		this.viewer = this.BuildView("V_BlackShip", 5);
 		this.modeler = this.BuildModel("M_BlackShip");
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this._model = ((M_BlackShip) this.modeler.GetComponent<M_BlackShip>() );
-		this._model.Viewer = ((V_BlackShip) this.viewer.GetComponent<V_BlackShip>() );
+		this._model = this.modeler.GetComponent<M_BlackShip>();
+		this._model.Viewer = this.viewer.GetComponent<V_BlackShip>();
 		this._model.Msger = newmsger;
 		this._model.Init();
 	}

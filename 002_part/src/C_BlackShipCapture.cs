@@ -16,8 +16,8 @@ public class C_BlackShipCapture : ControlBase
 		this.viewer = this.BuildView("V_BlackShipCapture", 5);
 		this.modeler = this.BuildModel("M_BlackShipCapture");
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this._model = ((M_BlackShipCapture) this.modeler.GetComponent<M_BlackShipCapture>() );
-		this._model.Viewer = ((V_BlackShipCapture) this.viewer.GetComponent<V_BlackShipCapture>() );
+		this._model = this.modeler.GetComponent<M_BlackShipCapture>();
+		this._model.Viewer = this.viewer.GetComponent<V_BlackShipCapture>();
 		this._model.Msger = newmsger;
 		this._model.Init();
 	}

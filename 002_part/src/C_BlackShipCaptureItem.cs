@@ -20,8 +20,8 @@ public class C_BlackShipCaptureItem : ControlBase
 		this.modeler = this.BuildModel("M_BlackShipCaptureItem");
 		this.modeler.transform.parent = _modelParent;
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		M_BlackShipCaptureItem script = ((M_BlackShipCaptureItem) this.modeler.GetComponent<M_BlackShipCaptureItem>() );
-		script.Viewer = ((V_BlackShipCaptureItem) this.viewer.GetComponent<V_BlackShipCaptureItem>() );
+		M_BlackShipCaptureItem script = this.modeler.GetComponent<M_BlackShipCaptureItem>();
+		script.Viewer = this.viewer.GetComponent<V_BlackShipCaptureItem>();
 		script.Msger = newmsger;
 		script.Init(_data);
 	}

@@ -15,8 +15,8 @@ public class C_BlackShipConfirmTips : ControlBase
 		this.viewer.transform.parent = _viewParent;
 		this.modeler = this.BuildModel("M_BlackShipConfirmTips", _modelParent);
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		M_BlackShipConfirmTips script = ((M_BlackShipConfirmTips) this.modeler.GetComponent<M_BlackShipConfirmTips>() );
-		script.Viewer = ((V_BlackShipConfirmTips) this.viewer.GetComponent<V_BlackShipConfirmTips>() );
+		M_BlackShipConfirmTips script = this.modeler.GetComponent<M_BlackShipConfirmTips>();
+		script.Viewer = this.viewer.GetComponent<V_BlackShipConfirmTips>();
 		script.Msger = newmsger;
 		script.Init();
 	}

@@ -17,8 +17,8 @@ public class C_BlackShipHelpItem : ControlBase
 		this.modeler = this.BuildModel("M_BlackShipHelpItem");
 		this.modeler.transform.parent = _parentObj;
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this._model = ((M_BlackShipHelpItem) this.modeler.GetComponent<M_BlackShipHelpItem>() );
-		this._model.Viewer = ((V_BlackShipHelpItem) this.viewer.GetComponent<V_BlackShipHelpItem>() );
+		this._model = this.modeler.GetComponent<M_BlackShipHelpItem>();
+		this._model.Viewer = this.viewer.GetComponent<V_BlackShipHelpItem>();
 		this._model.Msger = newmsger;
 		this._model.Init();
 	}

@@ -18,8 +18,8 @@ public class C_BlackShipMyCapture : ControlBase
 		this.viewer.transform.parent = _viewParent;
 		this.modeler = this.BuildModel("M_BlackShipMyCapture", _modelParent);
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		M_BlackShipMyCapture script = ((M_BlackShipMyCapture) this.modeler.GetComponent<M_BlackShipMyCapture>() );
-		script.Viewer = ((V_BlackShipMyCapture) this.viewer.GetComponent<V_BlackShipMyCapture>() );
+		M_BlackShipMyCapture script = this.modeler.GetComponent<M_BlackShipMyCapture>();
+		script.Viewer = this.viewer.GetComponent<V_BlackShipMyCapture>();
 		script.Msger = newmsger;
 	}
 }

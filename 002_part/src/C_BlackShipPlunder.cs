@@ -16,8 +16,8 @@ public class C_BlackShipPlunder : ControlBase
 		this.viewer = this.BuildView("V_BlackShipPlunder", 5);
 		this.modeler = this.BuildModel("M_BlackShipPlunder");
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this._model = ((M_BlackShipPlunder) this.modeler.GetComponent<M_BlackShipPlunder>() );
-		this._model.Viewer = ((V_BlackShipPlunder) this.viewer.GetComponent<V_BlackShipPlunder>() );
+		this._model = this.modeler.GetComponent<M_BlackShipPlunder>();
+		this._model.Viewer = this.viewer.GetComponent<V_BlackShipPlunder>();
 		this._model.Msger = newmsger;
 		this._model.Init();
 	}

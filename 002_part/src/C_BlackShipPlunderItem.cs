@@ -22,8 +22,8 @@ public class C_BlackShipPlunderItem : ControlBase
 		this.modeler = this.BuildModel("M_BlackShipPlunderItem");
 		this.modeler.transform.parent = _modelParent;
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this._model = ((M_BlackShipPlunderItem) this.modeler.GetComponent<M_BlackShipPlunderItem>() );
-		this._model.Viewer = ((V_BlackShipPlunderItem) this.viewer.GetComponent<V_BlackShipPlunderItem>() );
+		this._model = this.modeler.GetComponent<M_BlackShipPlunderItem>();
+		this._model.Viewer = this.viewer.GetComponent<V_BlackShipPlunderItem>();
 		this._model.Msger = newmsger;
 		this._model.Init(_data);
 	}

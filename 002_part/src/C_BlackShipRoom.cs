@@ -17,8 +17,8 @@ public class C_BlackShipRoom : ControlBase
 		this.modeler = this.BuildModel("M_BlackShipRoom");
 		this.modeler.transform.parent = _parentObj;
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this._model = ((M_BlackShipRoom) this.modeler.GetComponent<M_BlackShipRoom>() );
-		this._model.Viewer = ((V_BlackShipRoom) this.viewer.GetComponent<V_BlackShipRoom>() );
+		this._model = this.modeler.GetComponent<M_BlackShipRoom>();
+		this._model.Viewer = this.viewer.GetComponent<V_BlackShipRoom>();
 		this._model.Msger = newmsger;
 		this._model.Init();
 	}

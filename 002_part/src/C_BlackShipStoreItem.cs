@@ -17,8 +17,8 @@ public class C_BlackShipStoreItem : ControlBase
 		this.modeler = this.BuildModel("M_BlackShipStoreItem");
 		this.modeler.transform.parent = _modelParent;
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		M_BlackShipStoreItem script = ((M_BlackShipStoreItem) this.modeler.GetComponent<M_BlackShipStoreItem>() );
-		script.Viewer = ((V_BlackShipStoreItem) this.viewer.GetComponent<V_BlackShipStoreItem>() );
+		M_BlackShipStoreItem script = this.modeler.GetComponent<M_BlackShipStoreItem>();
+		script.Viewer = this.viewer.GetComponent<V_BlackShipStoreItem>();
 		script.Msger = newmsger;
 		script.Init((DynamicObject) _data);
 	}

@@ -15,8 +15,8 @@ public class C_BlackShipStoreMain : ControlBase
 		this.viewer.transform.parent = _viewParent;
 		this.modeler = this.BuildModel("M_BlackShipStoreMain", _modelParent);
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		M_BlackShipStoreMain script = ((M_BlackShipStoreMain) this.modeler.GetComponent<M_BlackShipStoreMain>() );
-		script.Viewer = ((V_BlackShipStoreMain) this.viewer.GetComponent<V_BlackShipStoreMain>() );
+		M_BlackShipStoreMain script = this.modeler.GetComponent<M_BlackShipStoreMain>();
+		script.Viewer = this.viewer.GetComponent<V_BlackShipStoreMain>();
 		script.Msger = newmsger;
 		script.Init();
 	}

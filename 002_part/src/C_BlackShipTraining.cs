@@ -17,8 +17,8 @@ public class C_BlackShipTraining : ControlBase
 		this.modeler = this.BuildModel("M_BlackShipTraining");
 		this.modeler.transform.parent = _parentObj;
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this._model = ((M_BlackShipTraining) this.modeler.GetComponent<M_BlackShipTraining>() );
-		this._model.Viewer = ((V_BlackShipTraining) this.viewer.GetComponent<V_BlackShipTraining>() );
+		this._model = this.modeler.GetComponent<M_BlackShipTraining>();
+		this._model.Viewer = this.viewer.GetComponent<V_BlackShipTraining>();
 		this._model.Msger = newmsger;
 		this._model.Init();
 	}

@@ -37,7 +37,7 @@ public class M_BlackShipStoreMain : MonoBehaviour
 		object firstItem = this.itemsArr[0];
 		if (((object)(firstItem as C_BlackShipStoreItem)) == null) firstItem = RuntimeServices.Coerce(firstItem, typeof(C_BlackShipStoreItem));
 		C_BlackShipStoreItem c = (C_BlackShipStoreItem)firstItem;
-		M_BlackShipStoreItem m = ((M_BlackShipStoreItem)c.modeler.GetComponent<M_BlackShipStoreItem>());
+		M_BlackShipStoreItem m = c.modeler.GetComponent<M_BlackShipStoreItem>();
 		return m.getPos();
 	}
 	public virtual void guideClick ()
@@ -45,7 +45,7 @@ public class M_BlackShipStoreMain : MonoBehaviour
 		object firstItem = this.itemsArr[0];
 		if (((object)(firstItem as C_BlackShipStoreItem)) == null) firstItem = RuntimeServices.Coerce(firstItem, typeof(C_BlackShipStoreItem));
 		C_BlackShipStoreItem c = (C_BlackShipStoreItem)firstItem;
-		M_BlackShipStoreItem m = ((M_BlackShipStoreItem)c.modeler.GetComponent<M_BlackShipStoreItem>());
+		M_BlackShipStoreItem m = c.modeler.GetComponent<M_BlackShipStoreItem>();
 		m.on_click(new MVCPassObject(this, "WorkBtn"));
 	}
 	public virtual void StoreInit (Notification e)
