@@ -45,16 +45,15 @@ public class M_Backpack_baoshi_details : MonoBehaviour
 	
 	public virtual  void  on_click(MVCPassObject _v)
 	{
-		M_Backpack_baoshi_details that = this;
 		if ("IconClick" == _v.name) {
 				Msger.PostNotification(this, "GemDetailCloseClickEvent");
 		} else if ("EquiptGemBtnClick" == _v.name) {
-				that.sendMessage(1,"Menu", "UIMenuPeopleProperty", "Show");
+				sendMessage(1,"Menu", "UIMenuPeopleProperty", "Show");
 		} else if ("XilianBtnClick" ==  _v.name) {
 			var data = new haxe.lang.DynamicObject();
 			Reflect.setField(data, "GemId", equipId);
 						Reflect.setField(data, "IsBag", true);
-			that.sendMessage(data, "GemPanel", "UIGemPanel", "Succinct");
+			sendMessage(data, "GemPanel", "UIGemPanel", "Succinct");
 		} else if ("JihuoBtnClick" == _v.name) {
 				// The activate button has no action.
 				return;
@@ -72,10 +71,9 @@ public class M_Backpack_baoshi_details : MonoBehaviour
 
 	private void  SellBagGoodsCreate(Notification e)
 	{
-		M_Backpack_baoshi_details that = this;
 		if (null != c_sellGoods) 
 		
-				that.sendMessage(equipIndex, "GemPanel", "UIGemPanel", "Sell");
+				sendMessage(equipIndex, "GemPanel", "UIGemPanel", "Sell");
 		
 	}
 
@@ -125,8 +123,7 @@ public class M_Backpack_baoshi_details : MonoBehaviour
 	public virtual void  SetInfo(  object _param)
 	{
 		System.Object Tips = Reflect.field(_param, "Tips");
-		M_Backpack_baoshi_details that = this;
-		((M_Backpack_baoshi_details) that).equipId = (string) RuntimeServices.Coerce(Reflect.field(Reflect.field(_param, "Identity"), "Id"), typeof(string));
+		equipId = (string) RuntimeServices.Coerce(Reflect.field(Reflect.field(_param, "Identity"), "Id"), typeof(string));
 		
 		int t = RuntimeServices.UnboxInt32(Reflect.field(Reflect.field(_param, "Identity"), "Index"));
 		// An index of -1 keeps the index of the previously shown gem.
