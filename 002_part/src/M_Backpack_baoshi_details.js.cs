@@ -125,17 +125,17 @@ public class M_Backpack_baoshi_details : MonoBehaviour
 		System.Object Tips = Reflect.field(_param, "Tips");
 		equipId = (string) RuntimeServices.Coerce(Reflect.field(Reflect.field(_param, "Identity"), "Id"), typeof(string));
 		
-		int t = RuntimeServices.UnboxInt32(Reflect.field(Reflect.field(_param, "Identity"), "Index"));
+		int index = RuntimeServices.UnboxInt32(Reflect.field(Reflect.field(_param, "Identity"), "Index"));
 		// An index of -1 keeps the index of the previously shown gem.
-		if (-1 != t)
+		if (-1 != index)
 		
 		
-		 equipIndex = t;
-		bool t2 = RuntimeServices.UnboxBoolean((System.Object)(Reflect.field(_param, "isPerfect")));
+		 equipIndex = index;
+		bool isPerfect = RuntimeServices.UnboxBoolean((System.Object)(Reflect.field(_param, "isPerfect")));
 		
 		// Reset first so a reused popup does not keep the mark from the last gem.
 		Viewer.PerfectGem.active = false;
-		if (t2)
+		if (isPerfect)
 				Viewer.PerfectGem.active = true;
 		
 		
