@@ -81,7 +81,7 @@ public class M_Backpack_baoshi_details : MonoBehaviour
 	{
 		if (null != c_sellGoods) 
 		{
-				((ControlBase) c_sellGoods).Destroy();
+				c_sellGoods.Destroy();
 				c_sellGoods = null;
 		}
 	}
@@ -95,21 +95,21 @@ public class M_Backpack_baoshi_details : MonoBehaviour
 	{
 		if (null != c_sellGoods) 
 		{
-				((ControlBase) c_sellGoods).Destroy();
+				c_sellGoods.Destroy();
 				c_sellGoods = null;
 		}
 		
-		((Component) Viewer).active = false;
+		Viewer.active = false;
 	}
 	
 	public virtual void  SetActive(  bool _active)
 	{
-		((Component) Viewer).active = _active;
+		Viewer.active = _active;
 	}
 	
 	public virtual void  SetPosition(  Vector3 _pos)
 	{
-		((Component) Viewer).transform.localPosition = _pos;
+		Viewer.transform.localPosition = _pos;
 	}
 	
 	public virtual void  Destroy()
@@ -117,7 +117,7 @@ public class M_Backpack_baoshi_details : MonoBehaviour
 		// The reference is not cleared here, so Destroy is expected to be the last call.
 		if (null != c_sellGoods) 
 		
-		((ControlBase) c_sellGoods).Destroy();
+		c_sellGoods.Destroy();
 	}
 	
 	public virtual void  SetInfo(  object _param)
@@ -131,7 +131,7 @@ public class M_Backpack_baoshi_details : MonoBehaviour
 		
 		
 		 equipIndex = index;
-		bool isPerfect = RuntimeServices.UnboxBoolean((System.Object)(Reflect.field(_param, "isPerfect")));
+		bool isPerfect = RuntimeServices.UnboxBoolean(Reflect.field(_param, "isPerfect"));
 		
 		// Reset first so a reused popup does not keep the mark from the last gem.
 		Viewer.PerfectGem.active = false;
