@@ -21,14 +21,13 @@ public class M_BlackShipTab : MonoBehaviour
 	private bool pDot;
 	public virtual void Init ()
 	{
-		M_BlackShipTab s = this;
 		NotificationCenter.DefaultCenter().AddObserver(this, "on_HxBlackShopShowClose");
 		Msger.AddObserver(this,"guideClosePos");
 		Msger.AddObserver(this,"guideCloseClick");
 		// Buttons and observers are wired before the first StateSwitch so the default ship tab is
 		// ready to react.
-		s.AddButtonEvent();
-		s.StateSwitch((int)0);
+		this.AddButtonEvent();
+		this.StateSwitch((int)0);
 	}
 	private void AddButtonEvent ()
 	{
@@ -46,7 +45,6 @@ public class M_BlackShipTab : MonoBehaviour
 	}
 	private void on_HxGripServant_Init (Notification e)
 	{
-		M_BlackShipTab s = this;
 		object EventThingsName = Reflect.field(e.data,"EventThingsName");
 		if (((object)(EventThingsName as string)) == null) EventThingsName = RuntimeServices.Coerce(EventThingsName, typeof(string));
 		string name = (string)EventThingsName;
@@ -55,7 +53,7 @@ public class M_BlackShipTab : MonoBehaviour
 		if (name == "Init")
         {
 			this.curState = (int)2;
-			s.StateSwitch((int)2);
+			this.StateSwitch((int)2);
         }
 	}
 
@@ -66,8 +64,7 @@ public class M_BlackShipTab : MonoBehaviour
 
 	private void guideCloseClick(Notification e)
     {
-		M_BlackShipTab s = this;
-		s.on_click(new MVCPassObject(this, "CloseBtn"));
+		this.on_click(new MVCPassObject(this, "CloseBtn"));
     }
 
 	private void on_HxBlackShopShowClose (Notification e)
@@ -85,14 +82,12 @@ public class M_BlackShipTab : MonoBehaviour
 		object EventThingsName = Reflect.field(e.data,"EventThingsName");
 		if (((object)(EventThingsName as string)) == null) EventThingsName = RuntimeServices.Coerce(EventThingsName, typeof(string));
 		string name = (string)EventThingsName;
-		string i1 = name;
-		if (i1 == "onBlackShopIndustry")
+		if (name == "onBlackShopIndustry")
 		{
-			M_BlackShipTab s = this;
 			object eventData = e.data;
 			if (((object)(eventData as DynamicObject)) == null) eventData = RuntimeServices.Coerce(eventData, typeof(DynamicObject));
 			DynamicObject _e = (DynamicObject)eventData;
-			s.TopBarInit(_e);
+			this.TopBarInit(_e);
 		}
 	}
 	public virtual void on_HxBlackShopDotTips (Notification e)
@@ -100,20 +95,17 @@ public class M_BlackShipTab : MonoBehaviour
 		// EventParam is an array: index 0 is the plunder dot flag and index 1 is the capture dot
 		// flag.
 		object EventParam = Reflect.field(e.data,"EventParam");
-		M_BlackShipTab s = this;
 		object captureParam = EventParam;
 		if (((object)(captureParam as Array)) == null) captureParam = RuntimeServices.Coerce(captureParam, typeof(Array));
-		s.cDot = (bool)RuntimeServices.UnboxBoolean(HxArray.getChildByIndex(((Array)captureParam),(int)1));
-		M_BlackShipTab s_ = this;
+		this.cDot = (bool)RuntimeServices.UnboxBoolean(HxArray.getChildByIndex(((Array)captureParam),(int)1));
 		object plunderParam = EventParam;
 		if (((object)(plunderParam as Array)) == null) plunderParam = RuntimeServices.Coerce(plunderParam, typeof(Array));
-		s_.pDot = (bool)RuntimeServices.UnboxBoolean(HxArray.getChildByIndex(((Array)plunderParam),(int)0));
+		this.pDot = (bool)RuntimeServices.UnboxBoolean(HxArray.getChildByIndex(((Array)plunderParam),(int)0));
 		this.Viewer.CaptureBtnTipsObj.SetActive(cDot);
 		this.Viewer.PlunderBtnTipsObj.SetActive(pDot);
 	}
 	private void on_click (MVCPassObject e)
 	{
-		M_BlackShipTab s = this;
 		DynamicObject dyno = new DynamicObject();
 		switch (e.name)
 		{
@@ -139,7 +131,7 @@ public class M_BlackShipTab : MonoBehaviour
 				if (this.curState != (int)0)
 				{
 					this.curState = (int)0;
-					s.StateSwitch(this.curState);
+					this.StateSwitch(this.curState);
 				}
 				break;
 			}
@@ -155,7 +147,7 @@ public class M_BlackShipTab : MonoBehaviour
 					Reflect.setField(dyno,"EventThingsName","Show");
 					NotificationCenter.DefaultCenter().AsynPostNotification(this,"main_on_event",dyno);
 
-					s.StateSwitch(this.curState);
+					this.StateSwitch(this.curState);
 				}
 				break;
 			}
@@ -175,7 +167,7 @@ public class M_BlackShipTab : MonoBehaviour
 						Reflect.setField(dyno,"EventParam",null);
 						Reflect.setField(dyno,"EventThingsName","Init");
 						NotificationCenter.DefaultCenter().AsynPostNotification(this,"main_on_event",dyno);
-						s.StateSwitch(this.curState);
+						this.StateSwitch(this.curState);
 					}
 				}
 				else
