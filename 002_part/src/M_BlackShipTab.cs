@@ -27,7 +27,7 @@ public class M_BlackShipTab : MonoBehaviour
 		// Buttons and observers are wired before the first StateSwitch so the default ship tab is
 		// ready to react.
 		this.AddButtonEvent();
-		this.StateSwitch((int)0);
+		this.StateSwitch(0);
 	}
 	private void AddButtonEvent ()
 	{
@@ -52,8 +52,8 @@ public class M_BlackShipTab : MonoBehaviour
 		// click on the same tab is ignored.
 		if (name == "Init")
         {
-			this.curState = (int)2;
-			this.StateSwitch((int)2);
+			this.curState = 2;
+			this.StateSwitch(2);
         }
 	}
 
@@ -97,10 +97,10 @@ public class M_BlackShipTab : MonoBehaviour
 		object EventParam = Reflect.field(e.data,"EventParam");
 		object captureParam = EventParam;
 		if (((object)(captureParam as Array)) == null) captureParam = RuntimeServices.Coerce(captureParam, typeof(Array));
-		this.cDot = (bool)RuntimeServices.UnboxBoolean(HxArray.getChildByIndex(((Array)captureParam),(int)1));
+		this.cDot = RuntimeServices.UnboxBoolean(HxArray.getChildByIndex(((Array)captureParam),1));
 		object plunderParam = EventParam;
 		if (((object)(plunderParam as Array)) == null) plunderParam = RuntimeServices.Coerce(plunderParam, typeof(Array));
-		this.pDot = (bool)RuntimeServices.UnboxBoolean(HxArray.getChildByIndex(((Array)plunderParam),(int)0));
+		this.pDot = RuntimeServices.UnboxBoolean(HxArray.getChildByIndex(((Array)plunderParam),0));
 		this.Viewer.CaptureBtnTipsObj.SetActive(cDot);
 		this.Viewer.PlunderBtnTipsObj.SetActive(pDot);
 	}
@@ -128,18 +128,18 @@ public class M_BlackShipTab : MonoBehaviour
 			case "BlackShipBtn":
 			{
 				// Re-clicking the current tab does nothing, so child views are not rebuilt.
-				if (this.curState != (int)0)
+				if (this.curState != 0)
 				{
-					this.curState = (int)0;
+					this.curState = 0;
 					this.StateSwitch(this.curState);
 				}
 				break;
 			}
 			case "PlunderBtn":
 			{
-				if (this.curState != (int)1)
+				if (this.curState != 1)
 				{
-					this.curState = (int)1;
+					this.curState = 1;
 					Reflect.setField(dyno,"EventFrom","UIBlackShopPlunder");
 					Reflect.setField(dyno,"EventType","click");
 					Reflect.setField(dyno,"EventNode","BlackShop");
@@ -158,9 +158,9 @@ public class M_BlackShipTab : MonoBehaviour
 				int level = UtilTools.GetUserLevel();
 				if(level >= 40)
                 {
-					if (this.curState != (int)2)
+					if (this.curState != 2)
 					{
-						this.curState = (int)2;
+						this.curState = 2;
 						Reflect.setField(dyno,"EventFrom","UIGripServant");
 						Reflect.setField(dyno,"EventType","click");
 						Reflect.setField(dyno,"EventNode","GripServant");
@@ -188,7 +188,7 @@ public class M_BlackShipTab : MonoBehaviour
 		object power = Reflect.field(EventParam,"power");
 		object gold = Reflect.field(EventParam,"gold");
 		object copper = Reflect.field(EventParam,"copper");
-		this.Viewer.FightValue.text = RuntimeServices.op_Addition((string)"总战力: ", power);
+		this.Viewer.FightValue.text = RuntimeServices.op_Addition("总战力: ", power);
 		this.Viewer.DiaNum.text = RuntimeServices.op_Addition(gold, string.Empty);
 		this.Viewer.MoneyNum.text = RuntimeServices.op_Addition(copper, string.Empty);
 	}
@@ -205,7 +205,7 @@ public class M_BlackShipTab : MonoBehaviour
 				// so switching never stacks views.
 				if (!RuntimeServices.EqualityOperator(c_BlackShipPlunder, null))
 				{
-					((ControlBase)c_BlackShipPlunder).Destroy();
+					c_BlackShipPlunder.Destroy();
 					c_BlackShipPlunder = null;
 				}
 				if (!RuntimeServices.EqualityOperator(c_BlackShipCapture, null))
@@ -256,7 +256,7 @@ public class M_BlackShipTab : MonoBehaviour
 				}
 				if (!RuntimeServices.EqualityOperator(c_BlackShipPlunder, null))
 				{
-					((ControlBase)c_BlackShipPlunder).Destroy();
+					c_BlackShipPlunder.Destroy();
 					c_BlackShipPlunder = null;
 				}
 				if (RuntimeServices.EqualityOperator(c_BlackShipCapture, null))
@@ -273,7 +273,7 @@ public class M_BlackShipTab : MonoBehaviour
 	}
 	public virtual void ChildDestroy ()
 	{
-		if (!RuntimeServices.EqualityOperator(c_BlackShipPlunder, null)) ((ControlBase)c_BlackShipPlunder).Destroy();
+		if (!RuntimeServices.EqualityOperator(c_BlackShipPlunder, null)) c_BlackShipPlunder.Destroy();
 		if (!RuntimeServices.EqualityOperator(c_BlackShip, null)) c_BlackShip.Destroy();
 		if (!RuntimeServices.EqualityOperator(c_BlackShipCapture, null)) c_BlackShipCapture.Destroy();
 	}
@@ -284,7 +284,7 @@ public class M_BlackShipTab : MonoBehaviour
 		object Money = Reflect.field(EventParam,"Money");
 		object Gold = Reflect.field(EventParam,"Gold");
 		object Power = Reflect.field(EventParam,"Power");
-		this.Viewer.FightValue.text = RuntimeServices.op_Addition((string)"总战力: ", Power);
+		this.Viewer.FightValue.text = RuntimeServices.op_Addition("总战力: ", Power);
 		this.Viewer.DiaNum.text = RuntimeServices.op_Addition(Gold, string.Empty);
 		this.Viewer.MoneyNum.text = RuntimeServices.op_Addition(Money, string.Empty);
 	}
