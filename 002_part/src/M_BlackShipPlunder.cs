@@ -46,17 +46,15 @@ public class M_BlackShipPlunder : MonoBehaviour
 		object eventData = e.data;
 		// Several event kinds share one notification name, so the payload's EventThingsName picks
 		// the branch; any name not listed below is ignored.
-		object thingsName = Reflect.@field(eventData, "EventThingsName");
-		object eventName = thingsName;
+		object eventName = Reflect.@field(eventData, "EventThingsName");
 		if (RuntimeServices.EqualityOperator(eventName, "onBlackShopPlunder"))
 		{
-			M_BlackShipPlunder m_BlackShipPlunder = this;
 			object dynamicData = eventData;
 			if (!(eventData is DynamicObject))
 			{
 				dynamicData = RuntimeServices.Coerce(dynamicData, typeof(DynamicObject));
 			}
-			m_BlackShipPlunder.plunderInit((DynamicObject)dynamicData);
+			this.plunderInit((DynamicObject)dynamicData);
 		}
 		else
 		{
@@ -64,13 +62,12 @@ public class M_BlackShipPlunder : MonoBehaviour
 			// the whole list through plunderInit.
 			if (RuntimeServices.EqualityOperator(eventName, "Refresh"))
 			{
-				M_BlackShipPlunder m_BlackShipPlunder = this;
 				object dynamicData = eventData;
 				if (!(eventData is DynamicObject))
 				{
 					dynamicData = RuntimeServices.Coerce(dynamicData, typeof(DynamicObject));
 				}
-				m_BlackShipPlunder.plunderInit((DynamicObject)dynamicData);
+				this.plunderInit((DynamicObject)dynamicData);
 			}
 			else
 			{
@@ -78,13 +75,12 @@ public class M_BlackShipPlunder : MonoBehaviour
 				// cards; it does not rebuild the list.
 				if (RuntimeServices.EqualityOperator(eventName, "PlunderOther"))
 				{
-					M_BlackShipPlunder m_BlackShipPlunder = this;
 					object dynamicData = eventData;
 					if (!(eventData is DynamicObject))
 					{
 						dynamicData = RuntimeServices.Coerce(dynamicData, typeof(DynamicObject));
 					}
-					m_BlackShipPlunder.refreshRobNum((DynamicObject)dynamicData);
+					this.refreshRobNum((DynamicObject)dynamicData);
 				}
 			}
 		}
@@ -170,8 +166,7 @@ public class M_BlackShipPlunder : MonoBehaviour
 	/// </summary>
 	private void plunderInit(DynamicObject e)
 	{
-		DynamicObject dynamicObject = e;
-		object param = Reflect.@field(dynamicObject, "EventParam");
+		object param = Reflect.@field(e, "EventParam");
 		this.refreshTime = RuntimeServices.UnboxDouble(Reflect.@field(param, "refreshTime"));
 		object count = Reflect.@field(param, "count");
 		object items = Reflect.@field(param, "data");
@@ -246,11 +241,10 @@ public class M_BlackShipPlunder : MonoBehaviour
 
 	private void timer_down()
 	{
-		M_BlackShipPlunder m_BlackShipPlunder = this;
 		// The time left is refreshTime minus the time since the list arrived; for example, 3600 s
 		// with 100 s gone leaves 3500 s.
 		this.CountdownTimer = this.refreshTime + this.PlunderTagTime - HxDate.timestamp_utc;
-		m_BlackShipPlunder.refresh_timer_set();
+		this.refresh_timer_set();
 	}
 
 	private void refresh_timer_set()
