@@ -209,17 +209,13 @@ public class M_BlackShipPlunder : MonoBehaviour
 			// Cards are stacked downward from y = 148 in steps of 157.3486, so card 0 sits at 148
 			// and card 2 at about -166.7.
 			Vector3 vector = new Vector3(0f, 148 - 157.3486f * i, 0f);
-			C_BlackShipPlunderItem c_BlackShipPlunderItem2 = c_BlackShipPlunderItem;
-			NotificationCenter msger = this.Msger;
-			Transform parent = this.transform;
-			Transform scrollView = this.Viewer.ScrollView;
 			object position = vector;
 			object buildData = itemData;
 			if (!(itemData is DynamicObject))
 			{
 				buildData = RuntimeServices.Coerce(buildData, typeof(DynamicObject));
 			}
-			c_BlackShipPlunderItem2.Build(msger, parent, scrollView, position, (DynamicObject)buildData);
+			c_BlackShipPlunderItem.Build(this.Msger, this.transform, this.Viewer.ScrollView, position, (DynamicObject)buildData);
 			// Cards alternate between the two colours by position, starting with BLUE.
 			if (i % 2 == 0)
 			{
