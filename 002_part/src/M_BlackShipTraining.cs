@@ -21,36 +21,34 @@ public class M_BlackShipTraining : MonoBehaviour
 	}
 	public virtual void on_TrainingRoomInit (Notification e)
 	{
-		M_BlackShipTraining s = this;
 		object eventData = e.data;
 		if (((object)(eventData as DynamicObject)) == null) eventData = RuntimeServices.Coerce(eventData, typeof(DynamicObject));
 		DynamicObject _e = (DynamicObject)eventData;
-		s.SetRoom(_e);
+		this.SetRoom(_e);
 	}
 	private void SetRoom (DynamicObject e)
 	{
-		M_BlackShipTraining s = this;
 		object state = Reflect.field(e,"state");
 		// Any state value other than 0, 1 or 2 leaves the view unchanged.
 		if (RuntimeServices.EqualityOperator(state, 0))
 		{
-			s.LockSwitch("On");
-			s.LightSwitch("Off");
-			s.WorkSignSwitch("Off");
+			this.LockSwitch("On");
+			this.LightSwitch("Off");
+			this.WorkSignSwitch("Off");
 		}
 		else if (RuntimeServices.EqualityOperator(state, 1))
 		{
-			s.LockSwitch("Off");
-			s.LightSwitch("On");
-			s.WorkSignSwitch("On");
-			s.RefreshExp(e);
+			this.LockSwitch("Off");
+			this.LightSwitch("On");
+			this.WorkSignSwitch("On");
+			this.RefreshExp(e);
 		}
 		else if (RuntimeServices.EqualityOperator(state, 2))
 		{
-			s.LockSwitch("Off");
-			s.LightSwitch("On");
-			s.WorkSignSwitch("On");
-			s.RefreshExp(e);
+			this.LockSwitch("Off");
+			this.LightSwitch("On");
+			this.WorkSignSwitch("On");
+			this.RefreshExp(e);
 		}
 	}
 	private void LightSwitch (string state)
