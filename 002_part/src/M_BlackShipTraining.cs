@@ -108,12 +108,12 @@ public class M_BlackShipTraining : MonoBehaviour
 	private void RefreshExp (DynamicObject e)
 	{
 		object EventParam = Reflect.field(e,"EventParam");
-		float CurrentExp = (float)RuntimeServices.UnboxSingle(Reflect.field(EventParam,"CurrentExp"));
-		float MaxExp = (float)RuntimeServices.UnboxSingle(Reflect.field(EventParam,"MaxExp"));
-		string _CurrentExp = ((string)RuntimeServices.op_Addition(RuntimeServices.op_Addition((object)CurrentExp, "/"), (object)MaxExp));
+		float CurrentExp = RuntimeServices.UnboxSingle(Reflect.field(EventParam,"CurrentExp"));
+		float MaxExp = RuntimeServices.UnboxSingle(Reflect.field(EventParam,"MaxExp"));
+		string _CurrentExp = RuntimeServices.op_Addition(RuntimeServices.op_Addition(CurrentExp, "/"), MaxExp);
 		this.Viewer.ExpLabel.text = _CurrentExp;
 		// The bar width is scaled against a full width of 205.
-		int barScaleData = UtilTools.getBarScaleData(CurrentExp,MaxExp,((int)205));
+		int barScaleData = UtilTools.getBarScaleData(CurrentExp,MaxExp,205);
 		this.Viewer.RestExp.SetDimensions(barScaleData,this.Viewer.RestExp.height);
 		// Exact float equality, so the full sign appears only when the current experience equals
 		// the maximum exactly.
