@@ -110,8 +110,8 @@ public class M_BlackShipTraining : MonoBehaviour
 		object EventParam = Reflect.field(e,"EventParam");
 		float CurrentExp = RuntimeServices.UnboxSingle(Reflect.field(EventParam,"CurrentExp"));
 		float MaxExp = RuntimeServices.UnboxSingle(Reflect.field(EventParam,"MaxExp"));
-		string _CurrentExp = RuntimeServices.op_Addition(RuntimeServices.op_Addition(CurrentExp, "/"), MaxExp);
-		this.Viewer.ExpLabel.text = _CurrentExp;
+		string expText = RuntimeServices.op_Addition(RuntimeServices.op_Addition(CurrentExp, "/"), MaxExp);
+		this.Viewer.ExpLabel.text = expText;
 		// The bar width is scaled against a full width of 205.
 		int barScaleData = UtilTools.getBarScaleData(CurrentExp,MaxExp,205);
 		this.Viewer.RestExp.SetDimensions(barScaleData,this.Viewer.RestExp.height);
