@@ -39,10 +39,9 @@ public class M_BlackShipRoom : MonoBehaviour
 
 	public virtual void Init()
 	{
-		M_BlackShipRoom m_BlackShipRoom = this;
 		this.Msger.AddObserver(this, "on_RoomInit");
 		this.Msger.AddObserver(this, "on_RoomRefresh");
-		m_BlackShipRoom.AddBtnEvent();
+		this.AddBtnEvent();
 	}
 
 	private void AddBtnEvent()
@@ -56,24 +55,22 @@ public class M_BlackShipRoom : MonoBehaviour
 
 	public virtual void on_RoomInit(Notification e)
 	{
-		M_BlackShipRoom m_BlackShipRoom = this;
 		object roomData = e.data;
 		if (!(e.data is DynamicObject))
 		{
 			roomData = RuntimeServices.Coerce(roomData, typeof(DynamicObject));
 		}
-		m_BlackShipRoom.SetRoom((DynamicObject)roomData);
+		this.SetRoom((DynamicObject)roomData);
 	}
 
 	private void on_RoomRefresh(Notification e)
 	{
-		M_BlackShipRoom m_BlackShipRoom = this;
 		object roomData = e.data;
 		if (!(e.data is DynamicObject))
 		{
 			roomData = RuntimeServices.Coerce(roomData, typeof(DynamicObject));
 		}
-		m_BlackShipRoom.SetRoom((DynamicObject)roomData);
+		this.SetRoom((DynamicObject)roomData);
 	}
 
 	/// <summary>
@@ -83,7 +80,6 @@ public class M_BlackShipRoom : MonoBehaviour
 	/// </summary>
 	private void SetRoom(DynamicObject e)
 	{
-		M_BlackShipRoom m_BlackShipRoom = this;
 		object giftValue = Reflect.@field(e, "data");
 		if (!(giftValue is string))
 		{
@@ -125,50 +121,50 @@ public class M_BlackShipRoom : MonoBehaviour
 			this.isGrayPic = RuntimeServices.UnboxBoolean(Reflect.@field(e, "isGray"));
 			if (isGray)
 			{
-				m_BlackShipRoom.LightSwitch("Lock");
-				m_BlackShipRoom.LockSwitch("On");
-				m_BlackShipRoom.WorkSignSwitch("Off");
-				m_BlackShipRoom.BtnSwitch("Off");
+				this.LightSwitch("Lock");
+				this.LockSwitch("On");
+				this.WorkSignSwitch("Off");
+				this.BtnSwitch("Off");
 				this.RoomState = 0;
 			}
 			else
 			{
-				m_BlackShipRoom.LightSwitch("On");
-				m_BlackShipRoom.LockSwitch("Off");
-				m_BlackShipRoom.WorkSignSwitch("Off");
-				m_BlackShipRoom.BtnSwitch("Open");
+				this.LightSwitch("On");
+				this.LockSwitch("Off");
+				this.WorkSignSwitch("Off");
+				this.BtnSwitch("Open");
 				this.RoomState = -1;
 			}
-			m_BlackShipRoom.RobSign("Off");
+			this.RobSign("Off");
 		}
 		else
 		{
 			if (roomState == 1)
 			{
-				m_BlackShipRoom.LightSwitch("Off");
-				m_BlackShipRoom.LockSwitch("Off");
-				m_BlackShipRoom.WorkSignSwitch("Off");
-				m_BlackShipRoom.BtnSwitch("Operate");
-				m_BlackShipRoom.RobSign("Off");
+				this.LightSwitch("Off");
+				this.LockSwitch("Off");
+				this.WorkSignSwitch("Off");
+				this.BtnSwitch("Operate");
+				this.RobSign("Off");
 				this.RoomState = 1;
 			}
 			else
 			{
 				if (roomState == 2)
 				{
-					m_BlackShipRoom.LightSwitch("Off");
-					m_BlackShipRoom.LockSwitch("Off");
-					m_BlackShipRoom.WorkSignSwitch("On");
-					m_BlackShipRoom.BtnSwitch("Accu");
-					m_BlackShipRoom.SetWorkSign(giftName);
+					this.LightSwitch("Off");
+					this.LockSwitch("Off");
+					this.WorkSignSwitch("On");
+					this.BtnSwitch("Accu");
+					this.SetWorkSign(giftName);
 					robCount = RuntimeServices.UnboxInt32(Reflect.@field(e, "robCount"));
 					if (robCount > 0)
 					{
-						m_BlackShipRoom.RobSign("On");
+						this.RobSign("On");
 					}
 					else
 					{
-						m_BlackShipRoom.RobSign("Off");
+						this.RobSign("Off");
 					}
 					this.RoomState = 2;
 				}
@@ -178,19 +174,19 @@ public class M_BlackShipRoom : MonoBehaviour
 					// and leaves the visuals as they were.
 					if (roomState == 3)
 					{
-						m_BlackShipRoom.LightSwitch("On");
-						m_BlackShipRoom.LockSwitch("Off");
-						m_BlackShipRoom.WorkSignSwitch("On");
-						m_BlackShipRoom.BtnSwitch("Reap");
-						m_BlackShipRoom.SetWorkSign(giftName);
+						this.LightSwitch("On");
+						this.LockSwitch("Off");
+						this.WorkSignSwitch("On");
+						this.BtnSwitch("Reap");
+						this.SetWorkSign(giftName);
 						robCount = RuntimeServices.UnboxInt32(Reflect.@field(e, "robCount"));
 						if (robCount > 0)
 						{
-							m_BlackShipRoom.RobSign("On");
+							this.RobSign("On");
 						}
 						else
 						{
-							m_BlackShipRoom.RobSign("Off");
+							this.RobSign("Off");
 						}
 						this.RoomState = 3;
 					}
@@ -401,7 +397,6 @@ public class M_BlackShipRoom : MonoBehaviour
 
 	private void timer_down()
 	{
-		M_BlackShipRoom m_BlackShipRoom = this;
 		this.CountdownTimer = this.LeaveTimer + this.PlunderTagTime - HxDate.timestamp_utc;
 		// The countdown label is updated only while the room is working or ready, and stops once
 		// isCounting is cleared.
@@ -409,23 +404,22 @@ public class M_BlackShipRoom : MonoBehaviour
 		{
 			if (this.isCounting)
 			{
-				m_BlackShipRoom.refresh_timer_set();
+				this.refresh_timer_set();
 			}
 		}
 	}
 
 	private void refresh_timer_set()
 	{
-		M_BlackShipRoom m_BlackShipRoom = this;
 		// When time runs out, the room switches itself to the ready-to-harvest look and stops
 		// updating until the next SetRoom call.
 		if (!(this.CountdownTimer > 0))
 		{
 			this.Viewer.RestTime.text = string.Empty;
-			m_BlackShipRoom.LightSwitch("On");
-			m_BlackShipRoom.LockSwitch("Off");
-			m_BlackShipRoom.WorkSignSwitch("On");
-			m_BlackShipRoom.BtnSwitch("Reap");
+			this.LightSwitch("On");
+			this.LockSwitch("Off");
+			this.WorkSignSwitch("On");
+			this.BtnSwitch("Reap");
 			this.RoomState = 3;
 			this.isCounting = false;
 		}
