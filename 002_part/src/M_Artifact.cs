@@ -478,7 +478,7 @@ public class M_Artifact : MonoBehaviour
 	/// Greys all four phases, then unlocks phases 1..n for phase n; a value outside 1 to 4 leaves
 	/// every phase locked.
 	/// </summary>
-	public virtual void  setPhase(object curParge)
+	public virtual void  setPhase(object phase)
 	{
 		
 		int i = 0;
@@ -493,8 +493,7 @@ public class M_Artifact : MonoBehaviour
         Viewer.buyLabel.text = "自动购买玄石\n(30钻石/个)";
         Viewer.icon.spriteName = "items_icons_01_r40_c48";
         icon.normalSprite = "items_icons_01_r40_c48";
-		System.Object function1 = curParge;
-		if (RuntimeServices.EqualityOperator(function1, 1))
+		if (RuntimeServices.EqualityOperator(phase, 1))
 		
 			{
 			Viewer.yuanPanel.active = true;
@@ -509,7 +508,7 @@ public class M_Artifact : MonoBehaviour
 			Viewer.set_grey[0].ResetColor();
 			statue[0] = true;
 		}
-		else if (RuntimeServices.EqualityOperator(function1, 2))
+		else if (RuntimeServices.EqualityOperator(phase, 2))
 		
 			{
 			Viewer.yuanPanel.active = true;
@@ -526,7 +525,7 @@ public class M_Artifact : MonoBehaviour
 			statue[0] = true;
 			statue[1] = true;
 		}
-		else if (RuntimeServices.EqualityOperator(function1, 3))
+		else if (RuntimeServices.EqualityOperator(phase, 3))
 		
 				{
 			Viewer.yuanPanel.active = true;
@@ -545,7 +544,7 @@ public class M_Artifact : MonoBehaviour
 			statue[1] = true;
 			statue[2] = true;
 		}
-		else if (RuntimeServices.EqualityOperator(function1, 4))
+		else if (RuntimeServices.EqualityOperator(phase, 4))
 		
 			{
 			Viewer.yuanPanel.active = false;
