@@ -86,28 +86,27 @@ public class M_Artifact : MonoBehaviour
 	public virtual void  on_HxArtifact_Init(Notification e)
 	{
 		//初始信息
-		object data = Reflect.field(e.data, "EventThingsName");
+		object thingsName = Reflect.field(e.data, "EventThingsName");
 		object result = Reflect.field(e.data, "EventParam");
-		object function1 = data;
-		if (RuntimeServices.EqualityOperator(function1, "Init"))
+		if (RuntimeServices.EqualityOperator(thingsName, "Init"))
 		
 			{
 			initInfor(result);
 			return;
 			}
-		if (RuntimeServices.EqualityOperator(function1, "BallTips"))
+		if (RuntimeServices.EqualityOperator(thingsName, "BallTips"))
 		
 			{
 			setItem(result);
 			return;
 			}
-		if (RuntimeServices.EqualityOperator(function1, "ArtifactInit"))
+		if (RuntimeServices.EqualityOperator(thingsName, "ArtifactInit"))
 		
 			{
 			Reflesh_ball(result);
 			return;
 			}
-		if (RuntimeServices.EqualityOperator(function1, "RefreshMagicValue"))
+		if (RuntimeServices.EqualityOperator(thingsName, "RefreshMagicValue"))
 		
 			{
 			RefreshMagicValue(result);
@@ -141,10 +140,9 @@ public class M_Artifact : MonoBehaviour
 	}
 	public virtual void  on_HxDesInstructAccept(Notification e)
 	{
-		object data = Reflect.field(e.data, "EventThingsName");
+		object thingsName = Reflect.field(e.data, "EventThingsName");
 		object result = Reflect.field(e.data, "EventParam");
-		object function1 = data;
-		if (RuntimeServices.EqualityOperator(function1, "Operate"))
+		if (RuntimeServices.EqualityOperator(thingsName, "Operate"))
 		
 		{
 			
