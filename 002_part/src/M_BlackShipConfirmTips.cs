@@ -38,9 +38,8 @@ public class M_BlackShipConfirmTips : MonoBehaviour
         this.EventFrom = (string)((from is string) ? from : Boo.Lang.Runtime.RuntimeServices.Coerce(from, typeof(string)));
         object node = Reflect.field(data, "EventNode");
         this.EventNode = (string)((node is string) ? node : Boo.Lang.Runtime.RuntimeServices.Coerce(node, typeof(string)));
-        UILabel uILabel = Viewer.CostNum;
         // CostNum shows the whole EventTips text, not only a number.
-        uILabel.text = (string)((tips is string) ? tips : Boo.Lang.Runtime.RuntimeServices.Coerce(tips, typeof(string)));
+        Viewer.CostNum.text = (string)((tips is string) ? tips : Boo.Lang.Runtime.RuntimeServices.Coerce(tips, typeof(string)));
     }
 
     public virtual void on_click(MVCPassObject e)
