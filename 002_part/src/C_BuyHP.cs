@@ -16,8 +16,8 @@ public class C_BuyHP : ControlBase
 		this.viewer = this.BuildView("V_BuyHP", 6);
 		this.modeler = this.BuildModel("M_BuyHP");
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this._model = ((M_BuyHP) this.modeler.GetComponent<M_BuyHP>() );
-		this._model.Viewer = ((V_BuyHP) this.viewer.GetComponent<V_BuyHP>() );
+		this._model = this.modeler.GetComponent<M_BuyHP>();
+		this._model.Viewer = this.viewer.GetComponent<V_BuyHP>();
 		this._model.Msger = newmsger;
 	}
 	

@@ -16,8 +16,8 @@ public class C_BuyStamina : ControlBase
 		this.viewer = this.BuildView("V_BuyStamina", 6);
 		this.modeler = this.BuildModel("M_BuyStamina");
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this._model = ((M_BuyStamina) this.modeler.GetComponent<M_BuyStamina>() );
-		this._model.Viewer = ((V_BuyStamina) this.viewer.GetComponent<V_BuyStamina>() );
+		this._model = this.modeler.GetComponent<M_BuyStamina>();
+		this._model.Viewer = this.viewer.GetComponent<V_BuyStamina>();
 		this._model.Msger = newmsger;
 	}
 	

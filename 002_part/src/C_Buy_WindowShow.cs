@@ -11,8 +11,8 @@ public class C_Buy_WindowShow : ControlBase
 		this.viewer = this.BuildView("V_Buy_WindowShow", 8);
 		this.modeler = this.BuildModel("M_Buy_WindowShow");
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this._model = ((M_Buy_WindowShow) this.modeler.GetComponent<M_Buy_WindowShow>() );
-		this._model.Viewer = ((V_Buy_WindowShow) this.viewer.GetComponent<V_Buy_WindowShow>() );
+		this._model = this.modeler.GetComponent<M_Buy_WindowShow>();
+		this._model.Viewer = this.viewer.GetComponent<V_Buy_WindowShow>();
 		this._model.Msger = newmsger;
 	}
 	

@@ -21,8 +21,8 @@ public class C_DiscountGoodsItem : ControlBase
 		this.modeler = this.BuildModel("M_DiscountGoodsItem");
 		this.modeler.transform.parent = _parentObj;
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this._model = ((M_DiscountGoodsItem) this.modeler.GetComponent<M_DiscountGoodsItem>() );
-		this._model.Viewer = ((V_DiscountGoodsItem) this.viewer.GetComponent<V_DiscountGoodsItem>() );
+		this._model = this.modeler.GetComponent<M_DiscountGoodsItem>();
+		this._model.Viewer = this.viewer.GetComponent<V_DiscountGoodsItem>();
 		this._model.Msger = newmsger;
 	}
 	

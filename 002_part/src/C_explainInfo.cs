@@ -11,8 +11,8 @@ public class C_explainInfo : ControlBase
 		this.viewer = this.BuildView("V_explainInfo", 8);
 		this.modeler = this.BuildModel("M_explainInfo");
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this._model = ((M_explainInfo) this.modeler.GetComponent<M_explainInfo>() );
-		this._model.Viewer = ((V_explainInfo) this.viewer.GetComponent<V_explainInfo>() );
+		this._model = this.modeler.GetComponent<M_explainInfo>();
+		this._model.Viewer = this.viewer.GetComponent<V_explainInfo>();
 		this._model.Msger = newmsger;
 	}
 	
