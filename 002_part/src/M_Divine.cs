@@ -47,17 +47,15 @@ public class M_Divine : MVC_Script
     // Use this for initialization
     override public void  init()
     {
-        var level_script = this;
-        
         // Positions must be cached before any Init message can arrive and spawn effects.
-        level_script.initPos();
+        initPos();
         NotificationCenter.DefaultCenter().AddObserver(this, "on_HxPlayer_Info");
         NotificationCenter.DefaultCenter().AddObserver(this, "on_HxPointHero");
         // Observers are registered before this is posted, so an Init sent in reply is not missed.
         NotificationCenter.DefaultCenter().PostNotification(this, "CreatePerfabDone");
         
-        level_script.addBtnListener();
-        level_script.changeListenre();
+        addBtnListener();
+        changeListenre();
     }
     
     private void  addBtnListener()
@@ -76,8 +74,6 @@ public class M_Divine : MVC_Script
     
     private void  on_click(MVCPassObject e)
     {
-        var level_script = this;
-        
         if (RuntimeServices.EqualityOperator(e.name, "Introduction"))
             Viewer.DivineIntroPanel.gameObject.SetActive(true);
         if (RuntimeServices.EqualityOperator(e.name, "IntroductionClose"))
@@ -85,18 +81,16 @@ public class M_Divine : MVC_Script
         // DivineType picks the meaning of the main button: type 1 asks for a fresh draw, type 2
         // sends the marked cards for redraw.
         if ((RuntimeServices.EqualityOperator(e.name, "StartDivine") && DivineType == 1))
-            level_script.senCommitMsg("StartPoint", null);
+            senCommitMsg("StartPoint", null);
         if ((RuntimeServices.EqualityOperator(e.name, "StartDivine") && DivineType == 2))
-            level_script.getChangeParam();
+            getChangeParam();
         // The reward can only be claimed in redraw mode, once a draw has produced a reward.
         if ((RuntimeServices.EqualityOperator(e.name, "ReceiveReward") && DivineType == 2))
-            level_script.senCommitMsg("ReceiveReward", null);
+            senCommitMsg("ReceiveReward", null);
     }
     
     private void  on_change_click(MVCPassObject e)
     {
-        var level_script = this;
-        
         // Only the redraw mode (type 2) lets cards be marked; in normal mode clicks on the five
         // cards are ignored.
         if (DivineType == 1)
@@ -170,7 +164,7 @@ public class M_Divine : MVC_Script
         }
         // Recomputed after every toggle so the redraw button only looks active while at least one
         // card is marked.
-        level_script.judgeState();
+        judgeState();
     }
     
     private void  on_HxPlayer_Info(Notification e)
@@ -184,8 +178,6 @@ public class M_Divine : MVC_Script
     
     private void  on_HxPointHero(Notification e)
     {
-        var level_script = this;
-        
         var eventParam = Reflect.field(((object) e.data), "EventParam");
         var eventThingsName = Reflect.field(((object) e.data), "EventThingsName") + String.Empty;
         
@@ -196,7 +188,7 @@ public class M_Divine : MVC_Script
             Viewer.TodayRemain.text = TodayRemain + String.Empty;
             if (DivineType == 2) //如果是改命占卜
             {
-                level_script.DivineInit(eventParam);
+                DivineInit(eventParam);
                 Viewer.DivineBtnSprite.color = Color.blue;
                 Viewer.DivineBtnText.text = "改命";
                 Viewer.DivineBtnText.gradientBottom = TextGray;
@@ -206,8 +198,8 @@ public class M_Divine : MVC_Script
             {
                 // Skipped on the very first Init, because initPos has just set IsFirst to true.
                 if (!IsFirst) //如果不是第一次进入则改命占卜的特效清空
-                    level_script.createEffect();
-                level_script.resetPic();
+                    createEffect();
+                resetPic();
                 Viewer.DivineCost.text = "0";
                 Viewer.DivineBtnSprite.color = Color.white;
                 Viewer.DivineBtnText.text = "占卜";
@@ -245,12 +237,11 @@ public class M_Divine : MVC_Script
     /// </summary>
     public virtual void  DivineInit(object _DevineInfo)
     {
-        var level_script = this;
         // After a redraw only the marked slots get a new effect; on a fresh draw all five do.
         if (IsChange) 
-            level_script.createSingleEffect();
+            createSingleEffect();
         else
-            level_script.createEffect();
+            createEffect();
         
         RewardGeste = RuntimeServices.UnboxInt32(Reflect.field(_DevineInfo, "RewardGeste"));
         RewardName = (string) RuntimeServices.Coerce(Reflect.field(_DevineInfo, "RewardName"), typeof(string));
@@ -318,7 +309,7 @@ public class M_Divine : MVC_Script
             }
         }
         // Marks are cleared once new cards arrive, so each redraw starts with nothing selected.
-        level_script.resetState();
+        resetState();
     }
     
     /// <summary>
@@ -390,8 +381,6 @@ public class M_Divine : MVC_Script
     /// </summary>
     private void  getChangeParam()
     {
-        var level_script = this;
-        
         changeParam = String.Empty;
         for (var i = 0; i < 5; i++)
         {
@@ -401,7 +390,7 @@ public class M_Divine : MVC_Script
         }
         // With no card marked nothing is sent, so pressing the redraw button then does nothing.
         if (IsChange)
-            level_script.senCommitMsg("ChangeHero", changeParam);
+            senCommitMsg("ChangeHero", changeParam);
     }
     
     private void  judgeState()
