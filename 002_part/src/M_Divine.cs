@@ -37,10 +37,10 @@ public class M_Divine : MVC_Script
         IconName = (new string[]{"zhanbu_qiu1", "zhanbu_qiu2", "zhanbu_qiu3", "zhanbu_qiu4", "zhanbu_qiu5", "zhanbu_qiu6", "zhanbu_qiu7", "zhanbu_qiu8"});
         tempName = (new string[]{String.Empty, String.Empty, String.Empty, String.Empty, String.Empty});
         IconState = new int[5];
-        TextGray = new Color(((float) 0.5f), ((float) 0.5f), ((float) 0.5f), ((float) 1f));
-        TextYellow = new Color(((float) 1f), ((float) 1f), ((float) 0), ((float) 1f));
-        ButtonWhite = new Color(((float) 1f), ((float) 1f), ((float) 1f), ((float) 1f));
-        ButtonGray = new Color(((float) 0), ((float) 0), ((float) 1f), ((float) 1f));
+        TextGray = new Color(0.5f, 0.5f, 0.5f, 1f);
+        TextYellow = new Color(1f, 1f, 0, 1f);
+        ButtonWhite = new Color(1f, 1f, 1f, 1f);
+        ButtonGray = new Color(0, 0, 1f, 1f);
         iconPos = new Vector3[5];
     }
     
@@ -169,7 +169,7 @@ public class M_Divine : MVC_Script
     
     private void  on_HxPlayer_Info(Notification e)
     {
-        var eventParam = Reflect.field(((object) e.data), "EventParam");
+        var eventParam = Reflect.field(e.data, "EventParam");
         
         Viewer.UserPower.text = "总战力" + Reflect.field(eventParam, "Power") + String.Empty;
         Viewer.UserGold.text = Reflect.field(eventParam, "Gold") + String.Empty;
@@ -178,8 +178,8 @@ public class M_Divine : MVC_Script
     
     private void  on_HxPointHero(Notification e)
     {
-        var eventParam = Reflect.field(((object) e.data), "EventParam");
-        var eventThingsName = Reflect.field(((object) e.data), "EventThingsName") + String.Empty;
+        var eventParam = Reflect.field(e.data, "EventParam");
+        var eventThingsName = Reflect.field(e.data, "EventThingsName") + String.Empty;
         
         if (RuntimeServices.EqualityOperator(eventThingsName, "Init"))
         {
@@ -207,7 +207,7 @@ public class M_Divine : MVC_Script
                 
                 // Moves the reward highlight far off to the side to hide it while no reward is
                 // shown.
-                Viewer.DivineAperture.localPosition = new Vector3(((float) 8000), ((float) 0), ((float) 0));
+                Viewer.DivineAperture.localPosition = new Vector3(8000, 0, 0);
                 Viewer.RewardType.text = String.Empty;
                 Viewer.RewardCoin.text = String.Empty;
                 Viewer.RewardSoul.text = String.Empty;
@@ -332,9 +332,9 @@ public class M_Divine : MVC_Script
         for (var i = 0; i < 5; i++)
         {
             var createEffectObj = null as Transform;
-            createEffectObj = UnityEngine.Object.Instantiate(Viewer.DivineEffect, new Vector3(((float) 0), ((float) 0), ((float) 0)), Quaternion.identity) as Transform;
+            createEffectObj = UnityEngine.Object.Instantiate(Viewer.DivineEffect, new Vector3(0, 0, 0), Quaternion.identity) as Transform;
             createEffectObj.parent = Viewer.DivineEffectPanel;
-            createEffectObj.localScale = new Vector3(((float) 1), ((float) 1), ((float) 1));
+            createEffectObj.localScale = new Vector3(1, 1, 1);
             createEffectObj.localPosition = iconPos[i];
         }
     }
@@ -347,9 +347,9 @@ public class M_Divine : MVC_Script
         {
             if (IconState[i] == 1)
             {
-                createEffectObj = UnityEngine.Object.Instantiate(Viewer.DivineEffect, new Vector3(((float) 0), ((float) 0), ((float) 0)), Quaternion.identity) as Transform;
+                createEffectObj = UnityEngine.Object.Instantiate(Viewer.DivineEffect, new Vector3(0, 0, 0), Quaternion.identity) as Transform;
                 createEffectObj.parent = Viewer.DivineEffectPanel;
-                createEffectObj.localScale = new Vector3(((float) 1), ((float) 1), ((float) 1));
+                createEffectObj.localScale = new Vector3(1, 1, 1);
                 createEffectObj.localPosition = iconPos[i];
             }
         }
