@@ -43,12 +43,10 @@ public class M_Fight : UnityEngine.MonoBehaviour {
 	/// destroyed; the head stays up until the newest doll goes.
 	/// </summary>
 	public virtual System.Collections.IEnumerator Fight2DBigEffect(global::Notification e) {
-		object data = (object)e.data;
+		object data = e.data;
 		object action = global::Reflect.field(data, "Action");
 		{
-			object actionValue;
-			actionValue = (object)(action);
-			if (global::Boo.Lang.Runtime.RuntimeServices.EqualityOperator(actionValue, "Play")) {
+			if (global::Boo.Lang.Runtime.RuntimeServices.EqualityOperator(action, "Play")) {
 				object SkillName = global::Reflect.field(data, "SkillName");
 				if (!(SkillName is string)) SkillName =  global::Boo.Lang.Runtime.RuntimeServices.Coerce(SkillName, typeof(string));
 				string skillName = (string)SkillName;
@@ -56,7 +54,7 @@ public class M_Fight : UnityEngine.MonoBehaviour {
 				if (!(RolePic is string)) RolePic =  global::Boo.Lang.Runtime.RuntimeServices.Coerce(RolePic, typeof(string));
 				string rolePic = (string)RolePic;
 				// The texture is loaded but not assigned anywhere in this method.
-				UnityEngine.Texture rTexture = (object)((UnityEngine.Texture)(UnityEngine.Resources.Load(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("sill_men/", rolePic), typeof(UnityEngine.Texture)))) as UnityEngine.Texture ;
+				UnityEngine.Texture rTexture = UnityEngine.Resources.Load(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("sill_men/", rolePic), typeof(UnityEngine.Texture)) as UnityEngine.Texture ;
 				object ModleName = global::Reflect.field(data, "ModleName");
 				if (!(ModleName is string)) ModleName =  global::Boo.Lang.Runtime.RuntimeServices.Coerce(ModleName, typeof(string));
 				string ModelName = (string)ModleName;
@@ -70,11 +68,11 @@ public class M_Fight : UnityEngine.MonoBehaviour {
 				m_PeopleDoll.HideBloodBar();
 				m_PeopleDoll.SetName(string.Empty);
 				m_PeopleDoll.Play("idle");
-				m_PeopleDoll.Viewer.transform.localScale = new UnityEngine.Vector3((float)200, (float)200, (float)200);
-				m_PeopleDoll.Viewer.transform.localPosition = new UnityEngine.Vector3((float)0, (float)0, (float)0);
-				m_PeopleDoll.SetPeopleLocationAndRoate((float)0, (float)0, (float)0, (float)170);
+				m_PeopleDoll.Viewer.transform.localScale = new UnityEngine.Vector3(200, 200, 200);
+				m_PeopleDoll.Viewer.transform.localPosition = new UnityEngine.Vector3(0, 0, 0);
+				m_PeopleDoll.SetPeopleLocationAndRoate(0, 0, 0, 170);
 				Viewer.BigHead.gameObject.SetActive(true);
-				yield return new UnityEngine.WaitForSeconds((float)2);
+				yield return new UnityEngine.WaitForSeconds(2);
 				doll.Destroy();
 				if (c_PeopleDoll == doll) {
 					c_PeopleDoll = null;
@@ -90,7 +88,7 @@ public class M_Fight : UnityEngine.MonoBehaviour {
 	/// </summary>
 	public virtual void Fight3DScene(global::Notification e) {
 		object show;
-		show = (object)(e.data);
+		show = e.data;
 		if (global::Boo.Lang.Runtime.RuntimeServices.ToBool(show)) {
 			Viewer.Fight3DScene.SetActive(true);
 			Viewer.RoundText.gameObject.SetActive(true);
@@ -103,11 +101,11 @@ public class M_Fight : UnityEngine.MonoBehaviour {
 	
 	public virtual void SetFightSceneBrightness(global::Notification e) {
 		object darken;
-		darken = (object)(e.data);
+		darken = e.data;
 		if (global::Boo.Lang.Runtime.RuntimeServices.ToBool(darken)) {
 			// Darkening keeps alpha at 1 and scales RGB to 0.3, so the background dims without
 			// turning transparent.
-			UnityEngine.Color c = new UnityEngine.Color((float)0.3, (float)0.3, (float)0.3, (float)1);
+			UnityEngine.Color c = new UnityEngine.Color(0.3f, 0.3f, 0.3f, 1);
 			Viewer.FightScenePic.color = c;
 		}
 		else Viewer.FightScenePic.color = UnityEngine.Color.white;
@@ -118,9 +116,8 @@ public class M_Fight : UnityEngine.MonoBehaviour {
 	/// other index leaves picStr null, and the load path is just the folder prefix.
 	/// </summary>
 	public virtual void SetFightScenePic(global::Notification e) {
-		global::System.Int32 t = (int)global::Boo.Lang.Runtime.RuntimeServices.UnboxInt32((object)e.data);
+		int sceneIndex = global::Boo.Lang.Runtime.RuntimeServices.UnboxInt32(e.data);
 		string picStr = null;
-		int sceneIndex = t;
 		switch(sceneIndex){
 			case 0:
 				picStr = "pk_0000_pkbg1";
@@ -138,8 +135,8 @@ public class M_Fight : UnityEngine.MonoBehaviour {
 				picStr = "bg_0000_boat-room";
 				break;
 		}
-		UnityEngine.Texture tt = (object)((UnityEngine.Texture)(UnityEngine.Resources.Load(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("NewGUI/Pictures/pkbg/", picStr), typeof(UnityEngine.Texture)))) as UnityEngine.Texture ;
-		Viewer.FightScenePic.mainTexture = tt;
+		UnityEngine.Texture background = UnityEngine.Resources.Load(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("NewGUI/Pictures/pkbg/", picStr), typeof(UnityEngine.Texture)) as UnityEngine.Texture ;
+		Viewer.FightScenePic.mainTexture = background;
 	}
 	
 	/// <summary>
@@ -148,12 +145,12 @@ public class M_Fight : UnityEngine.MonoBehaviour {
 	/// </summary>
 	public virtual void on_event_out(global::Notification e) {
 		object data;
-		data = (object)( e.data);
+		data = e.data;
 		global::haxe.lang.DynamicObject tmpObj;
 		if (!(data is global::haxe.lang.DynamicObject)) data =  global::Boo.Lang.Runtime.RuntimeServices.Coerce(data, typeof(global::haxe.lang.DynamicObject));
 		tmpObj = ((global::haxe.lang.DynamicObject) data);
-		if (global::Boo.Lang.Runtime.RuntimeServices.EqualityOperator(global::Reflect.field((object)(tmpObj), "EventNode"), "Fighter") && global::Boo.Lang.Runtime.RuntimeServices.EqualityOperator(global::Reflect.field((object)(tmpObj), "EventThingsName"), "play_round_info")) {
-			Viewer.RoundText.text = global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Round: ", global::Reflect.field((object)(tmpObj), "EventParam"));
+		if (global::Boo.Lang.Runtime.RuntimeServices.EqualityOperator(global::Reflect.field(tmpObj, "EventNode"), "Fighter") && global::Boo.Lang.Runtime.RuntimeServices.EqualityOperator(global::Reflect.field(tmpObj, "EventThingsName"), "play_round_info")) {
+			Viewer.RoundText.text = global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Round: ", global::Reflect.field(tmpObj, "EventParam"));
 		}
 	}
 }
