@@ -86,8 +86,7 @@ public class M_FruitInherit : UnityEngine.MonoBehaviour {
 	/// Fires the actual inheritance request once the user confirms.
 	/// </summary>
 	private void ConfirmtipsDone(global::Notification e) {
-		M_FruitInherit thisHandle = this;
-		thisHandle.sendMessage(null, "Sobriquet", "UIInherit", "Inherit");
+		sendMessage(null, "Sobriquet", "UIInherit", "Inherit");
 	}
 	
 	private void SendUseGem(global::Notification e) {
@@ -98,18 +97,16 @@ public class M_FruitInherit : UnityEngine.MonoBehaviour {
 	/// Sends the automatic selection of the first accepted fruit at most once, guarded by times.
 	/// </summary>
 	private void TrueTwice(global::Notification e) {
-		M_FruitInherit thisHandle = this;
 		if (this.times == 0) {
 			global::haxe.lang.DynamicObject tmpObj = new global::haxe.lang.DynamicObject();
 			global::Reflect.setField(tmpObj, "Id", this.rightId);
 			global::Reflect.setField(tmpObj, "isInherit", true);
-			thisHandle.sendMessage(tmpObj, "Sobriquet", "UIInherit", "ClickName");
+			sendMessage(tmpObj, "Sobriquet", "UIInherit", "ClickName");
 			this.times = this.times + 1;
 		}
 	}
 	
 	private void on_click(global::MVCPassObject _v) {
-		M_FruitInherit thisHandle = this;
 		if ("CloseBtnClick" == _v.name) {
 			Msger.PostNotification(this, "CloseFruitInherit");
 		}
@@ -117,7 +114,7 @@ public class M_FruitInherit : UnityEngine.MonoBehaviour {
 			// useGem alternates between 0 and 1, and the new value is sent to the server each
 			// time.
 			if (this.useGem == 0) this.useGem = 1; else this.useGem = 0;
-			thisHandle.sendMessage(this.useGem, "Sobriquet", "UIInherit", "ClickGold");
+			sendMessage(this.useGem, "Sobriquet", "UIInherit", "ClickGold");
 		}
 		else if ("InheritBtnClick" == _v.name) {
 			// Builds at most one confirmation tips dialog at a time. A second click while one is
@@ -195,7 +192,6 @@ public class M_FruitInherit : UnityEngine.MonoBehaviour {
 	/// views and hiding those left over.
 	/// </summary>
 	private void on_HxInherit_AcceptInheritList(global::Notification e) {
-		M_FruitInherit thisHandle = this;
 		object info = global::Reflect.field(e.data, "EventParam");
 		object inArr = info;
 		if (!(info is Array)) inArr =  global::Boo.Lang.Runtime.RuntimeServices.Coerce(inArr, typeof(Array));
@@ -311,7 +307,7 @@ public class M_FruitInherit : UnityEngine.MonoBehaviour {
 						global::haxe.lang.DynamicObject clickObj = new global::haxe.lang.DynamicObject();
 						global::Reflect.setField(clickObj, "Id", rightId);
 						global::Reflect.setField(clickObj, "isInherit", true);
-						thisHandle.sendMessage(clickObj, "Sobriquet", "UIInherit", "ClickName");
+						sendMessage(clickObj, "Sobriquet", "UIInherit", "ClickName");
 					}
 				}
 			}
