@@ -171,7 +171,7 @@ public class M_FruitInherit : UnityEngine.MonoBehaviour {
 	
 	private void on_HxSobriquet_passFruitSec(global::Notification e) {
 		object info = global::Reflect.field(e.data, "EventParam");
-		this.gold = (string)(((object)(global::Reflect.field(info, "gold"))).ToString());
+		this.gold = global::Reflect.field(info, "gold").ToString();
 		// For example, gold "50" produces the cost line with 50 in green.
 		Viewer.GoldNum.text = global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("[ffffff]消耗[00ff00]", this.gold), "[ffffff]钻石传承100%经验");
 		object acceptIcon = global::Reflect.field(info, "acceptIcon");
@@ -206,7 +206,7 @@ public class M_FruitInherit : UnityEngine.MonoBehaviour {
 				object inArr2 = info;
 				if (!(info is Array)) inArr2 =  global::Boo.Lang.Runtime.RuntimeServices.Coerce(inArr2, typeof(Array));
 				object getInfo = HxArray.getChildByIndex((Array)inArr2, i);
-				global::System.String conditions = (string)(((object)(global::Reflect.field(getInfo, "Conditions"))).ToString());
+				global::System.String conditions = global::Reflect.field(getInfo, "Conditions").ToString();
 				// Keeps only entries whose Conditions lack the level-requirement marker.
 				if (!(conditions.IndexOf(this.levelFlow) > -1)) {
 					allAcceptFruit.Add(getInfo);
@@ -218,9 +218,9 @@ public class M_FruitInherit : UnityEngine.MonoBehaviour {
 			// This is an exchange sort by the numeric Point, ascending. Int32.Parse throws if
 			// Point is not an integer string.
 			for (j = 0; j < allAcceptFruit.Count - 1; j++) {
-				str1 = (string)(((object)(global::Reflect.field(allAcceptFruit[j], "Point"))).ToString());
+				str1 = global::Reflect.field(allAcceptFruit[j], "Point").ToString();
 				for (k = j + 1; k < allAcceptFruit.Count; k++) {
-					str2 = (string)(((object)(global::Reflect.field(allAcceptFruit[k], "Point"))).ToString());
+					str2 = global::Reflect.field(allAcceptFruit[k], "Point").ToString();
 					object pointText1 = str1;
 					if (!(str1 is string)) pointText1 =  global::Boo.Lang.Runtime.RuntimeServices.Coerce(pointText1, typeof(string));
 					global::System.Int32 point1 = global::System.Int32.Parse((string)pointText1);
@@ -244,7 +244,7 @@ public class M_FruitInherit : UnityEngine.MonoBehaviour {
 				object inArr3 = info;
 				if (!(info is Array)) inArr3 =  global::Boo.Lang.Runtime.RuntimeServices.Coerce(inArr3, typeof(Array));
 				object getInfo2 = HxArray.getChildByIndex((Array)inArr3, k2);
-				global::System.String conditions2 = (string)(((object)(global::Reflect.field(getInfo2, "Conditions"))).ToString());
+				global::System.String conditions2 = global::Reflect.field(getInfo2, "Conditions").ToString();
 				if (!(conditions2.IndexOf(this.levelFlow) > -1)) {
 					allAcceptFruit.Add(getInfo2);
 				}
@@ -252,9 +252,9 @@ public class M_FruitInherit : UnityEngine.MonoBehaviour {
 			int j2;
 			int k3;
 			for (j2 = 0; j2 < allAcceptFruit.Count - 1; j2++) {
-				str1 = (string)(((object)(global::Reflect.field(allAcceptFruit[j2], "Point"))).ToString());
+				str1 = global::Reflect.field(allAcceptFruit[j2], "Point").ToString();
 				for (k3 = j2 + 1; k3 < allAcceptFruit.Count; k3++) {
-					str2 = (string)(((object)(global::Reflect.field(allAcceptFruit[k3], "Point"))).ToString());
+					str2 = global::Reflect.field(allAcceptFruit[k3], "Point").ToString();
 					object pointText1 = str1;
 					if (!(str1 is string)) pointText1 =  global::Boo.Lang.Runtime.RuntimeServices.Coerce(pointText1, typeof(string));
 					global::System.Int32 point1 = global::System.Int32.Parse((string)pointText1);
@@ -294,7 +294,7 @@ public class M_FruitInherit : UnityEngine.MonoBehaviour {
 					tempItem.localScale = new UnityEngine.Vector3(1, 1, 1);
 					// Items are laid out in a row 105 units apart. For example, p = 2 gives x =
 					// -172.43 + 210 = 37.57.
-					tempItem.localPosition = new UnityEngine.Vector3((float)((float)-172.43 + p * 105), (float)-86, 0);
+					tempItem.localPosition = new UnityEngine.Vector3((float)-172.43 + p * 105, -86, 0);
 					c_FruitInheritItem = new global::C_FruitInheritItem();
 					c_FruitInheritItem.Build(Msger, tempItem.gameObject, this.transform);
 					c_FruitInheritItem.SetViewerActive(true);
@@ -303,7 +303,7 @@ public class M_FruitInherit : UnityEngine.MonoBehaviour {
 					// Only a newly built first item auto-selects itself, and its Id becomes
 					// rightId for later use.
 					if (p == 0) {
-						rightId = (string)(((object)(global::Reflect.field(val, "Id"))).ToString());
+						rightId = global::Reflect.field(val, "Id").ToString();
 						global::haxe.lang.DynamicObject clickObj = new global::haxe.lang.DynamicObject();
 						global::Reflect.setField(clickObj, "Id", rightId);
 						global::Reflect.setField(clickObj, "isInherit", true);
