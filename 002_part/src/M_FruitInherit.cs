@@ -198,7 +198,7 @@ public class M_FruitInherit : UnityEngine.MonoBehaviour {
 		int len = HxArray.getLength((Array)inArr);
 		object str1 = null;
 		object str2 = null;
-		object str3 = null;
+		object fruit = null;
 		UnityEngine.Transform tempItem = null;
 		if (this.refreshTime == 0) {
 			int i;
@@ -227,9 +227,9 @@ public class M_FruitInherit : UnityEngine.MonoBehaviour {
 					object pointText2 = str2;
 					if (!(str2 is string)) pointText2 =  global::Boo.Lang.Runtime.RuntimeServices.Coerce(pointText2, typeof(string));
 					if (point1 > global::System.Int32.Parse((string)pointText2)) {
-						str3 = allAcceptFruit[j];
+						fruit = allAcceptFruit[j];
 						allAcceptFruit[j] = allAcceptFruit[k];
-						allAcceptFruit[k] = str3;
+						allAcceptFruit[k] = fruit;
 						str1 = str2;
 					}
 				}
@@ -261,9 +261,9 @@ public class M_FruitInherit : UnityEngine.MonoBehaviour {
 					object pointText2 = str2;
 					if (!(str2 is string)) pointText2 =  global::Boo.Lang.Runtime.RuntimeServices.Coerce(pointText2, typeof(string));
 					if (point1 > global::System.Int32.Parse((string)pointText2)) {
-						str3 = allAcceptFruit[j2];
+						fruit = allAcceptFruit[j2];
 						allAcceptFruit[j2] = allAcceptFruit[k3];
-						allAcceptFruit[k3] = str3;
+						allAcceptFruit[k3] = fruit;
 						str1 = str2;
 					}
 				}
