@@ -18,14 +18,13 @@ public class M_EffectText : MVC_Script
     /// </summary>
     public override void  Init(string _str)
     {
-        var str = _str;
-        if (str == "baoji")
+        if (_str == "baoji")
             Viewer.baoji.SetActive(true);
-        else if (str == "ceji")
+        else if (_str == "ceji")
             Viewer.ceji.SetActive(true);
-        else if (str == "poji")
+        else if (_str == "poji")
             Viewer.poji.SetActive(true);
-        else if (str == "shanbi")
+        else if (_str == "shanbi")
             Viewer.shanbi.SetActive(true);
         StartCoroutine_Auto(DestroyAll());
     }
@@ -36,7 +35,7 @@ public class M_EffectText : MVC_Script
     /// </summary>
     override public IEnumerator DestroyAll()
     {
-        yield return new WaitForSeconds(((float) Viewer.EffectAnim["NewEffectText"].clip.length));
+        yield return new WaitForSeconds(Viewer.EffectAnim["NewEffectText"].clip.length);
         UnityEngine.Object.Destroy(Viewer.gameObject);
         UnityEngine.Object.Destroy(this.gameObject);
     }
