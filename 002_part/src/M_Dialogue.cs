@@ -27,10 +27,9 @@ public class M_Dialogue : UnityEngine.MonoBehaviour {
 			// Portraits load from Resources under "story/"; if no texture matches, Load returns
 			// null and the portrait is cleared.
 			var _t  = UnityEngine.Resources.Load ("story/" +_pTex , typeof ( UnityEngine.Texture ) ) as UnityEngine.Texture ;
-			var _tp  = _pPos ;
 			// Any position other than "Left" or "Right" changes nothing, so the previous speaker
 			// stays on screen.
-			if (Equals (_tp , "Left" ) ){
+			if (Equals (_pPos , "Left" ) ){
 				Viewer.RightObj.gameObject.SetActive (false );
 				Viewer.LeftObj.gameObject.SetActive (true );
 				Viewer.LeftText.text = (string) _ctt ;
@@ -39,7 +38,7 @@ public class M_Dialogue : UnityEngine.MonoBehaviour {
 				// stretched.
 				Viewer.LeftPic.MakePixelPerfect ();
 			}
-			else if (Equals (_tp , "Right" ) ){
+			else if (Equals (_pPos , "Right" ) ){
 				Viewer.LeftObj.gameObject.SetActive (false );
 				Viewer.RightObj.gameObject.SetActive (true );
 				Viewer.RightText.text = (string) _ctt ;
