@@ -150,8 +150,7 @@ public class M_DiscountStores : UnityEngine.MonoBehaviour {
 				}
 			}
 			for (var _i3Index  = 0 ;_i3Index  < goodArray .Count ;_i3Index ++ ){
-				var _goodItemTp  = goodArray [_i3Index ] ;
-				initGoodsInfo (_goodItemTp , _i3Index );
+				initGoodsInfo (goodArray [_i3Index ] , _i3Index );
 			}
 		}
 	}
