@@ -20,9 +20,9 @@ public class M_FriendItem : UnityEngine.MonoBehaviour {
 		if (!(Icon is string)) Icon =  global::Boo.Lang.Runtime.RuntimeServices.Coerce(Icon, typeof(string));
 		string icon = (string)Icon;
 		// LoginState must unbox to an int. Any value other than 1 colours the name blue.
-		global::System.Int32 loginStateVar = (int)global::Boo.Lang.Runtime.RuntimeServices.UnboxInt32((object)global::Reflect.field(_info, "LoginState"));
+		global::System.Int32 loginStateVar = global::Boo.Lang.Runtime.RuntimeServices.UnboxInt32(global::Reflect.field(_info, "LoginState"));
 		// PlayerId is turned to a string because it is used as the delete parameter.
-		global::System.String playerId = (string)((global::Reflect.field(_info, "PlayerId")).ToString());
+		global::System.String playerId = global::Reflect.field(_info, "PlayerId").ToString();
 		object Name = global::Reflect.field(_info, "Name");
 		if (!(Name is string)) Name =  global::Boo.Lang.Runtime.RuntimeServices.Coerce(Name, typeof(string));
 		string name = (string)Name;
