@@ -76,18 +76,18 @@ public class M_Evolution : MonoBehaviour
 		this.C_PuppetAfter = new C_Puppet();
 		this.C_PuppetBefore.Build(null,this.BeforeModel,this.Viewer.BeforeModelParent.transform,this.Viewer.BeforeModelParent.transform);
 		this.C_PuppetAfter.Build(null,this.AfterModel,this.Viewer.AfterModelParent.transform,this.Viewer.AfterModelParent.transform);
-		this.M_PuppetBefore = (M_Puppet)this.C_PuppetBefore.Modeler;
-		this.M_PuppetAfter = (M_Puppet)this.C_PuppetAfter.Modeler;
+		this.M_PuppetBefore = this.C_PuppetBefore.Modeler;
+		this.M_PuppetAfter = this.C_PuppetAfter.Modeler;
 		// The two models mirror each other at x = -144 and x = 144, both at z = -200 in front of
 		// the panel.
-		this.Viewer.BeforeModelParent.transform.localPosition = new Vector3((Single)(-144),(Single)0,(Single)(-200));
-		this.Viewer.AfterModelParent.transform.localPosition = new Vector3((Single)144,(Single)0,(Single)(-200));
+		this.Viewer.BeforeModelParent.transform.localPosition = new Vector3(-144,0,-200);
+		this.Viewer.AfterModelParent.transform.localPosition = new Vector3(144,0,-200);
 		// Both models are turned to the same 145° yaw and given the same 150x scale, so they match
 		// visually.
-		this.M_PuppetBefore.Viewer.Model3D.eulerAngles = new Vector3((Single)0,(Single)145,(Single)0);
-		this.M_PuppetAfter.Viewer.Model3D.eulerAngles = new Vector3((Single)0,(Single)145,(Single)0);
-		this.M_PuppetAfter.Viewer.transform.localScale = new Vector3((Single)150,(Single)150,(Single)150);
-		this.M_PuppetBefore.Viewer.transform.localScale = new Vector3((Single)150,(Single)150,(Single)150);		
+		this.M_PuppetBefore.Viewer.Model3D.eulerAngles = new Vector3(0,145,0);
+		this.M_PuppetAfter.Viewer.Model3D.eulerAngles = new Vector3(0,145,0);
+		this.M_PuppetAfter.Viewer.transform.localScale = new Vector3(150,150,150);
+		this.M_PuppetBefore.Viewer.transform.localScale = new Vector3(150,150,150);		
 		this.M_PuppetBefore.Play("idle");
 		this.M_PuppetAfter.Play("idle");
 	}
