@@ -215,7 +215,7 @@ public class M_EquipStrengthen : MonoBehaviour
 				// -127).
 				Transform bouns = (Transform)UnityEngine.Object.Instantiate(this.Viewer.StrengthenBounsObj);
 				bouns.parent = this.Viewer.EquipIcon.transform;
-				bouns.localPosition = new Vector3((Single)209,(Single)(-127),(Single)0);
+				bouns.localPosition = new Vector3(209,-127,0);
 				StrengthenSuccess EffectScript = (StrengthenSuccess)bouns.GetComponent("StrengthenSuccess");
 				EffectScript.SetInfo(UnboxStr(Reflect.field(_param,"ResultStr")));
 			} else{
