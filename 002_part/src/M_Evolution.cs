@@ -21,7 +21,7 @@ public class M_Evolution : MonoBehaviour
 	int AfterDe;
 	int AfterSp;
 	string AfterModel;
-	string ChaterLock;
+	string ChapterLock;
 	int CostLock;
 	public C_Puppet C_PuppetBefore;
 	public C_Puppet C_PuppetAfter;
@@ -57,7 +57,7 @@ public class M_Evolution : MonoBehaviour
 		this.AfterSp = global::Boo.Lang.Runtime.RuntimeServices.UnboxInt32(Reflect.field(evoInfo,"speedMulti"));
 		this.AfterModel = UnboxStr(Reflect.field(evoInfo,"resourcePath"));
 		this.AfterId = UnboxStr(Reflect.field(evoInfo,"id"));
-		this.ChaterLock = UnboxStr(Reflect.field(evoInfo,"point2"));
+		this.ChapterLock = UnboxStr(Reflect.field(evoInfo,"point2"));
 		this.CostLock = global::Boo.Lang.Runtime.RuntimeServices.UnboxInt32(Reflect.field(evoInfo,"gesteCount")); 
 		this.Viewer.BeforeName.text = global::Boo.Lang.Runtime.RuntimeServices.op_Addition(this.BeforeName,string.Empty);
 		this.Viewer.BeforeHp.text = global::Boo.Lang.Runtime.RuntimeServices.op_Addition(this.BeforeHp,string.Empty);
@@ -70,7 +70,7 @@ public class M_Evolution : MonoBehaviour
 		this.Viewer.AfterDe.text = global::Boo.Lang.Runtime.RuntimeServices.op_Addition(this.AfterDe,string.Empty);
 		this.Viewer.AfterSp.text = global::Boo.Lang.Runtime.RuntimeServices.op_Addition(this.AfterSp,string.Empty);
 		// Builds the unlock line from the chapter number in point2 and the evolved name.
-		this.Viewer.EvoLock.text =  global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("在[00ff00]第",this.ChaterLock),"章[ffffff]解锁"),this.AfterName);
+		this.Viewer.EvoLock.text =  global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("在[00ff00]第",this.ChapterLock),"章[ffffff]解锁"),this.AfterName);
 		this.Viewer.EvoRequire.text =  global::Boo.Lang.Runtime.RuntimeServices.op_Addition("消耗[ffff00]声望",this.CostLock);
 		this.C_PuppetBefore = new C_Puppet();
 		this.C_PuppetAfter = new C_Puppet();
