@@ -49,7 +49,7 @@ public class M_EquipStrengthen : MonoBehaviour
  private void  GoldTipsConfirm ( Notification e  ){
 		if(("Deify" == this.tipsType)){
 			haxe.lang.DynamicObject sendData = new haxe.lang.DynamicObject();
-			haxe.lang.DynamicObject DD = new haxe.lang.DynamicObject();
+			haxe.lang.DynamicObject tipData = new haxe.lang.DynamicObject();
 			Reflect.setField(sendData,"Id",this.Id);
 			// times is the count from the last one- or tenfold click, so a confirmed deify repeats
 			// the same number.
@@ -57,9 +57,9 @@ public class M_EquipStrengthen : MonoBehaviour
 			Reflect.setField(sendData,"Gold",this.Viewer.UseGoldToggle.value);
 			Reflect.setField(sendData,"IsCanDeify",this.IsCanDeify);
 			// The tip dialog's result is passed on unchanged as NotTipAgain.
-			Reflect.setField(DD,"NotTipAgain",e.data);
-			Reflect.setField(DD,"DeifyData",sendData);
-			this.sendMessage(DD,"Strengthen","UIDeifyTip","Sure");
+			Reflect.setField(tipData,"NotTipAgain",e.data);
+			Reflect.setField(tipData,"DeifyData",sendData);
+			this.sendMessage(tipData,"Strengthen","UIDeifyTip","Sure");
 		} else 
 		if(("Coolingshow" == this.tipsType)){
 			this.sendMessage(e.data,"Strengthen","UIStrengthenFrameRight","Coolingtime");
