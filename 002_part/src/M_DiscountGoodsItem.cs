@@ -8,7 +8,7 @@ public class M_DiscountGoodsItem : UnityEngine.MonoBehaviour {
 	private int hour ;
 	private int minute ;
 	private int second ;
-	private object RemainCout ;
+	private object remainCount ;
 	public virtual void  Start (){
 		AddEvent ();
 	}
@@ -27,7 +27,7 @@ public class M_DiscountGoodsItem : UnityEngine.MonoBehaviour {
 			var _dyo  = new haxe.lang.DynamicObject () ;
 			// The stock left goes to the store on the shared Msger so its quantity picker can cap
 			// purchases at this item's stock.
-			Reflect.setField (_dyo , "RemainCout" , RemainCout ) ;
+			Reflect.setField (_dyo , "RemainCout" , remainCount ) ;
 			Msger.PostNotification (this , "discount_item_info" , _dyo );
 		}
 	}
@@ -37,8 +37,8 @@ public class M_DiscountGoodsItem : UnityEngine.MonoBehaviour {
 		Viewer.NewPrice.text = ("现价：" +Reflect.field (_param , "newprice" ) )+ "钻石" ;
 		Viewer.GoodsName.text = Reflect.field (_param , "name" ) + "" ;
 		leftTime = System.Convert.ToInt32 (Reflect.field (_param , "lefttime" ) );
-		RemainCout = Reflect.field (_param , "num" ) ;
-		Viewer.RemainNum.text = "剩余:" +RemainCout ;
+		remainCount = Reflect.field (_param , "num" ) ;
+		Viewer.RemainNum.text = "剩余:" +remainCount ;
 		Viewer.GoodsIcon.spriteName = Reflect.field (_param , "point" ) + "" ;
 		if ((Reflect.field (_param , "newsale" ) + ""  == "1" ))
  			Viewer.TagIcon.gameObject.active = true ;
