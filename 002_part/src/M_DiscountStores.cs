@@ -155,15 +155,15 @@ public class M_DiscountStores : UnityEngine.MonoBehaviour {
 		}
 	}
 	public virtual void  initGoodsInfo ( object  Info , int  index  ){
-		UnityEngine.Transform _m_magicItem  = null ;
-		_m_magicItem = UnityEngine.Object.Instantiate (Viewer.DiscountGoodsItem , new UnityEngine.Vector3 (0 , 0 , 0 ) , UnityEngine.Quaternion.identity ) as UnityEngine.Transform ;
-		_m_magicItem .parent = Viewer.GoodsScrollView ;
-		_m_magicItem .localScale = new UnityEngine.Vector3 (1 , 1 , 1 );
+		UnityEngine.Transform _goodsItem  = null ;
+		_goodsItem = UnityEngine.Object.Instantiate (Viewer.DiscountGoodsItem , new UnityEngine.Vector3 (0 , 0 , 0 ) , UnityEngine.Quaternion.identity ) as UnityEngine.Transform ;
+		_goodsItem .parent = Viewer.GoodsScrollView ;
+		_goodsItem .localScale = new UnityEngine.Vector3 (1 , 1 , 1 );
 		// Rows stack downward 190 units apart from y=240: index 0 at 240, index 1 at 50, index 2
 		// at -140.
-		_m_magicItem .localPosition = new UnityEngine.Vector3 (115 , 240 - 190 * index , 0 );
+		_goodsItem .localPosition = new UnityEngine.Vector3 (115 , 240 - 190 * index , 0 );
 		c_item = new C_DiscountGoodsItem ();
-		c_item .Build (Msger , _m_magicItem .gameObject , transform );
+		c_item .Build (Msger , _goodsItem .gameObject , transform );
 		c_item .SetInfo (Info );
 		goodList .Add (c_item );
 	}
