@@ -20,7 +20,7 @@ public class M_Divine : MVC_Script
     private int RewardIndex; //奖励ICON坐标
     private int ChangeCost; //改命消耗
     private string[] IconName;
-    private string[] tempName;
+    private string[] drawnSprite;
     private int[] IconState;
     private bool IsChange; //判断是否有想改命的卡牌，决定改命按钮状态
     private string IsChangeSprite; //改命按钮状态
@@ -35,7 +35,7 @@ public class M_Divine : MVC_Script
     public M_Divine()
     {
         IconName = (new string[]{"zhanbu_qiu1", "zhanbu_qiu2", "zhanbu_qiu3", "zhanbu_qiu4", "zhanbu_qiu5", "zhanbu_qiu6", "zhanbu_qiu7", "zhanbu_qiu8"});
-        tempName = (new string[]{String.Empty, String.Empty, String.Empty, String.Empty, String.Empty});
+        drawnSprite = (new string[]{String.Empty, String.Empty, String.Empty, String.Empty, String.Empty});
         IconState = new int[5];
         TextGray = new Color(0.5f, 0.5f, 0.5f, 1f);
         TextYellow = new Color(1f, 1f, 0, 1f);
@@ -98,7 +98,7 @@ public class M_Divine : MVC_Script
         if (RuntimeServices.EqualityOperator(e.name, "changeItem0"))
         {
             // IconState is a per-card toggle: 1 marks the card for redraw and shows IconName[0]
-            // over it, 0 restores the drawn card's sprite saved in tempName.
+            // over it, 0 restores the drawn card's sprite saved in drawnSprite.
             if (IconState[0] == 0)
             {
                 IconState[0] = 1;
@@ -107,7 +107,7 @@ public class M_Divine : MVC_Script
             else
             {
                 IconState[0] = 0;
-                Viewer.DivinePicSprite[0].spriteName = tempName[0];
+                Viewer.DivinePicSprite[0].spriteName = drawnSprite[0];
             }
         }
         if (RuntimeServices.EqualityOperator(e.name, "changeItem1"))
@@ -120,7 +120,7 @@ public class M_Divine : MVC_Script
             else
             {
                 IconState[1] = 0;
-                Viewer.DivinePicSprite[1].spriteName = tempName[1];
+                Viewer.DivinePicSprite[1].spriteName = drawnSprite[1];
             }
         }
         if (RuntimeServices.EqualityOperator(e.name, "changeItem2"))
@@ -133,7 +133,7 @@ public class M_Divine : MVC_Script
             else
             {
                 IconState[2] = 0;
-                Viewer.DivinePicSprite[2].spriteName = tempName[2];
+                Viewer.DivinePicSprite[2].spriteName = drawnSprite[2];
             }
         }
         if (RuntimeServices.EqualityOperator(e.name, "changeItem3"))
@@ -146,7 +146,7 @@ public class M_Divine : MVC_Script
             else
             {
                 IconState[3] = 0;
-                Viewer.DivinePicSprite[3].spriteName = tempName[3];
+                Viewer.DivinePicSprite[3].spriteName = drawnSprite[3];
             }
         }
         if (RuntimeServices.EqualityOperator(e.name, "changeItem4"))
@@ -159,7 +159,7 @@ public class M_Divine : MVC_Script
             else
             {
                 IconState[4] = 0;
-                Viewer.DivinePicSprite[4].spriteName = tempName[4];
+                Viewer.DivinePicSprite[4].spriteName = drawnSprite[4];
             }
         }
         // Recomputed after every toggle so the redraw button only looks active while at least one
@@ -263,7 +263,7 @@ public class M_Divine : MVC_Script
         Viewer.DivineCost.text = Reflect.field(_DevineInfo, "CostGold") + String.Empty;
         
         // HeroArr is matched by position to the five card slots, so it must hold at most five
-        // entries. An id not in the list below leaves that slot's sprite and tempName unchanged
+        // entries. An id not in the list below leaves that slot's sprite and drawnSprite unchanged
         // from before.
         var heroArr = Reflect.field(_DevineInfo, "HeroArr");
         
@@ -274,38 +274,38 @@ public class M_Divine : MVC_Script
             if (RuntimeServices.EqualityOperator(item + String.Empty, "card:baihu"))
             {
                 Viewer.DivinePicSprite[i].spriteName = IconName[7];
-                // tempName keeps the drawn sprite so a card can be unmarked back to it.
-                tempName[i] = IconName[7];
+                // drawnSprite keeps the drawn sprite so a card can be unmarked back to it.
+                drawnSprite[i] = IconName[7];
             }
             if (RuntimeServices.EqualityOperator(item + String.Empty, "card:diaochan"))
             {
                 Viewer.DivinePicSprite[i].spriteName = IconName[1];
-                tempName[i] = IconName[1];
+                drawnSprite[i] = IconName[1];
             }
             if (RuntimeServices.EqualityOperator(item + String.Empty, "card:qinglong"))
             {
                 Viewer.DivinePicSprite[i].spriteName = IconName[6];
-                tempName[i] = IconName[6];
+                drawnSprite[i] = IconName[6];
             }
             if (RuntimeServices.EqualityOperator(item + String.Empty, "card:wangzhaojun"))
             {
                 Viewer.DivinePicSprite[i].spriteName = IconName[3];
-                tempName[i] = IconName[3];
+                drawnSprite[i] = IconName[3];
             }
             if (RuntimeServices.EqualityOperator(item + String.Empty, "card:xuanwu"))
             {
                 Viewer.DivinePicSprite[i].spriteName = IconName[5];
-                tempName[i] = IconName[5];
+                drawnSprite[i] = IconName[5];
             }
             if (RuntimeServices.EqualityOperator(item + String.Empty, "card:yandi"))
             {
                 Viewer.DivinePicSprite[i].spriteName = IconName[2];
-                tempName[i] = IconName[2];
+                drawnSprite[i] = IconName[2];
             }
             if (RuntimeServices.EqualityOperator(item + String.Empty, "card:zhuque"))
             {
                 Viewer.DivinePicSprite[i].spriteName = IconName[4];
-                tempName[i] = IconName[4];
+                drawnSprite[i] = IconName[4];
             }
         }
         // Marks are cleared once new cards arrive, so each redraw starts with nothing selected.
