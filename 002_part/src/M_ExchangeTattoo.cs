@@ -33,7 +33,7 @@ public class M_ExchangeTattoo : MonoBehaviour
 			this.Msger.PostNotification(this,"CloseExchangeTattoo");
 		} else 
 		if("Plus" == _v.name){
-			int Amount = global::Boo.Lang.Runtime.RuntimeServices.UnboxInt32(int.Parse(this.Viewer.Amount.text));
+			int Amount = int.Parse(this.Viewer.Amount.text);
 			if(Amount<this.maxAmount){
 				Amount  = Amount  +  1;
 				this.Viewer.Amount.text = Amount.ToString();
@@ -48,7 +48,7 @@ public class M_ExchangeTattoo : MonoBehaviour
 			}
 		} else 
 		if("Reduce" == _v.name){
-			int Amount = global::Boo.Lang.Runtime.RuntimeServices.UnboxInt32(int.Parse(this.Viewer.Amount.text));
+			int Amount = int.Parse(this.Viewer.Amount.text);
 			if(Amount>1){
 				Amount  = Amount  -  1;
 				this.Viewer.Amount.text = Amount.ToString();
