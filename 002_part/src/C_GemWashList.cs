@@ -16,8 +16,8 @@ public class C_GemWashList : ControlBase
 		this.viewer = this.BuildView("V_GemWashList", 6);
 		this.modeler = this.BuildModel("M_GemWashList");
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this._model = ((M_GemWashList) this.modeler.GetComponent<M_GemWashList>() );
-		this._model.Viewer = ((V_GemWashList) this.viewer.GetComponent<V_GemWashList>() );
+		this._model = this.modeler.GetComponent<M_GemWashList>();
+		this._model.Viewer = this.viewer.GetComponent<V_GemWashList>();
 		this._model.Msger = newmsger;
 	}
 	

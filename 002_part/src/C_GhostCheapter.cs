@@ -17,8 +17,8 @@ public class C_GhostCheapter : ControlBase
 		this.modeler = this.BuildModel("M_GhostCheapter");
 		this.modeler.transform.parent = _parentObj;
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this._model = ((M_GhostCheapter) this.modeler.GetComponent<M_GhostCheapter>() );
-		this._model.Viewer = ((V_GhostCheapter) this.viewer.GetComponent<V_GhostCheapter>() );
+		this._model = this.modeler.GetComponent<M_GhostCheapter>();
+		this._model.Viewer = this.viewer.GetComponent<V_GhostCheapter>();
 		this._model.Msger = _perDefinedMsger;
 		this._model.init();
 	}

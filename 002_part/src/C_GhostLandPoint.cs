@@ -16,8 +16,8 @@ public class C_GhostLandPoint : ControlBase
 		this.viewer = this.BuildView("V_GhostLandPoint", 7);
 		this.modeler = this.BuildModel("M_GhostLandPoint");
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this._model = ((M_GhostLandPoint) this.modeler.GetComponent<M_GhostLandPoint>() );
-		this._model.Viewer = ((V_GhostLandPoint) this.viewer.GetComponent<V_GhostLandPoint>() );
+		this._model = this.modeler.GetComponent<M_GhostLandPoint>();
+		this._model.Viewer = this.viewer.GetComponent<V_GhostLandPoint>();
 		this._model.Msger = newmsger;
 		this._model.init();
 	}

@@ -19,8 +19,8 @@ public class C_GhostPointItem : ControlBase
 		// that parent.
 		this.modeler.transform.parent = _parentObj;
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this._model = ((M_GhostPointItem) this.modeler.GetComponent<M_GhostPointItem>() );
-		this._model.Viewer = ((V_GhostPointItem) this.viewer.GetComponent<V_GhostPointItem>() );
+		this._model = this.modeler.GetComponent<M_GhostPointItem>();
+		this._model.Viewer = this.viewer.GetComponent<V_GhostPointItem>();
 		// The model gets the caller's channel, not the one just built, so its messages reach the
 		// owner directly.
 		this._model.Msger = _perDefinedMsger;

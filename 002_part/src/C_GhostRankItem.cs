@@ -17,8 +17,8 @@ public class C_GhostRankItem : ControlBase
 		this.modeler = this.BuildModel("M_GhostRankItem");
 		this.modeler.transform.parent = _parentObj;
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this._model = ((M_GhostRankItem) this.modeler.GetComponent<M_GhostRankItem>() );
-		this._model.Viewer = ((V_GhostRankItem) this.viewer.GetComponent<V_GhostRankItem>() );
+		this._model = this.modeler.GetComponent<M_GhostRankItem>();
+		this._model.Viewer = this.viewer.GetComponent<V_GhostRankItem>();
 		this._model.Msger = newmsger;
 		this._model.init();
 	}

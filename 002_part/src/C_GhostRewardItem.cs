@@ -17,8 +17,8 @@ public class C_GhostRewardItem : ControlBase
 		this.modeler = this.BuildModel("M_GhostRewardItem");
 		this.modeler.transform.parent = _parentObj;
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this._model = ((M_GhostRewardItem) this.modeler.GetComponent<M_GhostRewardItem>() );
-		this._model.Viewer = ((V_GhostRewardItem) this.viewer.GetComponent<V_GhostRewardItem>() );
+		this._model = this.modeler.GetComponent<M_GhostRewardItem>();
+		this._model.Viewer = this.viewer.GetComponent<V_GhostRewardItem>();
 		this._model.Msger = newmsger;
 		this._model.init();
 	}

@@ -14,8 +14,8 @@ public class C_GiftCommon : ControlBase
 		this.viewer = this.BuildView("V_GiftCommon", 6);
 		this.modeler = this.BuildModel("M_GiftCommon");
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		M_GiftCommon script = ((M_GiftCommon) this.modeler.GetComponent<M_GiftCommon>() );
-		script.Viewer = ((V_GiftCommon) this.viewer.GetComponent<V_GiftCommon>() );
+		M_GiftCommon script = this.modeler.GetComponent<M_GiftCommon>();
+		script.Viewer = this.viewer.GetComponent<V_GiftCommon>();
 		script.Msger = newmsger;
 	}
 }

@@ -16,8 +16,8 @@ public class C_GoldTips : ControlBase
 		this.viewer = this.BuildView("V_GoldTips", 2);
 		this.modeler = this.BuildModel("M_GoldTips");
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this._model = ((M_GoldTips) this.modeler.GetComponent<M_GoldTips>() );
-		this._model.Viewer = ((V_GoldTips) this.viewer.GetComponent<V_GoldTips>() );
+		this._model = this.modeler.GetComponent<M_GoldTips>();
+		this._model.Viewer = this.viewer.GetComponent<V_GoldTips>();
 		this._model.Msger = newmsger;
 	}
 	
