@@ -42,11 +42,8 @@ public class C_GoldTips : ControlBase
 	/// </summary>
 	public virtual   void  SetViewPositionZ(int _z)
 	{
-		int temp = _z;
-		UnityEngine.Vector3 localPos;
 		UnityEngine.Vector3 position = this.viewer.transform.localPosition;
-		position.z = ((float) temp );
-		localPos = position;
-		this.viewer.transform.localPosition = localPos;
+		position.z = _z;
+		this.viewer.transform.localPosition = position;
 	}
 }
