@@ -50,7 +50,6 @@ public class M_GemWash : MonoBehaviour
 	
 	public virtual void on_click(MVCPassObject _v)
 	{
-		M_GemWash m_GemWash = this;
 		if ("CloseBtnClick" == _v.name)
 		{
 			NotificationCenter.DefaultCenter().PostNotification(this, "show_hide_maincore", true);
@@ -58,11 +57,11 @@ public class M_GemWash : MonoBehaviour
 		}
 		else if ("AddClick" == _v.name)
 		{
-			m_GemWash.sendMessage(null, "GemPanel", "UIGemPanel", "WashAdd");
+			sendMessage(null, "GemPanel", "UIGemPanel", "WashAdd");
 		}
 		else if ("IconClick" == _v.name)
 		{
-			m_GemWash.sendMessage(null, "GemPanel", "UIGemPanel", "WashAdd");
+			sendMessage(null, "GemPanel", "UIGemPanel", "WashAdd");
 		}
 		else if ("CloseTipsClick" == _v.name)
 		{
@@ -81,11 +80,11 @@ public class M_GemWash : MonoBehaviour
 		}
 		else if ("WashBtnClick" == _v.name)
 		{
-			m_GemWash.sendMessage(Viewer.UseGoldToggle.value, "GemSuccinct", "UIGemSuccinct", "Succinct");
+			sendMessage(Viewer.UseGoldToggle.value, "GemSuccinct", "UIGemSuccinct", "Succinct");
 		}
 		else if ("BagClick" == _v.name)
 		{
-			m_GemWash.sendMessage("Gem", "Menu", "UIMenuBagFrame", "Show");
+			sendMessage("Gem", "Menu", "UIMenuBagFrame", "Show");
 		}
 	}
 	
@@ -95,7 +94,6 @@ public class M_GemWash : MonoBehaviour
 	/// </summary>
 	private void on_RuneIconClick(MVCPassObject _v)
 	{
-		M_GemWash m_GemWash = this;
 		DynamicObject dynamicObject = new DynamicObject();
 		for (int i = 0; i < 6; i++)
 		{
@@ -104,8 +102,8 @@ public class M_GemWash : MonoBehaviour
 				// Index is sent 1-based, matching the SelectFuIndex that comes back in "ValueInit"
 				// and "SelectFu".
 				Reflect.setField(dynamicObject, "Index", i + 1);
-				m_GemWash.sendMessage(dynamicObject, "GemSuccinct", "UIGemSuccinct", "SelectFu");
-				m_GemWash.playAnimation(i + 1);
+				sendMessage(dynamicObject, "GemSuccinct", "UIGemSuccinct", "SelectFu");
+				playAnimation(i + 1);
 				break;
 			}
 		}
@@ -113,14 +111,13 @@ public class M_GemWash : MonoBehaviour
 	
 	private void on_runeTogglesClick(MVCPassObject _v)
 	{
-		M_GemWash m_GemWash = this;
 		DynamicObject dynamicObject = new DynamicObject();
 		for (int i = 0; i < 6; i++)
 		{
 			if (Boo.Lang.Runtime.RuntimeServices.op_Addition("RuneTogglesClick", i) == _v.name)
 			{
 				Reflect.setField(dynamicObject, "Index", i + 1);
-				m_GemWash.sendMessage(dynamicObject, "GemSuccinct", "UIGemSuccinct", "SelectFu");
+				sendMessage(dynamicObject, "GemSuccinct", "UIGemSuccinct", "SelectFu");
 				break;
 			}
 		}
@@ -141,23 +138,22 @@ public class M_GemWash : MonoBehaviour
 	/// </summary>
 	private void On_HxGemWashInit(Notification e)
 	{
-		M_GemWash m_GemWash = this;
 		object obj = Reflect.field(e.data, "EventThingsName");
 		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj, "ValueInit"))
 		{
-			StartCoroutine(m_GemWash.gemWashInit(Reflect.field(e.data, "EventParam")));
+			StartCoroutine(gemWashInit(Reflect.field(e.data, "EventParam")));
 		}
 		else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj, "SelectFu"))
 		{
-			StartCoroutine(m_GemWash.gemWashInit(Reflect.field(e.data, "EventParam")));
+			StartCoroutine(gemWashInit(Reflect.field(e.data, "EventParam")));
 		}
 		else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj, "GemWashAddList"))
 		{
-			m_GemWash.gemWashListInit(Reflect.field(e.data, "EventParam"));
+			gemWashListInit(Reflect.field(e.data, "EventParam"));
 		}
 		else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj, "SelectGem"))
 		{
-			m_GemWash.selectGemInit(Reflect.field(e.data, "EventParam"));
+			selectGemInit(Reflect.field(e.data, "EventParam"));
 		}
 	}
 	

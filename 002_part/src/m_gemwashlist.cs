@@ -24,7 +24,6 @@ public class M_GemWashList : MonoBehaviour
 	
 	public virtual void on_click(MVCPassObject _v)
 	{
-		M_GemWashList m_GemWashList = this;
 		if ("HideClickEvent" == _v.name)
 		{
 			// Hiding goes through Msger so the owning screen can destroy the list it built.
@@ -32,11 +31,11 @@ public class M_GemWashList : MonoBehaviour
 		}
 		else if ("EmoGameClick" == _v.name)
 		{
-			m_GemWashList.sendMessage(null, "Menu", "UIZodia", "Show");
+			sendMessage(null, "Menu", "UIZodia", "Show");
 		}
 		else if ("HaiDiClick" == _v.name)
 		{
-			m_GemWashList.sendMessage(null, "Menu", "UISuppress", "Show");
+			sendMessage(null, "Menu", "UISuppress", "Show");
 		}
 	}
 	
