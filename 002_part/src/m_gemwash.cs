@@ -138,20 +138,20 @@ public class M_GemWash : MonoBehaviour
 	/// </summary>
 	private void On_HxGemWashInit(Notification e)
 	{
-		object obj = Reflect.field(e.data, "EventThingsName");
-		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj, "ValueInit"))
+		object thingsName = Reflect.field(e.data, "EventThingsName");
+		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(thingsName, "ValueInit"))
 		{
 			StartCoroutine(gemWashInit(Reflect.field(e.data, "EventParam")));
 		}
-		else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj, "SelectFu"))
+		else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(thingsName, "SelectFu"))
 		{
 			StartCoroutine(gemWashInit(Reflect.field(e.data, "EventParam")));
 		}
-		else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj, "GemWashAddList"))
+		else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(thingsName, "GemWashAddList"))
 		{
 			gemWashListInit(Reflect.field(e.data, "EventParam"));
 		}
-		else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj, "SelectGem"))
+		else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(thingsName, "SelectGem"))
 		{
 			selectGemInit(Reflect.field(e.data, "EventParam"));
 		}
@@ -285,14 +285,14 @@ public class M_GemWash : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// flag decides whether the multiplier row is cleared too; the value row is always cleared.
+	/// clearMultipliers decides whether the multiplier row is cleared too; the value row is always cleared.
 	/// </summary>
-	private void cleanMultipNum(bool flag)
+	private void cleanMultipNum(bool clearMultipliers)
 	{
 		for (int i = 0; i < 6; i++)
 		{
 			Viewer.AnimationNums[i].text = string.Empty;
-			if (flag)
+			if (clearMultipliers)
 			{
 				Viewer.AnimationNum2s[i].text = string.Empty;
 			}
