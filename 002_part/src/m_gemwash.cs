@@ -240,7 +240,7 @@ public class M_GemWash : MonoBehaviour
 			effect.parent = Viewer.transform;
 			Viewer.Animation.active = true;
 			cleanMultipNum(true);
-			yield return new WaitForSeconds(((float)(0.8)));
+			yield return new WaitForSeconds(0.8f);
 		}
 		else
 		{
