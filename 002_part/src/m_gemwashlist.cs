@@ -57,19 +57,19 @@ public class M_GemWashList : MonoBehaviour
 		}
 		Transform item = null;
 		GemWashItem gemWashItem = null;
-		int num = default(int);
-		int num2 = default(int);
+		int column = default(int);
+		int row = default(int);
 		for (int i = 0; i < length; i++)
 		{
 			// Five columns, 120 units apart, starting at (-250, 270) and going down by row; e.g. i
 			// = 7 is column 2, row 1, at (-10, 150).
-			num = i % 5;
-			num2 = i / 5;
+			column = i % 5;
+			row = i / 5;
 			// Items are added on every call without removing earlier ones.
 			item = (Transform)UnityEngine.Object.Instantiate(Viewer.Item);
 			item.parent = Viewer.ScrollView;
-			item.localScale = new Vector3(((float)(1)), ((float)(1)), ((float)(1)));
-			item.localPosition = new Vector3((((float)(-250)) + (((float)(num)) * 120)), (((float)(270)) - (((float)(num2)) * 120)), ((float)(0)));
+			item.localScale = new Vector3(1, 1, 1);
+			item.localPosition = new Vector3(-250 + column * 120, 270 - row * 120, 0);
 			gemWashItem = (GemWashItem)item.GetComponent(typeof(GemWashItem));
 			gemWashItem.SetIcon(HxArray.getChildByIndex((Array)Boo.Lang.Runtime.RuntimeServices.Coerce(_param, typeof(Array)), i));
 		}
