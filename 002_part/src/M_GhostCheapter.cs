@@ -33,7 +33,6 @@ public class M_GhostCheapter : MonoBehaviour
 	/// </summary>
 	public virtual void SetInfo(object _param)
 	{
-		M_GhostCheapter m_GhostCheapter = this;
 		string name = (string)Boo.Lang.Runtime.RuntimeServices.Coerce(Reflect.field(_param, "name"), typeof(string));
 		int index = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(Reflect.field(_param, "Index"));
 		cheapterId = ((string)Boo.Lang.Runtime.RuntimeServices.Coerce(Reflect.field(_param, "passId"), typeof(string)));
@@ -41,9 +40,9 @@ public class M_GhostCheapter : MonoBehaviour
 		int maxStarLv = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(Reflect.field(_param, "maxStarLv"));
 		Viewer.cheapterName.text = name;
 		Viewer.cheapterNum.text = Boo.Lang.Runtime.RuntimeServices.op_Addition((index + 1), string.Empty);
-		m_GhostCheapter.setStar(maxStarLv);
-		m_GhostCheapter.setStatus(passState);
-		m_GhostCheapter.setShine(passState);
+		setStar(maxStarLv);
+		setStatus(passState);
+		setShine(passState);
 	}
 	
 	/// <summary>
@@ -109,14 +108,13 @@ public class M_GhostCheapter : MonoBehaviour
 	/// </summary>
 	private void on_click(MVCPassObject _v)
 	{
-		M_GhostCheapter m_GhostCheapter = this;
 		if (passState == "OPEN" || passState == "PASSED")
 		{
 			Msger.PostNotification(this, "on_cheapter_click", cheapterId);
 		}
 		if (passState == "INPROGRESS")
 		{
-			m_GhostCheapter.sentMsg();
+			sentMsg();
 		}
 	}
 	

@@ -40,20 +40,18 @@ public class M_GhostRewardItem : MonoBehaviour
 	/// </summary>
 	public virtual void SetInfo(object _info)
 	{
-		M_GhostRewardItem mGhostRewardItem = this;
 		object obj = Reflect.field(_info, "id");
 		if (!(obj is string))
 		{
 			obj = RuntimeServices.Coerce(obj, typeof(string));
 		}
-		mGhostRewardItem.Id = (string)obj;
-		M_GhostRewardItem mGhostRewardItem2 = this;
+		Id = (string)obj;
 		object obj2 = Reflect.field(_info, "rewardId");
 		if (!(obj2 is string))
 		{
 			obj2 = RuntimeServices.Coerce(obj2, typeof(string));
 		}
-		mGhostRewardItem2.RewardId = (string)obj2;
+		RewardId = (string)obj2;
 		Require = RuntimeServices.UnboxInt32(Reflect.field(_info, "needStar"));
 		HasDraw = RuntimeServices.UnboxBoolean(Reflect.field(_info, "hasDraw"));
 		CanDraw = RuntimeServices.UnboxBoolean(Reflect.field(_info, "canDraw"));
@@ -68,10 +66,9 @@ public class M_GhostRewardItem : MonoBehaviour
 	/// </summary>
 	public virtual void on_click(MVCPassObject _v)
 	{
-		M_GhostRewardItem mGhostRewardItem = this;
 		if (_v.name == "GetRewardBtn" && CanDraw && !HasDraw)
 		{
-			mGhostRewardItem.SentMsg(Id);
+			SentMsg(Id);
 		}
 	}
 

@@ -56,13 +56,12 @@ public class M_GiftCommon : MonoBehaviour
 
 	public virtual void on_HxGiftCommon(Notification e)
 	{
-		M_GiftCommon mGiftCommon = this;
 		object obj = Reflect.field(e.data, "EventParam");
 		if (!(obj is DynamicObject))
 		{
 			obj = RuntimeServices.Coerce(obj, typeof(DynamicObject));
 		}
-		mGiftCommon.initDate((DynamicObject)obj);
+		initDate((DynamicObject)obj);
 	}
 
 	/// <summary>
