@@ -78,8 +78,7 @@ public class M_GhostRewardItem : MonoBehaviour
 	/// </summary>
 	public virtual void SetReward(int _need)
 	{
-		int num = _need;
-		switch (num)
+		switch (_need)
 		{
 		case 20:
 			Viewer.RewardName.text = "灰色宝箱";

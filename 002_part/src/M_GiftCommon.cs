@@ -70,16 +70,15 @@ public class M_GiftCommon : MonoBehaviour
 	/// </summary>
 	public virtual void on_click(MVCPassObject e)
 	{
-		int num = RuntimeServices.UnboxInt32(e.data);
-		if (num != currentSelect)
+		int tab = RuntimeServices.UnboxInt32(e.data);
+		if (tab != currentSelect)
 		{
 			DynamicObject dynamicObject = new DynamicObject();
 			Reflect.setField(dynamicObject, "EventType", "click");
 			Reflect.setField(dynamicObject, "EventNode", "Menu");
 			Reflect.setField(dynamicObject, "EventThingsName", "Show");
 			Reflect.setField(dynamicObject, "EventParam", null);
-			int num2 = num;
-			switch (num2)
+			switch (tab)
 			{
 			case 0:
 				Reflect.setField(dynamicObject, "EventFrom", "UIToy");
