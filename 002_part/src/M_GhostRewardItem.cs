@@ -140,14 +140,14 @@ public class M_GhostRewardItem : MonoBehaviour
 	/// </summary>
 	public virtual void SetState(bool _has, bool _can)
 	{
-		UISprite component = ((Component)((Component)Viewer.GetRewardBtn).transform).GetComponent<UISprite>();
+		UISprite component = Viewer.GetRewardBtn.transform.GetComponent<UISprite>();
 		if (_can && !_has)
 		{
-			((UIWidget)component).color = Color.white;
+			component.color = Color.white;
 		}
 		else
 		{
-			((UIWidget)component).color = Color.blue;
+			component.color = Color.blue;
 		}
 		if (_has)
 		{

@@ -123,18 +123,18 @@ public class M_GiftCommon : MonoBehaviour
 		// x 0 and 300 give 100 and 200.
 		if (!num)
 		{
-			((Component)Viewer.Btns[2]).gameObject.SetActive(false);
-			float x = ((Component)Viewer.Btns[0]).transform.localPosition.x;
-			float x2 = ((Component)Viewer.Btns[4]).transform.localPosition.x;
+			Viewer.Btns[2].gameObject.SetActive(false);
+			float x = Viewer.Btns[0].transform.localPosition.x;
+			float x2 = Viewer.Btns[4].transform.localPosition.x;
 			float num3 = (x2 - x) / 3f;
 			float num4 = x + num3;
-			Vector3 localPosition = ((Component)Viewer.Btns[1]).transform.localPosition;
+			Vector3 localPosition = Viewer.Btns[1].transform.localPosition;
 			localPosition.x = num4;
-			((Component)Viewer.Btns[1]).transform.localPosition = localPosition;
+			Viewer.Btns[1].transform.localPosition = localPosition;
 			float num5 = x + 2f * num3;
-			Vector3 localPosition2 = ((Component)Viewer.Btns[3]).transform.localPosition;
+			Vector3 localPosition2 = Viewer.Btns[3].transform.localPosition;
 			localPosition2.x = num5;
-			((Component)Viewer.Btns[3]).transform.localPosition = localPosition2;
+			Viewer.Btns[3].transform.localPosition = localPosition2;
 		}
 		else
 		{
@@ -150,7 +150,7 @@ public class M_GiftCommon : MonoBehaviour
 		}
 		// The highlight follows the selected button's x after any repositioning above, so this
 		// step must stay last.
-		float x3 = ((Component)Viewer.Btns[currentSelect]).transform.localPosition.x;
+		float x3 = Viewer.Btns[currentSelect].transform.localPosition.x;
 		Vector3 localPosition3 = Viewer.SelectEffect.localPosition;
 		localPosition3.x = x3;
 		Viewer.SelectEffect.localPosition = localPosition3;

@@ -20,7 +20,7 @@ public class M_GoldTips : MonoBehaviour
 
 	public virtual Vector3 getGuidePos()
 	{
-		return ((Component)Viewer.ConfirmBtn).transform.position;
+		return Viewer.ConfirmBtn.transform.position;
 	}
 
 	/// <summary>
