@@ -109,50 +109,48 @@ public class M_GiftCommon : MonoBehaviour
 	/// </summary>
 	private void initDate(DynamicObject _data)
 	{
-		bool num = RuntimeServices.UnboxBoolean(Reflect.field(_data, "ChargeGiftShow"));
-		int num2 = RuntimeServices.UnboxInt32(Reflect.field(_data, "ChargeGiftNum"));
-		bool flag = RuntimeServices.UnboxBoolean(Reflect.field(_data, "ChargeGiftFlashShow"));
-		bool flag2 = RuntimeServices.UnboxBoolean(Reflect.field(_data, "IsRecharged"));
+		bool chargeGiftShow = RuntimeServices.UnboxBoolean(Reflect.field(_data, "ChargeGiftShow"));
+		int chargeGiftNum = RuntimeServices.UnboxInt32(Reflect.field(_data, "ChargeGiftNum"));
+		bool chargeGiftFlashShow = RuntimeServices.UnboxBoolean(Reflect.field(_data, "ChargeGiftFlashShow"));
+		bool isRecharged = RuntimeServices.UnboxBoolean(Reflect.field(_data, "IsRecharged"));
 		currentSelect = RuntimeServices.UnboxInt32(Reflect.field(_data, "Select"));
 		Viewer.Power.text = Reflect.field(_data, "Power").ToString();
 		Viewer.Gold.text = Reflect.field(_data, "Gold").ToString();
 		Viewer.Copper.text = Reflect.field(_data, "Copper").ToString();
 		// The double-recharge badge shows only while the player has never recharged.
-		Viewer.DoubleRecharge.SetActive(!flag2);
+		Viewer.DoubleRecharge.SetActive(!isRecharged);
 		// Without the charge-gift tab, buttons 1 and 3 are spread evenly between 0 and 4. Example:
 		// x 0 and 300 give 100 and 200.
-		if (!num)
+		if (!chargeGiftShow)
 		{
 			Viewer.Btns[2].gameObject.SetActive(false);
-			float x = Viewer.Btns[0].transform.localPosition.x;
-			float x2 = Viewer.Btns[4].transform.localPosition.x;
-			float num3 = (x2 - x) / 3f;
-			float num4 = x + num3;
+			float firstX = Viewer.Btns[0].transform.localPosition.x;
+			float lastX = Viewer.Btns[4].transform.localPosition.x;
+			float spacing = (lastX - firstX) / 3f;
 			Vector3 localPosition = Viewer.Btns[1].transform.localPosition;
-			localPosition.x = num4;
+			localPosition.x = firstX + spacing;
 			Viewer.Btns[1].transform.localPosition = localPosition;
-			float num5 = x + 2f * num3;
 			Vector3 localPosition2 = Viewer.Btns[3].transform.localPosition;
-			localPosition2.x = num5;
+			localPosition2.x = firstX + 2f * spacing;
 			Viewer.Btns[3].transform.localPosition = localPosition2;
 		}
 		else
 		{
-			if (num2 > 0)
+			if (chargeGiftNum > 0)
 			{
-				Viewer.ChargeGiftNum.text = num2.ToString();
+				Viewer.ChargeGiftNum.text = chargeGiftNum.ToString();
 			}
 			else
 			{
 				Viewer.ChargeGiftNum.text = string.Empty;
 			}
-			Viewer.ChargeGift.SetActive(flag);
+			Viewer.ChargeGift.SetActive(chargeGiftFlashShow);
 		}
 		// The highlight follows the selected button's x after any repositioning above, so this
 		// step must stay last.
-		float x3 = Viewer.Btns[currentSelect].transform.localPosition.x;
+		float selectedX = Viewer.Btns[currentSelect].transform.localPosition.x;
 		Vector3 localPosition3 = Viewer.SelectEffect.localPosition;
-		localPosition3.x = x3;
+		localPosition3.x = selectedX;
 		Viewer.SelectEffect.localPosition = localPosition3;
 	}
 }
