@@ -111,10 +111,10 @@ public class M_GhostLand : MonoBehaviour
         int i;
         i = default(int);
         object RewardInfo = null;
-        object a = Reflect.@field(e.data, "EventThingsName");
+        object thingsName = Reflect.@field(e.data, "EventThingsName");
         // A full refresh of layer, reward state, counters and chapter list. Chapters from any
         // earlier call are not destroyed here, unlike "TurnPage".
-        if (RuntimeServices.EqualityOperator(a, "Init"))
+        if (RuntimeServices.EqualityOperator(thingsName, "Init"))
         {
             // NowLayer has to be set before the label and button helpers run, because both of them
             // read the layer number passed in from it.
@@ -186,14 +186,14 @@ public class M_GhostLand : MonoBehaviour
         else
         {
             // "Show" leaves the screen exactly as it was.
-            if (RuntimeServices.EqualityOperator(a, "Show"))
+            if (RuntimeServices.EqualityOperator(thingsName, "Show"))
             {
                 yield break;
             }
             // Turning the page drops the current chapter items before building the new layer's
             // list. It also leaves the counters, rank and star total untouched and does not reset
             // the scroll position.
-            if (RuntimeServices.EqualityOperator(a, "TurnPage"))
+            if (RuntimeServices.EqualityOperator(thingsName, "TurnPage"))
             {
                 (this).destroyItem();
                 this.NowLayer = RuntimeServices.UnboxInt32(Reflect.@field(InitInfo, "chapter"));
@@ -235,7 +235,7 @@ public class M_GhostLand : MonoBehaviour
                     i++;
                 }
             }
-            else if (RuntimeServices.EqualityOperator(a, "BuyCountTips"))
+            else if (RuntimeServices.EqualityOperator(thingsName, "BuyCountTips"))
             {
                 // For this event EventParam is the cost text itself rather than an object with
                 // fields.
@@ -248,14 +248,14 @@ public class M_GhostLand : MonoBehaviour
                 this.Viewer.BuyCountCost.text = BuyTips;
                 this.Viewer.BuyCountPanel.gameObject.SetActive(true);
             }
-            else if (RuntimeServices.EqualityOperator(a, "BuyCount"))
+            else if (RuntimeServices.EqualityOperator(thingsName, "BuyCount"))
             {
                 this.LeftEnterCount = RuntimeServices.UnboxInt32(Reflect.@field(InitInfo, "leftenterCount"));
                 this.LeftBuyCount = RuntimeServices.UnboxInt32(Reflect.@field(InitInfo, "leftbuyCount"));
                 this.Viewer.RemainTimes.text = "剩余次数：" + this.LeftEnterCount;
                 this.Viewer.TodayBuyCount.text = "今天还可以购买：" + this.LeftBuyCount;
             }
-            else if (RuntimeServices.EqualityOperator(a, "ReceiveLayerReward"))
+            else if (RuntimeServices.EqualityOperator(thingsName, "ReceiveLayerReward"))
             {
                 // After a claim only CanDraw is cleared, so the next click on the layer reward
                 // button asks for the tips instead of claiming again.
@@ -268,22 +268,22 @@ public class M_GhostLand : MonoBehaviour
     public virtual void on_HxGhostlandsShowClose(Notification e)
     {
         object MsgParam = Reflect.@field(e.data, "EventParam");
-        object a = Reflect.@field(e.data, "EventThingsName");
+        object thingsName = Reflect.@field(e.data, "EventThingsName");
         // Each list is cleared before the new rows are built, so reopening a list does not stack
         // rows on top of old ones.
-        if (RuntimeServices.EqualityOperator(a, "Ranking"))
+        if (RuntimeServices.EqualityOperator(thingsName, "Ranking"))
         {
             (this).destroyRankItem();
             this.Viewer.RankPanel.gameObject.SetActive(true);
             (this).createRank(MsgParam);
         }
-        else if (RuntimeServices.EqualityOperator(a, "RewardList"))
+        else if (RuntimeServices.EqualityOperator(thingsName, "RewardList"))
         {
             (this).destroyRewardItem();
             this.Viewer.RewardStarPanel.gameObject.SetActive(true);
             (this).createReward(MsgParam);
         }
-        else if (RuntimeServices.EqualityOperator(a, "LayerRewardTips"))
+        else if (RuntimeServices.EqualityOperator(thingsName, "LayerRewardTips"))
         {
             this.Viewer.RewardContent.text = (MsgParam) + string.Empty;
             this.Viewer.RewardTips.SetActive(true);
