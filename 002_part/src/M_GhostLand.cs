@@ -131,9 +131,9 @@ public class M_GhostLand : MonoBehaviour
                 b = RuntimeServices.Coerce(b, typeof(Array));
             }
             int PassLength = HxArray.getLength((Array)b);
-            string TotalStarLv = ((object)(Reflect.field(InitInfo, "totalStarLv")) + string.Empty);
+            string TotalStarLv = Reflect.field(InitInfo, "totalStarLv") + string.Empty;
             this.LeftBuyCount = RuntimeServices.UnboxInt32(Reflect.@field(InitInfo, "leftbuyCount"));
-            string Rank = ((object)(Reflect.field(InitInfo, "rank")) + string.Empty);
+            string Rank = Reflect.field(InitInfo, "rank") + string.Empty;
             this.StarReward = RuntimeServices.UnboxBoolean(Reflect.@field(InitInfo, "starReward"));
             this.LeftEnterCount = RuntimeServices.UnboxInt32(Reflect.@field(InitInfo, "leftenterCount"));
             this.GhostInprogress = RuntimeServices.UnboxBoolean(Reflect.@field(InitInfo, "inprogress"));
@@ -585,9 +585,9 @@ public class M_GhostLand : MonoBehaviour
     private void on_HxPlayer_Info(Notification e)
     {
         object HxPlayerInfo = Reflect.@field(e.data, "EventParam");
-        string HxPlayerPower = ((object)(Reflect.field(HxPlayerInfo, "Power")) + string.Empty);
-        string HxPlayerMoney = ((object)(Reflect.field(HxPlayerInfo, "Money")) + string.Empty);
-        string HxPlayerGold = ((object)(Reflect.field(HxPlayerInfo, "Gold")) + string.Empty);
+        string HxPlayerPower = Reflect.field(HxPlayerInfo, "Power") + string.Empty;
+        string HxPlayerMoney = Reflect.field(HxPlayerInfo, "Money") + string.Empty;
+        string HxPlayerGold = Reflect.field(HxPlayerInfo, "Gold") + string.Empty;
         this.Viewer.PlayerPower.text = "战斗力:" + HxPlayerPower;
         this.Viewer.PlayerCoins.text = HxPlayerMoney + string.Empty;
         this.Viewer.PlayerGolds.text = HxPlayerGold + string.Empty;
