@@ -77,10 +77,10 @@ public class M_GhostLandPoint : MonoBehaviour {
 			setReward(Reflect.field(data, "rewardItems"));
 		}
 		else if(name == "add_point_to_scence") {
-			UIPanel itemNum = Viewer.PointScroll.transform.GetComponent<UIPanel>();
+			UIPanel panelView = Viewer.PointScroll.transform.GetComponent<UIPanel>();
 			// Depth 0 keeps the list hidden while items are rebuilt; init_point_item raises it to
 			// 11 once positions are reset.
-			itemNum.depth = 0; // do not need to show when init
+			panelView.depth = 0; // do not need to show when init
 			
 			// Old items are cleared first so a repeated list event does not stack duplicate rows.
 			item_Destroy();
