@@ -92,14 +92,13 @@ public class M_GhostLandPoint : MonoBehaviour {
 	/// Builds rows spaced 120 units apart from y = 255 down: index 0 at 255, index 2 at 15.
 	/// </summary>
 	public virtual IEnumerator init_point_item(object _initInfo) {
-		object data = _initInfo;
-		int pointLength = HxArray.getLength((Array)data);
+		int pointLength = HxArray.getLength((Array)_initInfo);
 		
 		// With an empty list no rows are built and "add_finish" is never sent, but the panel is
 		// still shown.
 		if(pointLength > 0) {
 			for(int i = 0; i < pointLength; i++) {
-				object itemInfo = HxArray.getChildByIndex((Array)data, i);
+				object itemInfo = HxArray.getChildByIndex((Array)_initInfo, i);
 				// The row's position in the list is written into its data so the item can report
 				// it back as its node index.
 				Reflect.setField(itemInfo, "Index", i);
