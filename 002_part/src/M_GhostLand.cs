@@ -314,12 +314,12 @@ public class M_GhostLand : MonoBehaviour
     public virtual void createCheapter(object singleInfo, int index)
     {
         Transform Cheapter = null;
-        Cheapter = UnityEngine.Object.Instantiate(this.Viewer.GhostCheapter, new Vector3((float)0, (float)0, (float)0), Quaternion.identity) as Transform;
+        Cheapter = UnityEngine.Object.Instantiate(this.Viewer.GhostCheapter, new Vector3(0, 0, 0), Quaternion.identity) as Transform;
         Cheapter.parent = this.Viewer.CheapterScroll;
-        Cheapter.localScale = new Vector3((float)1, (float)1, (float)1);
+        Cheapter.localScale = new Vector3(1, 1, 1);
         // Chapters stack downward from y = 230 in steps of 140, so index 0 is at 230, index 1 at
         // 90 and index 2 at -50.
-        Cheapter.localPosition = new Vector3((float)0, (float)(230 - 140 * index), (float)0);
+        Cheapter.localPosition = new Vector3(0, 230 - 140 * index, 0);
         this.c_cheapter = new C_GhostCheapter();
         (this.c_cheapter).Build(this.Msger, Cheapter.gameObject, this.transform);
         (this.c_cheapter).SetInfo(singleInfo);
@@ -348,12 +348,12 @@ public class M_GhostLand : MonoBehaviour
                 }
                 object RewardItemInfo = HxArray.getChildByIndex((Array)b, i);
                 Transform RewardItem = null;
-                RewardItem = UnityEngine.Object.Instantiate(this.Viewer.RewardStarItem, new Vector3((float)0, (float)0, (float)0), Quaternion.identity) as Transform;
+                RewardItem = UnityEngine.Object.Instantiate(this.Viewer.RewardStarItem, new Vector3(0, 0, 0), Quaternion.identity) as Transform;
                 RewardItem.parent = this.Viewer.RewardStarScroll;
-                RewardItem.localScale = new Vector3((float)1, (float)1, (float)1);
+                RewardItem.localScale = new Vector3(1, 1, 1);
                 // Reward rows stack downward from y = 247 in steps of 120; the third row (i = 2)
                 // lands at 7.
-                RewardItem.localPosition = new Vector3((float)0, (float)(247 - 120 * i), (float)0);
+                RewardItem.localPosition = new Vector3(0, 247 - 120 * i, 0);
                 this.c_reward = new C_GhostRewardItem();
                 (this.c_reward).Build(this.Msger, RewardItem.gameObject, this.transform);
                 (this.c_reward).SetInfo(RewardItemInfo);
@@ -384,12 +384,12 @@ public class M_GhostLand : MonoBehaviour
                 }
                 object RankItemInfo = HxArray.getChildByIndex((Array)b, i);
                 Transform RankItem = null;
-                RankItem = UnityEngine.Object.Instantiate(this.Viewer.RankItem, new Vector3((float)0, (float)0, (float)0), Quaternion.identity) as Transform;
+                RankItem = UnityEngine.Object.Instantiate(this.Viewer.RankItem, new Vector3(0, 0, 0), Quaternion.identity) as Transform;
                 RankItem.parent = this.Viewer.RankScroll;
-                RankItem.localScale = new Vector3((float)1, (float)1, (float)1);
+                RankItem.localScale = new Vector3(1, 1, 1);
                 // Rank rows stack downward from y = 264 in steps of 50; the fifth row (i = 4)
                 // lands at 64.
-                RankItem.localPosition = new Vector3((float)0, (float)(264 - 50 * i), (float)0);
+                RankItem.localPosition = new Vector3(0, 264 - 50 * i, 0);
                 this.c_rank = new C_GhostRankItem();
                 (this.c_rank).Build(this.Msger, RankItem.gameObject, this.transform);
                 (this.c_rank).SetInfo(RankItemInfo);
