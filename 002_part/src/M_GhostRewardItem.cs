@@ -140,14 +140,14 @@ public class M_GhostRewardItem : MonoBehaviour
 	/// </summary>
 	public virtual void SetState(bool _has, bool _can)
 	{
-		UISprite component = Viewer.GetRewardBtn.transform.GetComponent<UISprite>();
+		UISprite btnSprite = Viewer.GetRewardBtn.transform.GetComponent<UISprite>();
 		if (_can && !_has)
 		{
-			component.color = Color.white;
+			btnSprite.color = Color.white;
 		}
 		else
 		{
-			component.color = Color.blue;
+			btnSprite.color = Color.blue;
 		}
 		if (_has)
 		{
