@@ -16,8 +16,8 @@ public class C_Grouppurchase : ControlBase
 		this.viewer = this.BuildView("V_Grouppurchase", 8);
 		this.modeler = this.BuildModel("M_Grouppurchase");
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this._model = ((M_Grouppurchase) this.modeler.GetComponent<M_Grouppurchase>() );
-		this._model.Viewer = ((V_Grouppurchase) this.viewer.GetComponent<V_Grouppurchase>() );
+		this._model = this.modeler.GetComponent<M_Grouppurchase>();
+		this._model.Viewer = this.viewer.GetComponent<V_Grouppurchase>();
 		this._model.Msger = newmsger;
 	}
 	

@@ -17,8 +17,8 @@ public class C_HeroIconItem : ControlBase
 		this.modeler = this.BuildModel("M_HeroIconItem");
 		this.modeler.transform.parent = _parentObj;
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this._model = ((M_HeroIconItem) this.modeler.GetComponent<M_HeroIconItem>() );
-		this._model.Viewer = ((V_HeroIconItem) this.viewer.GetComponent<V_HeroIconItem>() );
+		this._model = this.modeler.GetComponent<M_HeroIconItem>();
+		this._model.Viewer = this.viewer.GetComponent<V_HeroIconItem>();
 		this._model.Msger = newmsger;
 	}
 	

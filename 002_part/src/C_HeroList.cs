@@ -19,8 +19,8 @@ public class C_HeroList : ControlBase
 		this.modeler = this.BuildModel("M_HeroList");
 		this.modeler.transform.parent = _parentObj;
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this._model = ((M_HeroList) this.modeler.GetComponent<M_HeroList>() );
-		this._model.Viewer = ((V_HeroList) this.viewer.GetComponent<V_HeroList>() );
+		this._model = this.modeler.GetComponent<M_HeroList>();
+		this._model.Viewer = this.viewer.GetComponent<V_HeroList>();
 		this._model.Msger = newmsger;
 	}
 	

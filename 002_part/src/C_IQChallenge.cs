@@ -16,8 +16,8 @@ public class C_IQChallenge : ControlBase
 		this.viewer = this.BuildView("V_IQChallenge", 5);
 		this.modeler = this.BuildModel("M_IQChallenge");
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this._model = ((M_IQChallenge) this.modeler.GetComponent<M_IQChallenge>() );
-		this._model.Viewer = ((V_IQChallenge) this.viewer.GetComponent<V_IQChallenge>() );
+		this._model = this.modeler.GetComponent<M_IQChallenge>();
+		this._model.Viewer = this.viewer.GetComponent<V_IQChallenge>();
 		this._model.Msger = newmsger;
 	}
 	

@@ -16,8 +16,8 @@ public class C_Item : ControlBase
 		this.viewer = this.BuildView("V_Item", 5);
 		this.modeler = this.BuildModel("M_Item");
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this._model = ((M_Item) this.modeler.GetComponent<M_Item>() );
-		this._model.Viewer = ((V_Item) this.viewer.GetComponent<V_Item>() );
+		this._model = this.modeler.GetComponent<M_Item>();
+		this._model.Viewer = this.viewer.GetComponent<V_Item>();
 		this._model.Msger = newmsger;
 	}
 	

@@ -14,8 +14,8 @@ public class C_ItemDes : ControlBase
 		this.viewer = this.BuildView("V_ItemDes", 5);
 		this.modeler = this.BuildModel("M_ItemDes");
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		M_ItemDes script = ((M_ItemDes) this.modeler.GetComponent<M_ItemDes>() );
-		script.Viewer = ((V_ItemDes) this.viewer.GetComponent<V_ItemDes>() );
+		M_ItemDes script = this.modeler.GetComponent<M_ItemDes>();
+		script.Viewer = this.viewer.GetComponent<V_ItemDes>();
 		script.Msger = newmsger;
 		script.Init(_data);
 	}

@@ -16,8 +16,8 @@ public class C_ItemIcon : ControlBase
 		this.viewer = this.BuildView("V_ItemIcon", 5);
 		this.modeler = this.BuildModel("M_ItemIcon");
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this._model = ((M_ItemIcon) this.modeler.GetComponent<M_ItemIcon>() );
-		this._model.Viewer = ((V_ItemIcon) this.viewer.GetComponent<V_ItemIcon>() );
+		this._model = this.modeler.GetComponent<M_ItemIcon>();
+		this._model.Viewer = this.viewer.GetComponent<V_ItemIcon>();
 		this._model.Msger = newmsger;
 	}
 	

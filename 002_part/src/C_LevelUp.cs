@@ -16,8 +16,8 @@ public class C_LevelUp : ControlBase
 		this.viewer = this.BuildView("V_LevelUp", 6);
 		this.modeler = this.BuildModel("M_LevelUp");
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this._model = ((M_LevelUp) this.modeler.GetComponent<M_LevelUp>() );
-		this._model.Viewer = ((V_LevelUp) this.viewer.GetComponent<V_LevelUp>() );
+		this._model = this.modeler.GetComponent<M_LevelUp>();
+		this._model.Viewer = this.viewer.GetComponent<V_LevelUp>();
 		this._model.Msger = newmsger;
 	}
 	

@@ -16,8 +16,8 @@ public class C_LimitActivities : ControlBase
 		this.viewer = this.BuildView("V_LimitActivities", 4);
 		this.modeler = this.BuildModel("M_LimitActivities");
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this._model = ((M_LimitActivities) this.modeler.GetComponent<M_LimitActivities>() );
-		this._model.Viewer = ((V_LimitActivities) this.viewer.GetComponent<V_LimitActivities>() );
+		this._model = this.modeler.GetComponent<M_LimitActivities>();
+		this._model.Viewer = this.viewer.GetComponent<V_LimitActivities>();
 		this._model.Msger = newmsger;
 	}
 	

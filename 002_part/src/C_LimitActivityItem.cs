@@ -17,8 +17,8 @@ public class C_LimitActivityItem : ControlBase
 		this.modeler = this.BuildModel("M_LimitActivityItem");
 		this.modeler.transform.parent = _parentObj;
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this._model = ((M_LimitActivityItem) this.modeler.GetComponent<M_LimitActivityItem>() );
-		this._model.Viewer = ((V_LimitActivityItem) this.viewer.GetComponent<V_LimitActivityItem>() );
+		this._model = this.modeler.GetComponent<M_LimitActivityItem>();
+		this._model.Viewer = this.viewer.GetComponent<V_LimitActivityItem>();
 		this._model.Msger = newmsger;
 	}
 	

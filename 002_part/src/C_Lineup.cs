@@ -14,8 +14,8 @@ public class C_Lineup : ControlBase
 		this.viewer = this.BuildView("V_Lineup", 3);
 		this.modeler = this.BuildModel("M_Lineup");
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		M_Lineup script = ((M_Lineup) this.modeler.GetComponent<M_Lineup>() );
-		script.Viewer = ((V_Lineup) this.viewer.GetComponent<V_Lineup>() );
+		M_Lineup script = this.modeler.GetComponent<M_Lineup>();
+		script.Viewer = this.viewer.GetComponent<V_Lineup>();
 		script.Msger = newmsger;
 	}
 }

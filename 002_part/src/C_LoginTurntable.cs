@@ -14,8 +14,8 @@ public class C_LoginTurntable : ControlBase
 		this.viewer = this.BuildView("V_LoginTurntable", 6);
 		this.modeler = this.BuildModel("M_LoginTurntable");
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		M_LoginTurntable script = ((M_LoginTurntable) this.modeler.GetComponent<M_LoginTurntable>() );
-		script.Viewer = ((V_LoginTurntable) this.viewer.GetComponent<V_LoginTurntable>() );
+		M_LoginTurntable script = this.modeler.GetComponent<M_LoginTurntable>();
+		script.Viewer = this.viewer.GetComponent<V_LoginTurntable>();
 		script.Msger = newmsger;
 	}
 }

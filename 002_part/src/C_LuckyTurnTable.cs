@@ -14,8 +14,8 @@ public class C_LuckyTurnTable : ControlBase
 		this.viewer = this.BuildView("V_LuckyTurnTable", 6);
 		this.modeler = this.BuildModel("M_LuckyTurnTable");
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		M_LuckyTurnTable script = ((M_LuckyTurnTable) this.modeler.GetComponent<M_LuckyTurnTable>() );
-		script.Viewer = ((V_LuckyTurnTable) this.viewer.GetComponent<V_LuckyTurnTable>() );
+		M_LuckyTurnTable script = this.modeler.GetComponent<M_LuckyTurnTable>();
+		script.Viewer = this.viewer.GetComponent<V_LuckyTurnTable>();
 		script.Msger = newmsger;
 	}
 }

@@ -16,8 +16,8 @@ public class C_MagicSource : ControlBase
 		this.viewer = this.BuildView("V_MagicSource", 5);
 		this.modeler = this.BuildModel("M_MagicSource");
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this._model = ((M_MagicSource) this.modeler.GetComponent<M_MagicSource>() );
-		this._model.Viewer = ((V_MagicSource) this.viewer.GetComponent<V_MagicSource>() );
+		this._model = this.modeler.GetComponent<M_MagicSource>();
+		this._model.Viewer = this.viewer.GetComponent<V_MagicSource>();
 		this._model.Msger = newmsger;
 	}
 }

@@ -16,8 +16,8 @@ public class C_MagicStrength : ControlBase
 		this.viewer = this.BuildView("V_MagicStrength", 5);
 		this.modeler = this.BuildModel("M_MagicStrength");
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this._model = ((M_MagicStrength) this.modeler.GetComponent<M_MagicStrength>() );
-		this._model.Viewer = ((V_MagicStrength) this.viewer.GetComponent<V_MagicStrength>() );
+		this._model = this.modeler.GetComponent<M_MagicStrength>();
+		this._model.Viewer = this.viewer.GetComponent<V_MagicStrength>();
 		this._model.Msger = newmsger;
 	}
 }

@@ -16,8 +16,8 @@ public class C_MainSceneTopInfo : ControlBase
 		this.viewer = this.BuildView("V_MainSceneTopInfo", 7);
 		this.modeler = this.BuildModel("M_MainSceneTopInfo");
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this.model = ((M_MainSceneTopInfo) this.modeler.GetComponent<M_MainSceneTopInfo>() );
-		this.model.Viewer = ((V_MainSceneTopInfo) this.viewer.GetComponent<V_MainSceneTopInfo>() );
+		this.model = this.modeler.GetComponent<M_MainSceneTopInfo>();
+		this.model.Viewer = this.viewer.GetComponent<V_MainSceneTopInfo>();
 		this.model.Msger = newmsger;
 	}
 	

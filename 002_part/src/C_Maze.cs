@@ -16,8 +16,8 @@ public class C_Maze : ControlBase
 		this.viewer = this.BuildView("V_Maze", 5);
 		this.modeler = this.BuildModel("M_Maze");
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this._model = ((M_Maze) this.modeler.GetComponent<M_Maze>() );
-		this._model.Viewer = ((V_Maze) this.viewer.GetComponent<V_Maze>() );
+		this._model = this.modeler.GetComponent<M_Maze>();
+		this._model.Viewer = this.viewer.GetComponent<V_Maze>();
 		this._model.Msger = newmsger;
 	}
 }
