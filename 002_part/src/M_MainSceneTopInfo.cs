@@ -63,7 +63,6 @@ public class M_MainSceneTopInfo : MonoBehaviour{
 		}
 	}
 	void GuideClick(Notification e){
-		M_MainSceneTopInfo that = this;
 		int type = RuntimeServices.UnboxInt32((Reflect.field(e.data,"type")));
 		if(type == 1){
 			object paramValue = Reflect.field(e.data,"param");
@@ -72,13 +71,13 @@ public class M_MainSceneTopInfo : MonoBehaviour{
 			if(param == "card"){
 				on_click(new MVCPassObject(Viewer.CardBtn,"card"));
 			}else if(param == "logintable"){
-				that.sendmsg(null,"Menu","UIDiamondsTable","Show");
+				sendmsg(null,"Menu","UIDiamondsTable","Show");
 			}else if(param == "boat"){
 				// The boat and task guide clicks reuse the card button as sender, but the name
 				// decides the window.
 				on_click(new MVCPassObject(Viewer.CardBtn,"boat"));
 			}else if(param == "tattoo"){
-				that.sendmsg(null,"Menu","UIMenuTattoo","Show");
+				sendmsg(null,"Menu","UIMenuTattoo","Show");
 			}else if(param == "task"){
 				on_click(new MVCPassObject(Viewer.CardBtn,"mission"));
 			}
@@ -89,8 +88,8 @@ public class M_MainSceneTopInfo : MonoBehaviour{
 				M_GameMenu.currentTab = 0;
 				NotificationCenter.DefaultCenter().PostNotification(this,"show_hide_maincore",true);
 				NotificationCenter.DefaultCenter().PostNotification(this,"SwitchState",WIN_ID.HERO);
-				that.DestroyNewSystem(null);		
-				that.sendmsg("main","Guide","UIGuide","UICheck");
+				DestroyNewSystem(null);		
+				sendmsg("main","Guide","UIGuide","UICheck");
 			}
 		}
 	}
@@ -162,19 +161,18 @@ public class M_MainSceneTopInfo : MonoBehaviour{
 	}
 		virtual public void on_hero_click(MVCPassObject e)
 		{
-			M_MainSceneTopInfo that = this;
 			
 			int length = Viewer.HeroHead.Length;
 			for (int i = 0; i < length; i++) {
 				// Names carry the slot index, so slot i opens the property menu at page i + 1.
 				if(("HeroInfoClick" + i)== e.name){
 					M_PeoplePropertyIconContainer.addIndex = -1;
-					that.changeSelectedHeroIcon(i + 1);
+					changeSelectedHeroIcon(i + 1);
 				}else if(("AddHeroClick" + i) == e.name){
 					// addIndex records which empty slot to fill; -1 means an existing hero was
 					// clicked instead.
 					M_PeoplePropertyIconContainer.addIndex = i + 1;
-					that.changeSelectedHeroIcon(1);
+					changeSelectedHeroIcon(1);
 				}
 			}
 			
@@ -255,7 +253,6 @@ public class M_MainSceneTopInfo : MonoBehaviour{
 			}
 		}
 		virtual public void on_HxGameMenuAccept(Notification e){
-			M_MainSceneTopInfo that = this;
 			object nameValue = Reflect.field(e.data,"EventThingsName");
 			if(!(nameValue is string)) nameValue = RuntimeServices.Coerce(nameValue, typeof(string));
 			string value = (string)nameValue;
@@ -263,7 +260,7 @@ public class M_MainSceneTopInfo : MonoBehaviour{
 			{
 				// Marks the charge-gift button visible and relays the row at once.
 				BtnType[1] = 1;
-				that.listActivity();
+				listActivity();
 			}
 			else if(value == "OnlineGift")
 			{				
@@ -299,7 +296,7 @@ public class M_MainSceneTopInfo : MonoBehaviour{
 						tips.CloseCheck((string)closeType);
 					}
 					else{
-						that.DestroyActivityStart(null);
+						DestroyActivityStart(null);
 					}
 				}
 			}
@@ -329,7 +326,7 @@ public class M_MainSceneTopInfo : MonoBehaviour{
 				// The row is laid out only the first time this event arrives; later flag changes
 				// wait for another layout call.
 				if(!hasListActivity){
-					that.listActivity();
+					listActivity();
 					hasListActivity = true;
 				}
 			}
@@ -407,9 +404,8 @@ public class M_MainSceneTopInfo : MonoBehaviour{
 			}
 		}
 		void on_HxPeoplePropertySelectInit(Notification e){
-			M_MainSceneTopInfo that = this;
 			if(!RuntimeServices.EqualityOperator("SelectInit", Reflect.field(e.data,"EventThingsName")))return;
-			that.SetInfo((object)Reflect.field(e.data,"EventParam"));
+			SetInfo(Reflect.field(e.data,"EventParam"));
 		}
 		void changeSelectedHeroIcon(int index){
 
@@ -422,13 +418,12 @@ public class M_MainSceneTopInfo : MonoBehaviour{
 			NotificationCenter.DefaultCenter().PostNotification(this,"main_on_event",tempInfo); //发送请求
 		}
 		void DestroyMissionEffect(Notification e){
-			M_MainSceneTopInfo that = this;
 			if(missionCompleteEffect != (null)){
 				missionCompleteEffect.Destroy();
 				missionCompleteEffect = null;
 				// Closing the mission effect also tells the mission view to hide its completion
 				// state.
-				that.taskCompleteHide();
+				taskCompleteHide();
 			}
 		}
 		void taskCompleteHide(){
@@ -515,7 +510,6 @@ public class M_MainSceneTopInfo : MonoBehaviour{
 		}
 
 		virtual public void on_click(MVCPassObject e){
-			M_MainSceneTopInfo that = this;
 			DynamicObject tempInfo = new DynamicObject();
 			Reflect.setField(tempInfo,"EventType","click");
 			Reflect.setField(tempInfo,"EventNode","Menu");
@@ -571,7 +565,7 @@ public class M_MainSceneTopInfo : MonoBehaviour{
 				Reflect.setField(tempInfo,"EventFrom","UIRechargePackage");
 				// Opening the recharge package hides its button and relays the row.
 				BtnType[1] = 0;
-				that.listActivity();
+				listActivity();
 			}else if(clickName == "Sobriquet"){
 				Reflect.setField(tempInfo,"EventFrom","UIMenuNickName");
 			}else if(clickName == "Artifact"){
@@ -625,7 +619,6 @@ public class M_MainSceneTopInfo : MonoBehaviour{
 			}
 		}	
 		void on_HxGameMenuFlash(Notification e){
-			M_MainSceneTopInfo that = this;
 			object nameValue = Reflect.field(e.data,"EventThingsName");
 			if(!(nameValue is string)) nameValue = RuntimeServices.Coerce(nameValue, typeof(string));
 			string thingsName = (string)nameValue;
@@ -634,7 +627,7 @@ public class M_MainSceneTopInfo : MonoBehaviour{
 			DynamicObject param = (DynamicObject)paramValue;
 			if(thingsName == "Flash")
 			{
-				that.setFlash(RuntimeServices.UnboxInt32((Reflect.field(param,"WinId"))),RuntimeServices.UnboxBoolean((Reflect.field(param,"Flash"))));				 
+				setFlash(RuntimeServices.UnboxInt32((Reflect.field(param,"WinId"))),RuntimeServices.UnboxBoolean((Reflect.field(param,"Flash"))));				 
 			}
 			else if(thingsName == "LevelUp")
 			{
@@ -794,16 +787,14 @@ public class M_MainSceneTopInfo : MonoBehaviour{
 		}
 		virtual public void on_HxChat_Page_Fly(Notification e){
 			if (RuntimeServices.UnboxBoolean((Reflect.field(e.data,"Prior")))) {
-				M_MainSceneTopInfo that = this;
 				object content = Reflect.field(e.data,"Content");
 				if(!(content is string)) content = RuntimeServices.Coerce(content, typeof(string));
-				that.system_notice_show_text((string)content);
+				system_notice_show_text((string)content);
 			}
 		}
 		virtual public void system_notice_show_text(string _text){
-			M_MainSceneTopInfo that = this;
 			NoticeArr.Add(_text);
-			that.showNotice();
+			showNotice();
 		}
 		void showNotice(){
 			// isCanFly lets only one notice scroll at a time; later notices wait in NoticeArr and
@@ -838,9 +829,8 @@ public class M_MainSceneTopInfo : MonoBehaviour{
 		/// scrolls until a new one is added.
 		/// </summary>
 		virtual public void flyFinished(){
-			M_MainSceneTopInfo that = this;
 			isCanFly = true;
-			that.showNotice();
+			showNotice();
 		}
 		virtual public void on_HxServicePacksInfo(Notification e){
 			// Only records the flag; the button row shows it the next time listActivity runs.
