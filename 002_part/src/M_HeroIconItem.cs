@@ -41,7 +41,6 @@ public class M_HeroIconItem : MonoBehaviour
 
 	public virtual void on_click(MVCPassObject _v)
 	{
-		M_HeroIconItem mHeroIconItem = this;
 		if ("IconClick" == _v.name)
 		{
 			// Equipped heroes ignore icon taps, so their menu never opens.
@@ -58,7 +57,7 @@ public class M_HeroIconItem : MonoBehaviour
 		}
 		else if ("InfoClick" == _v.name)
 		{
-			mHeroIconItem.sendMessage(heroId, "Battle_Array", "UIBattle_Array", "GetHeroInfo");
+			sendMessage(heroId, "Battle_Array", "UIBattle_Array", "GetHeroInfo");
 		}
 	}
 
@@ -144,13 +143,12 @@ public class M_HeroIconItem : MonoBehaviour
 		{
 			Viewer.StrengthenLv.text = string.Empty;
 		}
-		M_HeroIconItem mHeroIconItem = this;
 		object obj4 = Reflect.field(_param, "HeroId");
 		if (!(obj4 is string))
 		{
 			obj4 = RuntimeServices.Coerce(obj4, typeof(string));
 		}
-		mHeroIconItem.heroId = (string)obj4;
+		heroId = (string)obj4;
 		if (2 == _type)
 		{
 			Viewer.ReplaceBtnLabel.text = "上  阵";
@@ -159,12 +157,11 @@ public class M_HeroIconItem : MonoBehaviour
 
 	private void HeroIconClickEvent(Notification e)
 	{
-		M_HeroIconItem mHeroIconItem = this;
 		// Matches by GameObject identity; the clicked icon also tells the guide that a lineup icon
 		// was tapped.
 		if (RuntimeServices.EqualityOperator(e.data, ((Component)this).gameObject))
 		{
-			mHeroIconItem.sendMessage("lineupclick", "Guide", "UIGuide", "UICheck");
+			sendMessage("lineupclick", "Guide", "UIGuide", "UICheck");
 			Viewer.BtnMenu.active = true;
 		}
 		else
