@@ -33,12 +33,9 @@ public class M_MagicSource : MonoBehaviour
 	/// </summary>
 	public virtual void  Start ()
 	{
-		M_MagicSource magicSource = this;
-		magicSource.AddEvent();
-		magicSource.sendMessage(((Int32)(2)), "DanSoul", "UIDanSoul", "View");
-		UIProgressBar progressBar = this.Viewer.Percent;
-		float single = this.attackPercent;
-		progressBar.value = single;
+		this.AddEvent();
+		this.sendMessage(2, "DanSoul", "UIDanSoul", "View");
+		this.Viewer.Percent.value = this.attackPercent;
 	}
 	
 	/// <summary>
@@ -47,7 +44,6 @@ public class M_MagicSource : MonoBehaviour
 	/// </summary>
 	private void on_click ( MVCPassObject _v )
 	{
-		M_MagicSource magicSource = this;
 		if ("CloseBtnClick" == _v.name)
 		{
 			// Window id 60 identifies this screen to the closer. M_MagicStrength uses 61.
@@ -56,45 +52,27 @@ public class M_MagicSource : MonoBehaviour
 		else if ("FruitBtn1Click" == _v.name)
 		{
 			// Clears all four borders first, so exactly one border stays lit after the switch.
-			magicSource.hideBorder();
-			Component gameObject = this.Viewer.SelectedBorder1;
-			bool flag = true;
-			gameObject.active = flag;
-			UILabel uILabel = this.Viewer.FruitType;
-			string text = "攻击树果";
-			uILabel.text = text;
-			magicSource.sendMessage(((Int32)(2)), "DanSoul", "UIDanSoul", "View");
-			UIProgressBar progressBar = this.Viewer.Percent;
-			float single = this.attackPercent;
-			progressBar.value = single;
+			this.hideBorder();
+			this.Viewer.SelectedBorder1.active = true;
+			this.Viewer.FruitType.text = "攻击树果";
+			this.sendMessage(2, "DanSoul", "UIDanSoul", "View");
+			this.Viewer.Percent.value = this.attackPercent;
 		}
 		else if ("FruitBtn2Click" == _v.name)
 		{
-			magicSource.hideBorder();
-			Component gameObject1 = this.Viewer.SelectedBorder2;
-			bool flag1 = true;
-			gameObject1.active = flag1;
-			UILabel uILabel1 = this.Viewer.FruitType;
-			string text1 = "防御树果";
-			uILabel1.text = text1;
-			magicSource.sendMessage(((Int32)(3)), "DanSoul", "UIDanSoul", "View");
-			UIProgressBar progressBar1 = this.Viewer.Percent;
-			float single1 = this.defensePercent;
-			progressBar1.value = single1;
+			this.hideBorder();
+			this.Viewer.SelectedBorder2.active = true;
+			this.Viewer.FruitType.text = "防御树果";
+			this.sendMessage(3, "DanSoul", "UIDanSoul", "View");
+			this.Viewer.Percent.value = this.defensePercent;
 		}
 		else if ("FruitBtn3Click" == _v.name)
 		{
-			magicSource.hideBorder();
-			Component gameObject2 = this.Viewer.SelectedBorder3;
-			bool flag2 = true;
-			gameObject2.active = flag2;
-			UILabel uILabel2 = this.Viewer.FruitType;
-			string text2 = "生命树果";
-			uILabel2.text = text2;
-			magicSource.sendMessage(((Int32)(1)), "DanSoul", "UIDanSoul", "View");
-			UIProgressBar progressBar2 = this.Viewer.Percent;
-			float single2 = this.lifePercent;
-			progressBar2.value = single2;
+			this.hideBorder();
+			this.Viewer.SelectedBorder3.active = true;
+			this.Viewer.FruitType.text = "生命树果";
+			this.sendMessage(1, "DanSoul", "UIDanSoul", "View");
+			this.Viewer.Percent.value = this.lifePercent;
 		}
 		else
 		{
@@ -103,34 +81,20 @@ public class M_MagicSource : MonoBehaviour
 			{
 				return;
 			}
-			magicSource.hideBorder();
-			Component gameObject3 = this.Viewer.SelectedBorder4;
-			bool flag3 = true;
-			gameObject3.active = flag3;
-			UILabel uILabel3 = this.Viewer.FruitType;
-			string text3 = "速度树果";
-			uILabel3.text = text3;
-			magicSource.sendMessage(((Int32)(4)), "DanSoul", "UIDanSoul", "View");
-			UIProgressBar progressBar3 = this.Viewer.Percent;
-			float single3 = this.speedPercent;
-			progressBar3.value = single3;
+			this.hideBorder();
+			this.Viewer.SelectedBorder4.active = true;
+			this.Viewer.FruitType.text = "速度树果";
+			this.sendMessage(4, "DanSoul", "UIDanSoul", "View");
+			this.Viewer.Percent.value = this.speedPercent;
 		}
 	}
 	
 	private void hideBorder ()
 	{
-		Component gameObject = this.Viewer.SelectedBorder1;
-		bool flag = false;
-		gameObject.active = flag;
-		Component gameObject1 = this.Viewer.SelectedBorder2;
-		bool flag1 = false;
-		gameObject1.active = flag1;
-		Component gameObject2 = this.Viewer.SelectedBorder3;
-		bool flag2 = false;
-		gameObject2.active = flag2;
-		Component gameObject3 = this.Viewer.SelectedBorder4;
-		bool flag3 = false;
-		gameObject3.active = flag3;
+		this.Viewer.SelectedBorder1.active = false;
+		this.Viewer.SelectedBorder2.active = false;
+		this.Viewer.SelectedBorder3.active = false;
+		this.Viewer.SelectedBorder4.active = false;
 	}
 	
 	/// <summary>
