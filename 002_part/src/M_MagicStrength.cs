@@ -22,8 +22,7 @@ public class M_MagicStrength : MonoBehaviour
 	
 	public virtual void  Start ()
 	{
-		M_MagicStrength magicStrength = this;
-		magicStrength.AddEvent();
+		this.AddEvent();
 	}
 	
 	/// <summary>
@@ -70,14 +69,13 @@ public class M_MagicStrength : MonoBehaviour
 	/// </summary>
 	private void on_click ( MVCPassObject _v )
 	{
-		M_MagicStrength magicStrength = this;
 		if ("CloseBtnClick" == _v.name)
 		{
 			NotificationCenter.DefaultCenter().PostNotification(this, "DestroyNormalControl", ((WIN_ID)(61)));
 		}
 		else if ("PillIconClick" == _v.name)
 		{
-			magicStrength.sendMessage(null, "Loyalty", "UILoyalty", "CheckInfo");
+			this.sendMessage(null, "Loyalty", "UILoyalty", "CheckInfo");
 		}
 		else if ("Plus" == _v.name)
 		{
@@ -86,9 +84,7 @@ public class M_MagicStrength : MonoBehaviour
 			// within 0..totalPill.
 			if (this.usedPill < this.totalPill)
 			{
-				M_MagicStrength magicStrength1 = this;
-				int num = magicStrength1.usedPill + 1;
-				magicStrength1.usedPill = num;
+				this.usedPill++;
 				UIInput numInput = this.Viewer.NumInput;
 				object pillCount = this.usedPill;
 				numInput.value = Boo.Lang.Runtime.RuntimeServices.op_Addition(pillCount, "");
@@ -99,9 +95,7 @@ public class M_MagicStrength : MonoBehaviour
 			System.Int32.TryParse(this.Viewer.NumInput.value, out this.usedPill);
 			if (this.usedPill > 0)
 			{
-				M_MagicStrength magicStrength2 = this;
-				int num1 = magicStrength2.usedPill - 1;
-				magicStrength2.usedPill = num1;
+				this.usedPill--;
 				UIInput numInput1 = this.Viewer.NumInput;
 				object pillCount1 = this.usedPill;
 				numInput1.value = Boo.Lang.Runtime.RuntimeServices.op_Addition(pillCount1, "");
@@ -127,7 +121,7 @@ public class M_MagicStrength : MonoBehaviour
 			}
 			else
 			{
-				magicStrength.sendMessage(((int)(this.usedPill)), "Loyalty", "UILoyalty", "Upgrade");
+				this.sendMessage(this.usedPill, "Loyalty", "UILoyalty", "Upgrade");
 			}
 		}
 	}
