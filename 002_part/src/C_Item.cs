@@ -24,9 +24,9 @@ public class C_Item : ControlBase
 	/// <summary>
 	/// Must run after Build, because the model is assigned there.
 	/// </summary>
-	public virtual   void  Init(object info, int Temp, int ballIndex)
+	public virtual   void  Init(object info, int level, int ballState)
 	{
-		this._model.setInfo(info, Temp, ballIndex);
+		this._model.setInfo(info, level, ballState);
 	}
 	
 	public override  void  Destroy()

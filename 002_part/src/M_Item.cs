@@ -27,11 +27,11 @@ public class M_Item : MonoBehaviour
 	}
 	
 	
-	public virtual  void  setInfo ( System.Object info, int Temp, int ballIndex )
+	public virtual  void  setInfo ( System.Object info, int level, int ballState )
 	{
-		// ballIndex 1 marks the item as active; every other value shows it as inactive.
-		System.String state = ballIndex == 1 ? "[00ff00](已激活)" : "[ff0000](未激活)";
-		Viewer.label[0].text = "[00ffff]等级:" + Temp + state;
+		// ballState 1 marks the item as active; every other value shows it as inactive.
+		System.String state = ballState == 1 ? "[00ff00](已激活)" : "[ff0000](未激活)";
+		Viewer.label[0].text = "[00ffff]等级:" + level + state;
 		System.String[] prefixes = { "生命+", "攻击+", "防御+", "速度+", "抗暴+", "命中+", "闪避+", "暴击+", "破击+", "抗破+" };
 		System.String[] keys = { "health", "attack", "armor", "speed", "uncrit", "accuracy", "miss", "crit", "ignore", "unignore" };
 		// prefixes and keys line up by position, and label needs keys.Length + 1 entries because
