@@ -648,8 +648,7 @@ public class M_MainSceneTopInfo : MonoBehaviour{
 				newSystem.SetInfo(param);
 			}			
 		}
-		void setFlash(int _winId,bool _active){
-			int winId = _winId;
+		void setFlash(int winId,bool _active){
 			if(winId == 22)
 			{
 				Viewer.MissionEffect.SetActive(_active);
