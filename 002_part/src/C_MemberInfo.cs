@@ -17,8 +17,8 @@ public class C_MemberInfo : ControlBase
 		this.modeler = this.BuildModel("M_MemberInfo");
 		this.modeler.transform.parent = _parentObj;
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this._model = ((M_MemberInfo) this.modeler.GetComponent<M_MemberInfo>() );
-		this._model.Viewer = ((V_MemberInfo) this.viewer.GetComponent<V_MemberInfo>() );
+		this._model = this.modeler.GetComponent<M_MemberInfo>();
+		this._model.Viewer = this.viewer.GetComponent<V_MemberInfo>();
 		this._model.Msger = newmsger;
 	}
 	

@@ -16,8 +16,8 @@ public class C_Mission : ControlBase
 		this.viewer = this.BuildView("V_Mission", 4);
 		this.modeler = this.BuildModel("M_Mission");
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this._model = ((M_Mission) this.modeler.GetComponent<M_Mission>() );
-		this._model.Viewer = ((V_Mission) this.viewer.GetComponent<V_Mission>() );
+		this._model = this.modeler.GetComponent<M_Mission>();
+		this._model.Viewer = this.viewer.GetComponent<V_Mission>();
 		this._model.Msger = newmsger;
 	}
 	

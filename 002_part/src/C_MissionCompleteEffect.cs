@@ -16,8 +16,8 @@ public class C_MissionCompleteEffect : ControlBase
 		this.viewer = this.BuildView("V_MissionCompleteEffect", 6);
 		this.modeler = this.BuildModel("M_MissionCompleteEffect");
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this._model = ((M_MissionCompleteEffect) this.modeler.GetComponent<M_MissionCompleteEffect>() );
-		this._model.Viewer = ((V_MissionCompleteEffect) this.viewer.GetComponent<V_MissionCompleteEffect>() );
+		this._model = this.modeler.GetComponent<M_MissionCompleteEffect>();
+		this._model.Viewer = this.viewer.GetComponent<V_MissionCompleteEffect>();
 		this._model.Msger = newmsger;
 	}
 	

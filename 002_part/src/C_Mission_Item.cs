@@ -14,8 +14,8 @@ public class C_Mission_Item : ControlBase
 		this.viewer = _gameObj;
 		this.modeler = this.BuildModel("M_Mission_Item", _ModelParent);
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		M_Mission_Item script = ((M_Mission_Item) this.modeler.GetComponent<M_Mission_Item>() );
-		script.Viewer = ((V_Mission_Item) this.viewer.GetComponent<V_Mission_Item>() );
+		M_Mission_Item script = this.modeler.GetComponent<M_Mission_Item>();
+		script.Viewer = this.viewer.GetComponent<V_Mission_Item>();
 		script.Msger = newmsger;
 	}
 	

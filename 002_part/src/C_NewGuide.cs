@@ -16,8 +16,8 @@ public class C_NewGuide : ControlBase
 		this.viewer = this.BuildView("V_NewGuide", 1);
 		this.modeler = this.BuildModel("M_NewGuide");
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this._model = ((M_NewGuide) this.modeler.GetComponent<M_NewGuide>() );
-		this._model.Viewer = ((V_NewGuide) this.viewer.GetComponent<V_NewGuide>() );
+		this._model = this.modeler.GetComponent<M_NewGuide>();
+		this._model.Viewer = this.viewer.GetComponent<V_NewGuide>();
 		this._model.Msger = newmsger;
 	}
 	

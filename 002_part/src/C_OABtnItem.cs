@@ -17,8 +17,8 @@ public class C_OABtnItem : ControlBase
 		this.modeler = this.BuildModel("M_OABtnItem");
 		this.modeler.transform.parent = _modelParent;
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		M_OABtnItem script = ((M_OABtnItem) this.modeler.GetComponent<M_OABtnItem>() );
-		script.Viewer = ((V_OABtnItem) this.viewer.GetComponent<V_OABtnItem>() );
+		M_OABtnItem script = this.modeler.GetComponent<M_OABtnItem>();
+		script.Viewer = this.viewer.GetComponent<V_OABtnItem>();
 		script.Msger = newmsger;
 		script.Init(_data);
 	}

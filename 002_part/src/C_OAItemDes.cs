@@ -14,8 +14,8 @@ public class C_OAItemDes : ControlBase
 		this.viewer = this.BuildView("V_OAItemDes", 5);
 		this.modeler = this.BuildModel("M_OAItemDes");
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		M_OAItemDes script = ((M_OAItemDes) this.modeler.GetComponent<M_OAItemDes>() );
-		script.Viewer = ((V_OAItemDes) this.viewer.GetComponent<V_OAItemDes>() );
+		M_OAItemDes script = this.modeler.GetComponent<M_OAItemDes>();
+		script.Viewer = this.viewer.GetComponent<V_OAItemDes>();
 		script.Msger = newmsger;
 		script.Init(_data);
 	}

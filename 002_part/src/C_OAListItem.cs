@@ -17,8 +17,8 @@ public class C_OAListItem : ControlBase
 		this.modeler = this.BuildModel("M_OAListItem");
 		this.modeler.transform.parent = _modelParent;
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		M_OAListItem script = ((M_OAListItem) this.modeler.GetComponent<M_OAListItem>() );
-		script.Viewer = ((V_OAListItem) this.viewer.GetComponent<V_OAListItem>() );
+		M_OAListItem script = this.modeler.GetComponent<M_OAListItem>();
+		script.Viewer = this.viewer.GetComponent<V_OAListItem>();
 		script.Msger = newmsger;
 		script.Init(_data);
 	}

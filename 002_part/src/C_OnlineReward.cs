@@ -14,8 +14,8 @@ public class C_OnlineReward : ControlBase
 		this.viewer = this.BuildView("V_OnlineReward", 5);
 		this.modeler = this.BuildModel("M_OnlineReward");
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		M_OnlineReward script = ((M_OnlineReward) this.modeler.GetComponent<M_OnlineReward>() );
-		script.Viewer = ((V_OnlineReward) this.viewer.GetComponent<V_OnlineReward>() );
+		M_OnlineReward script = this.modeler.GetComponent<M_OnlineReward>();
+		script.Viewer = this.viewer.GetComponent<V_OnlineReward>();
 		script.Msger = newmsger;
 		script.Init();
 	}

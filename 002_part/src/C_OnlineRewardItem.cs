@@ -17,8 +17,8 @@ public class C_OnlineRewardItem : ControlBase
 		this.modeler = this.BuildModel("M_OnlineRewardItem");
 		this.modeler.transform.parent = _modelParent;
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		M_OnlineRewardItem script = ((M_OnlineRewardItem) this.modeler.GetComponent<M_OnlineRewardItem>() );
-		script.Viewer = ((V_OnlineRewardItem) this.viewer.GetComponent<V_OnlineRewardItem>() );
+		M_OnlineRewardItem script = this.modeler.GetComponent<M_OnlineRewardItem>();
+		script.Viewer = this.viewer.GetComponent<V_OnlineRewardItem>();
 		script.Msger = newmsger;
 		// The data is passed as object to the model's Init.
 		script.Init(((object) _data ));

@@ -14,8 +14,8 @@ public class C_OpenActivityContent : ControlBase
 		this.viewer = this.BuildView("V_OpenActivityContent", 5);
 		this.modeler = this.BuildModel("M_OpenActivityContent");
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		M_OpenActivityContent script = ((M_OpenActivityContent) this.modeler.GetComponent<M_OpenActivityContent>() );
-		script.Viewer = ((V_OpenActivityContent) this.viewer.GetComponent<V_OpenActivityContent>() );
+		M_OpenActivityContent script = this.modeler.GetComponent<M_OpenActivityContent>();
+		script.Viewer = this.viewer.GetComponent<V_OpenActivityContent>();
 		script.Msger = newmsger;
 		script.Init();
 	}

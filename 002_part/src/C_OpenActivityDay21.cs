@@ -16,8 +16,8 @@ public class C_OpenActivityDay21 : ControlBase
 		this.modeler = this.BuildModel("M_OpenActivityDay21");
 		this.modeler.transform.parent = _modelParent;
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		M_OpenActivityDay21 script = ((M_OpenActivityDay21) this.modeler.GetComponent<M_OpenActivityDay21>() );
-		script.Viewer = ((V_OpenActivityDay21) this.viewer.GetComponent<V_OpenActivityDay21>() );
+		M_OpenActivityDay21 script = this.modeler.GetComponent<M_OpenActivityDay21>();
+		script.Viewer = this.viewer.GetComponent<V_OpenActivityDay21>();
 		script.Msger = newmsger;
 		script.Init();
 	}

@@ -16,8 +16,8 @@ public class C_OpenActivityDay28 : ControlBase
 		this.modeler = this.BuildModel("M_OpenActivityDay28");
 		this.modeler.transform.parent = _modelParent;
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		M_OpenActivityDay28 script = ((M_OpenActivityDay28) this.modeler.GetComponent<M_OpenActivityDay28>() );
-		script.Viewer = ((V_OpenActivityDay28) this.viewer.GetComponent<V_OpenActivityDay28>() );
+		M_OpenActivityDay28 script = this.modeler.GetComponent<M_OpenActivityDay28>();
+		script.Viewer = this.viewer.GetComponent<V_OpenActivityDay28>();
 		script.Msger = newmsger;
 		script.Init();
 	}

@@ -16,8 +16,8 @@ public class C_OpenActivityDayOne : ControlBase
 		this.modeler = this.BuildModel("M_OpenActivityDayOne");
 		this.modeler.transform.parent = _modelParent;
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		M_OpenActivityDayOne script = ((M_OpenActivityDayOne) this.modeler.GetComponent<M_OpenActivityDayOne>() );
-		script.Viewer = ((V_OpenActivityDayOne) this.viewer.GetComponent<V_OpenActivityDayOne>() );
+		M_OpenActivityDayOne script = this.modeler.GetComponent<M_OpenActivityDayOne>();
+		script.Viewer = this.viewer.GetComponent<V_OpenActivityDayOne>();
 		script.Msger = newmsger;
 		script.Init();
 	}

@@ -16,8 +16,8 @@ public class C_OpenActivityDaySeven : ControlBase
 		this.modeler = this.BuildModel("M_OpenActivityDaySeven");
 		this.modeler.transform.parent = _modelParent;
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		M_OpenActivityDaySeven script = ((M_OpenActivityDaySeven) this.modeler.GetComponent<M_OpenActivityDaySeven>() );
-		script.Viewer = ((V_OpenActivityDaySeven) this.viewer.GetComponent<V_OpenActivityDaySeven>() );
+		M_OpenActivityDaySeven script = this.modeler.GetComponent<M_OpenActivityDaySeven>();
+		script.Viewer = this.viewer.GetComponent<V_OpenActivityDaySeven>();
 		script.Msger = newmsger;
 		script.Init();
 	}

@@ -16,8 +16,8 @@ public class C_OpenSystem : ControlBase
 		this.viewer = this.BuildView("V_OpenSystem", 6);
 		this.modeler = this.BuildModel("M_OpenSystem");
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this._model = ((M_OpenSystem) this.modeler.GetComponent<M_OpenSystem>() );
-		this._model.Viewer = ((V_OpenSystem) this.viewer.GetComponent<V_OpenSystem>() );
+		this._model = this.modeler.GetComponent<M_OpenSystem>();
+		this._model.Viewer = this.viewer.GetComponent<V_OpenSystem>();
 		this._model.Msger = newmsger;
 	}
 	

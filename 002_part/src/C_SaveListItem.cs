@@ -20,8 +20,8 @@ public class C_SaveListItem : ControlBase
 		this.modeler = this.BuildModel("M_SaveListItem");
 		this.modeler.transform.parent = _modelParent;
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		M_SaveListItem script = ((M_SaveListItem) this.modeler.GetComponent<M_SaveListItem>() );
-		script.Viewer = ((V_SaveListItem) this.viewer.GetComponent<V_SaveListItem>() );
+		M_SaveListItem script = this.modeler.GetComponent<M_SaveListItem>();
+		script.Viewer = this.viewer.GetComponent<V_SaveListItem>();
 		script.Msger = newmsger;
 		script.Init(_data);
 	}

@@ -9,8 +9,8 @@ public class C_SellBagGoods : ControlBase
 		this.viewer = this.BuildView("V_SellBagGoods", 8);
 		this.modeler = this.BuildModel("M_SellBagGoods");
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		M_SellBagGoods script = ((M_SellBagGoods) this.modeler.GetComponent<M_SellBagGoods>() );
-		script.Viewer = ((V_SellBagGoods) this.viewer.GetComponent<V_SellBagGoods>() );
+		M_SellBagGoods script = this.modeler.GetComponent<M_SellBagGoods>();
+		script.Viewer = this.viewer.GetComponent<V_SellBagGoods>();
 		script.Msger = newmsger;
 	}
 }

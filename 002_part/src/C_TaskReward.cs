@@ -16,8 +16,8 @@ public class C_TaskReward : ControlBase
 		this.viewer = this.BuildView("V_TaskReward", 6);
 		this.modeler = this.BuildModel("M_TaskReward");
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this._model = ((M_TaskReward) this.modeler.GetComponent<M_TaskReward>() );
-		this._model.Viewer = ((V_TaskReward) this.viewer.GetComponent<V_TaskReward>() );
+		this._model = this.modeler.GetComponent<M_TaskReward>();
+		this._model.Viewer = this.viewer.GetComponent<V_TaskReward>();
 		this._model.Msger = newmsger;
 	}
 	

@@ -17,8 +17,8 @@ public class C_TollgatePointItem : ControlBase
 		this.modeler = this.BuildModel("M_TollgatePointItem");
 		this.modeler.transform.parent = _parentObj;
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);
-		this._model = ((M_TollgatePointItem) this.modeler.GetComponent<M_TollgatePointItem>() );
-		this._model.Viewer = ((V_TollgatePointItem) this.viewer.GetComponent<V_TollgatePointItem>() );
+		this._model = this.modeler.GetComponent<M_TollgatePointItem>();
+		this._model.Viewer = this.viewer.GetComponent<V_TollgatePointItem>();
 		this._model.Msger = newmsger;
 	}
 }
