@@ -13,7 +13,7 @@ public class C_OABtnItem : ControlBase
 		this.name = "M_OABtnItem";
 		this.viewer = this.BuildView("V_OABtnItem", 5);
 		this.viewer.transform.parent = _viewParent;
-		this.viewer.transform.localPosition = new UnityEngine.Vector3(((float) 0 ), ((float) 0 ), ((float) 0 ));
+		this.viewer.transform.localPosition = new UnityEngine.Vector3(0f, 0f, 0f);
 		this.modeler = this.BuildModel("M_OABtnItem");
 		this.modeler.transform.parent = _modelParent;
 		NotificationCenter newmsger = this.BuildMsger(_perDefinedMsger);

@@ -21,6 +21,6 @@ public class C_OnlineRewardItem : ControlBase
 		script.Viewer = this.viewer.GetComponent<V_OnlineRewardItem>();
 		script.Msger = newmsger;
 		// The data is passed as object to the model's Init.
-		script.Init(((object) _data ));
+		script.Init(_data);
 	}
 }
