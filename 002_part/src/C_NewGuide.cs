@@ -31,12 +31,9 @@ public class C_NewGuide : ControlBase
 	/// </summary>
 	public virtual   void  HideGuide()
 	{
-		int _init = 10000;
-		UnityEngine.Vector3 localPos;
 		UnityEngine.Vector3 position = this.viewer.transform.localPosition;
-		position.x = ((float) _init );
-		localPos = position;
-		this.viewer.transform.localPosition = localPos;
+		position.x = 10000f;
+		this.viewer.transform.localPosition = position;
 	}
 	
 	/// <summary>
@@ -44,11 +41,8 @@ public class C_NewGuide : ControlBase
 	/// </summary>
 	public virtual   void  ReShow()
 	{
-		int _init = 0;
-		UnityEngine.Vector3 localPos;
 		UnityEngine.Vector3 position = this.viewer.transform.localPosition;
-		position.x = ((float) _init );
-		localPos = position;
-		this.viewer.transform.localPosition = localPos;
+		position.x = 0f;
+		this.viewer.transform.localPosition = position;
 	}
 }
