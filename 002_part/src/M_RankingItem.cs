@@ -83,28 +83,28 @@ public class M_RankingItem : MonoBehaviour
 		{
 			case 1:
 			{
-				((UIWidget) Viewer.RankingCountBg).color = Color.red;
+				Viewer.RankingCountBg.color = Color.red;
 				break;
 			}
 			case 2:
 			{
-				((UIWidget) Viewer.RankingCountBg).color = Color.yellow;
+				Viewer.RankingCountBg.color = Color.yellow;
 				break;
 			}
 			case 3:
 			{
-				((UIWidget) Viewer.RankingCountBg).color = new Color((float) 0, (float) 1, (float) 1);
+				Viewer.RankingCountBg.color = new Color(0f, 1f, 1f);
 				break;
 			}
 			default:
 			{
-				((UIWidget) Viewer.RankingCountBg).color = Color.white;
+				Viewer.RankingCountBg.color = Color.white;
 				break;
 			}
 		}
 		// Concatenating with an empty string turns the unboxed int into label text, for example 7
 		// becomes "7".
-		Viewer.RankingCount.text = RuntimeServices.op_Addition(string.Empty, (object) rank);
+		Viewer.RankingCount.text = RuntimeServices.op_Addition(string.Empty, rank);
 
 		// Reads the type set by SetType, so SetType must run before SetInfo for the new board. A
 		// type outside 1 to 8 leaves the description, icon and level labels holding whatever the
@@ -320,6 +320,6 @@ public class M_RankingItem : MonoBehaviour
 		Reflect.setField(eventData, "EventFrom", _from);
 		Reflect.setField(eventData, "EventThingsName", _thingsName);
 		Reflect.setField(eventData, "EventParam", _param);
-		NotificationCenter.DefaultCenter().AsynPostNotification(this, "main_on_event", (object)eventData);
+		NotificationCenter.DefaultCenter().AsynPostNotification(this, "main_on_event", eventData);
 	}
 }
