@@ -55,10 +55,10 @@ public class M_SystemNotice : MonoBehaviour
 			NoticeArr.RemoveAt(0);
 			// The end point clears the left edge by the label's own width; for a 200-wide label it
 			// is -520, a 840-unit run taking about 9.2 seconds at 91 units per second.
-			int num = -320 - Viewer.FlyNoticeText.width;
-			TweenPosition tweenPosition = TweenPosition.Begin(Viewer.FlyNoticeText.gameObject, 2f, new Vector3(num, -20f, 0.0f));
-			((UITweener)tweenPosition).duration = Mathf.Abs(num - 320) / 91f;
-			EventDelegate.Set(((UITweener)tweenPosition).onFinished, new EventDelegate.Callback(flyFinished));
+			int endX = -320 - Viewer.FlyNoticeText.width;
+			TweenPosition tweenPosition = TweenPosition.Begin(Viewer.FlyNoticeText.gameObject, 2f, new Vector3(endX, -20f, 0.0f));
+			tweenPosition.duration = Mathf.Abs(endX - 320) / 91f;
+			EventDelegate.Set(tweenPosition.onFinished, new EventDelegate.Callback(flyFinished));
 		}
 	}
 
