@@ -217,30 +217,29 @@ public class M_TattooBox : MonoBehaviour
 
     public virtual void on_HxTattooTurnAccept(Notification e)
     {
-        string text = (string)Reflect.field(e.data, "EventThingsName");
-        string text2 = text;
-        if (text2 == "TattooInit")
+        string thingsName = (string)Reflect.field(e.data, "EventThingsName");
+        if (thingsName == "TattooInit")
         {
             initData((DynamicObject)Reflect.field(e.data, "EventParam"));
             return;
         }
-        if (text2 == "RefreshOwns")
+        if (thingsName == "RefreshOwns")
         {
             Viewer.IntegralText.text = (string)Reflect.field(Reflect.field(e.data, "EventParam"), "Points");
             return;
         }
-        if (text2 == "TattooStart")
+        if (thingsName == "TattooStart")
         {
             // Only the animation starts here; the lock stays until the reward arrives.
             StartCoroutine_Auto(startTurn());
             return;
         }
-        if (text2 == "IsVIP")
+        if (thingsName == "IsVIP")
         {
             turnLock = false;
             return;
         }
-        if (text2 == "TattooGet")
+        if (thingsName == "TattooGet")
         {
             showReward((DynamicObject)Reflect.field(e.data, "EventParam"));
         }
@@ -305,38 +304,37 @@ public class M_TattooBox : MonoBehaviour
 
     private void setType(string _type)
     {
-        string text = _type;
-        if (text == "PUTONG")
+        if (_type == "PUTONG")
         {
             Viewer.BoxName.spriteName = "w_0004_putong";
             Viewer.ShineSprite.color = Color.green;
             IconName = "w_0002_box2";
         }
-        else if (text == "JINGZHI")
+        else if (_type == "JINGZHI")
         {
             Viewer.BoxName.spriteName = "w_0008_haizei";
             Viewer.ShineSprite.color = Color.blue;
             IconName = "w_0002_box2";
         }
-        else if (text == "ZHUOYUE")
+        else if (_type == "ZHUOYUE")
         {
             Viewer.BoxName.spriteName = "w_0009_gaoji";
             Viewer.ShineSprite.color = new Color(1f, 0f, 1f, 1f);
             IconName = "w_0002_box2";
         }
-        else if (text == "NITIAN")
+        else if (_type == "NITIAN")
         {
             Viewer.BoxName.spriteName = "w_0006_wangzhe";
             Viewer.ShineSprite.color = new Color(1f, 0.64705884f, 0f, 1f);
             IconName = "w_0002_box2";
         }
-        else if (text == "CHUANSHUO")
+        else if (_type == "CHUANSHUO")
         {
             Viewer.BoxName.spriteName = "w_0007_chuanshuo";
             Viewer.ShineSprite.color = Color.red;
             IconName = "w_0002_box2";
         }
-        else if (text == "YAOTIAN")
+        else if (_type == "YAOTIAN")
         {
             Viewer.BoxName.spriteName = "w_0005_nitian";
             Viewer.ShineSprite.color = Color.yellow;
@@ -412,16 +410,15 @@ public class M_TattooBox : MonoBehaviour
     {
         // Unlocks before showing so the next open is allowed once rewards are up.
         turnLock = false;
-        string text = (string)Reflect.field(_data, "Type");
-        string text2 = text;
-        if (text2 == "One")
+        string type = (string)Reflect.field(_data, "Type");
+        if (type == "One")
         {
             Viewer.RewardIcon.spriteName = (string)Reflect.field(_data, "TattooPoint");
             Viewer.RewardName.text = (string)Reflect.field(_data, "TattooName");
             Viewer.OneReward.transform.localPosition = Vector3.zero;
             Viewer.OneReward.SetActive(true);
         }
-        else if (text2 == "Two")
+        else if (type == "Two")
         {
             Viewer.RewardIcon.spriteName = (string)Reflect.field(_data, "TattooPoint");
             Viewer.RewardName.text = (string)Reflect.field(_data, "TattooName");
@@ -430,7 +427,7 @@ public class M_TattooBox : MonoBehaviour
             Viewer.OneReward.SetActive(true);
             Viewer.DoubleReward.SetActive(true);
         }
-        else if (text2 == "Many")
+        else if (type == "Many")
         {
             Viewer.ManyRewardTitle.text = (string)Reflect.field(_data, "Title");
             Viewer.ManyRewardContent.text = (string)Reflect.field(_data, "Desc");
