@@ -50,16 +50,16 @@ public class M_TattooBox : MonoBehaviour
         // Guide steps 1 and 2 both point at the open button; step 3 points at the bag button.
         if (RuntimeServices.UnboxInt32(Reflect.field(e.data, "type")) == 24)
         {
-            int num = int.Parse((string)Reflect.field(e.data, "param"));
-            if (num == 1)
+            int step = int.Parse((string)Reflect.field(e.data, "param"));
+            if (step == 1)
             {
                 NotificationCenter.DefaultCenter().PostNotification(this, "setGuidePos", Viewer.TurnTattoo.transform.position);
             }
-            else if (num == 2)
+            else if (step == 2)
             {
                 NotificationCenter.DefaultCenter().PostNotification(this, "setGuidePos", Viewer.TurnTattoo.transform.position);
             }
-            else if (num == 3)
+            else if (step == 3)
             {
                 NotificationCenter.DefaultCenter().PostNotification(this, "setGuidePos", Viewer.TattooBagBtn.transform.position);
             }
@@ -70,16 +70,16 @@ public class M_TattooBox : MonoBehaviour
     {
         if (RuntimeServices.UnboxInt32(Reflect.field(e.data, "type")) == 24)
         {
-            int num = int.Parse((string)Reflect.field(e.data, "param"));
-            if (num == 1)
+            int step = int.Parse((string)Reflect.field(e.data, "param"));
+            if (step == 1)
             {
                 on_turn_click(new MVCPassObject(Viewer.TurnTattoo, "turn"));
             }
-            else if (num == 2)
+            else if (step == 2)
             {
                 on_turn_click(new MVCPassObject(Viewer.TurnTattoo, "turn"));
             }
-            else if (num == 3)
+            else if (step == 3)
             {
                 on_click(new MVCPassObject(Viewer.TattooBagBtn, "WearTattoo"));
             }
@@ -171,24 +171,24 @@ public class M_TattooBox : MonoBehaviour
             lockTips();
             return;
         }
-        int num = int.Parse(e.name);
+        int picked = int.Parse(e.name);
         // Picking the selected size again clears it back to the default of one; picking another
         // moves the highlight.
         if (currentIndex == 0)
         {
-            currentIndex = num + 1;
-            Viewer.NumText[num].effectColor = Color.yellow;
+            currentIndex = picked + 1;
+            Viewer.NumText[picked].effectColor = Color.yellow;
         }
-        else if (currentIndex == num + 1)
+        else if (currentIndex == picked + 1)
         {
             currentIndex = 0;
-            Viewer.NumText[num].effectColor = Color.white;
+            Viewer.NumText[picked].effectColor = Color.white;
         }
         else
         {
             Viewer.NumText[currentIndex - 1].effectColor = Color.white;
-            Viewer.NumText[num].effectColor = Color.yellow;
-            currentIndex = num + 1;
+            Viewer.NumText[picked].effectColor = Color.yellow;
+            currentIndex = picked + 1;
         }
     }
 
@@ -373,10 +373,10 @@ public class M_TattooBox : MonoBehaviour
             localPosition2.y = -258 - i / 6 * 80;
             transform.localPosition = localPosition2;
             transform.localScale = Vector3.one;
-            string text = (string)Reflect.field(dynamicObject, "Map");
+            string icon = (string)Reflect.field(dynamicObject, "Map");
             v_TattooItem = transform.GetComponent<V_TattooItem>();
-            v_TattooItem.TattooIconSprite.spriteName = text;
-            v_TattooItem.TattooIconBtn.normalSprite = text;
+            v_TattooItem.TattooIconSprite.spriteName = icon;
+            v_TattooItem.TattooIconBtn.normalSprite = icon;
             // The click payload carries the item's list index, sent on as the TattooClick
             // parameter.
             v_TattooItem.IconClickEvent.onClick.Add(new EventDelegate(this, "on_item_click", new MVCPassObject(v_TattooItem.IconClickEvent, i.ToString())));
@@ -402,8 +402,8 @@ public class M_TattooBox : MonoBehaviour
             lockTips();
             return;
         }
-        int num = int.Parse(e.name);
-        sendmsg(num, "Tattoo", "UITattooTurn", "TattooClick");
+        int index = int.Parse(e.name);
+        sendmsg(index, "Tattoo", "UITattooTurn", "TattooClick");
     }
 
     private void showReward(DynamicObject _data)
