@@ -178,15 +178,15 @@ public class M_TollgatePoint : MonoBehaviour
 			Viewer.HardSprite.color = Color.white;
 			Viewer.NormalButton.defaultColor = Color.white;
 			Viewer.HardButton.defaultColor = Color.white;
-			((Behaviour)Viewer.NormalButton).enabled = true;
-			((Behaviour)Viewer.HardButton).enabled = true;
+			Viewer.NormalButton.enabled = true;
+			Viewer.HardButton.enabled = true;
 		}
 		else if (_passState >= 1)
 		{
 			Viewer.NormalText.color = normalColor;
 			Viewer.NormalSprite.color = Color.white;
 			Viewer.NormalButton.defaultColor = Color.white;
-			((Behaviour)Viewer.NormalButton).enabled = true;
+			Viewer.NormalButton.enabled = true;
 		}
 		// Difficult counts the available difficulties. Tabs below it are shown and stars from it
 		// up to 3 are hidden; e.g. Difficult 2 shows tabs 0 and 1 and hides star 2.
