@@ -372,15 +372,15 @@ public class M_TollgatePoint : MonoBehaviour
 	/// </summary>
 	public virtual void Point_Newly_Move(object _info)
 	{
-		var _g1WidgetH = Viewer.PointBg.height;
-		var _offset_h = (_g1WidgetH - UtilTools.manualHeight) / 2;
+		var _bgHeight = Viewer.PointBg.height;
+		var _offset_h = (_bgHeight - UtilTools.manualHeight) / 2;
 		// True only when manualHeight is 0 (integer halves), in which case no scroll is done.
 		if ((Viewer.PointBg.height / 2) == _offset_h)
 		{
 			return;
 		}
 		// When the background fits the screen there is nothing to scroll.
-		if ((UtilTools.manualHeight < _g1WidgetH))
+		if ((UtilTools.manualHeight < _bgHeight))
 		{
 			var _rotY = RuntimeServices.UnboxSingle(Reflect.field(_info, "rotY"));
 			var _offset = new Vector3(0, _offset_h, 0);
