@@ -48,14 +48,14 @@ public class M_OpenActivityContent : MonoBehaviour
 	{
 		string id = Reflect.field(e.data, "EventThingsName") + "";
 		object param = Reflect.field(e.data, "EventParam");
-		int n = System.Array.IndexOf(pageIds, id);
-		if (n >= 0)
+		int index = System.Array.IndexOf(pageIds, id);
+		if (index >= 0)
 		{
-			if (page == null || page.GetType() != pageWindows[n])
+			if (page == null || page.GetType() != pageWindows[index])
 			{
 				if (page != null)
 					page.Destroy();
-				page = (ControlBase)Activator.CreateInstance(pageWindows[n]);
+				page = (ControlBase)Activator.CreateInstance(pageWindows[index]);
 				page.Build(Msger, transform, Viewer.transform);
 			}
 			page.modeler.GetComponent<M_OpenActivityPage>().SetInfo(param);
