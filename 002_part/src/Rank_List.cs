@@ -23,9 +23,9 @@ public class Rank_List : MonoBehaviour
 		transform.localPosition = _pos;
 	}
 
-	public virtual void SetInfo(object _info, int i)
+	public virtual void SetInfo(object _info, int _index)
 	{
-		RankNum.text = (i + 1) + "";
+		RankNum.text = (_index + 1) + "";
 		Name.text = Reflect.field(_info, "Name") + "";
 		Gold.text = Reflect.field(_info, "AccGold") + "";
 	}
