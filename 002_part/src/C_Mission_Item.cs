@@ -25,9 +25,9 @@ public class C_Mission_Item : ControlBase
 	/// </summary>
 	public override UnityEngine.GameObject BuildModel(string _ModelName, UnityEngine.Transform _ModelParent)
 	{
-		UnityEngine.GameObject m = new UnityEngine.GameObject(this.name);
-		m.AddComponent(_ModelName);
-		m.transform.parent = _ModelParent;
-		return m;
+		UnityEngine.GameObject model = new UnityEngine.GameObject(this.name);
+		model.AddComponent(_ModelName);
+		model.transform.parent = _ModelParent;
+		return model;
 	}
 }
