@@ -357,30 +357,30 @@ public class M_TattooBox : MonoBehaviour
         cleanItemList();
         int length = HxArray.getLength((Array)_list);
         DynamicObject dynamicObject = null;
-        Transform transform = null;
+        Transform item = null;
         V_TattooItem v_TattooItem = null;
         for (int i = 0; i < length; i++)
         {
             dynamicObject = (DynamicObject)HxArray.getChildByIndex((Array)_list, i);
-            transform = (Transform)Instantiate(Viewer.TattooItem);
-            transform.parent = Viewer.TattooList;
-            Vector3 localPosition = transform.localPosition;
+            item = (Transform)Instantiate(Viewer.TattooItem);
+            item.parent = Viewer.TattooList;
+            Vector3 localPosition = item.localPosition;
             // Six columns, 96 apart from x = -240, rows 80 apart from y = -258; item 7 sits at
             // (-144, -338).
             localPosition.x = -240 + i % 6 * 96;
-            transform.localPosition = localPosition;
-            Vector3 localPosition2 = transform.localPosition;
+            item.localPosition = localPosition;
+            Vector3 localPosition2 = item.localPosition;
             localPosition2.y = -258 - i / 6 * 80;
-            transform.localPosition = localPosition2;
-            transform.localScale = Vector3.one;
+            item.localPosition = localPosition2;
+            item.localScale = Vector3.one;
             string icon = (string)Reflect.field(dynamicObject, "Map");
-            v_TattooItem = transform.GetComponent<V_TattooItem>();
+            v_TattooItem = item.GetComponent<V_TattooItem>();
             v_TattooItem.TattooIconSprite.spriteName = icon;
             v_TattooItem.TattooIconBtn.normalSprite = icon;
             // The click payload carries the item's list index, sent on as the TattooClick
             // parameter.
             v_TattooItem.IconClickEvent.onClick.Add(new EventDelegate(this, "on_item_click", new MVCPassObject(v_TattooItem.IconClickEvent, i.ToString())));
-            itemArr.Add(transform.gameObject);
+            itemArr.Add(item.gameObject);
         }
     }
 
