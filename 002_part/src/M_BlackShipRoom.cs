@@ -114,8 +114,7 @@ public class M_BlackShipRoom : MonoBehaviour
 		// on that.
 		this.isOpen = RuntimeServices.UnboxInt32(Reflect.@field(e, "state"));
 		this.isLocation = RuntimeServices.UnboxInt32(Reflect.@field(e, "location"));
-		int roomState = state;
-		if (roomState == 0)
+		if (state == 0)
 		{
 			bool isGray = RuntimeServices.UnboxBoolean(Reflect.@field(e, "isGray"));
 			this.isGrayPic = RuntimeServices.UnboxBoolean(Reflect.@field(e, "isGray"));
@@ -139,7 +138,7 @@ public class M_BlackShipRoom : MonoBehaviour
 		}
 		else
 		{
-			if (roomState == 1)
+			if (state == 1)
 			{
 				this.LightSwitch("Off");
 				this.LockSwitch("Off");
@@ -150,7 +149,7 @@ public class M_BlackShipRoom : MonoBehaviour
 			}
 			else
 			{
-				if (roomState == 2)
+				if (state == 2)
 				{
 					this.LightSwitch("Off");
 					this.LockSwitch("Off");
@@ -172,7 +171,7 @@ public class M_BlackShipRoom : MonoBehaviour
 				{
 					// Any state code outside 0 to 3 changes only the name and the stored fields,
 					// and leaves the visuals as they were.
-					if (roomState == 3)
+					if (state == 3)
 					{
 						this.LightSwitch("On");
 						this.LockSwitch("Off");
@@ -200,20 +199,19 @@ public class M_BlackShipRoom : MonoBehaviour
 	/// </summary>
 	private void LightSwitch(string state)
 	{
-		string text = state;
-		if (text == "On")
+		if (state == "On")
 		{
 			this.Viewer.RoomLightOn.color = Color.white;
 		}
 		else
 		{
-			if (text == "Off")
+			if (state == "Off")
 			{
 				this.Viewer.RoomLightOn.color = Color.white;
 			}
 			else
 			{
-				if (text == "Lock")
+				if (state == "Lock")
 				{
 					this.Viewer.RoomLightOn.color = Color.blue;
 				}
@@ -223,15 +221,14 @@ public class M_BlackShipRoom : MonoBehaviour
 
 	private void LockSwitch(string state)
 	{
-		string text = state;
-		if (text == "On")
+		if (state == "On")
 		{
 			this.Viewer.LockSign.SetActive(true);
 			this.Viewer.NormalName.SetActive(false);
 		}
 		else
 		{
-			if (text == "Off")
+			if (state == "Off")
 			{
 				this.Viewer.LockSign.SetActive(false);
 				this.Viewer.NormalName.SetActive(true);
@@ -241,14 +238,13 @@ public class M_BlackShipRoom : MonoBehaviour
 
 	private void WorkSignSwitch(string state)
 	{
-		string text = state;
-		if (text == "On")
+		if (state == "On")
 		{
 			this.Viewer.WorkSign.SetActive(true);
 		}
 		else
 		{
-			if (text == "Off")
+			if (state == "Off")
 			{
 				this.Viewer.WorkSign.SetActive(false);
 			}
@@ -257,14 +253,13 @@ public class M_BlackShipRoom : MonoBehaviour
 
 	private void RobSign(string state)
 	{
-		string text = state;
-		if (text == "On")
+		if (state == "On")
 		{
 			this.Viewer.RobSign.SetActive(true);
 		}
 		else
 		{
-			if (text == "Off")
+			if (state == "Off")
 			{
 				this.Viewer.RobSign.SetActive(false);
 			}
@@ -281,26 +276,25 @@ public class M_BlackShipRoom : MonoBehaviour
 		this.Viewer.AccuOperationBtn.gameObject.SetActive(false);
 		this.Viewer.ReapBtn.gameObject.SetActive(false);
 		this.Viewer.OpenBtn.gameObject.SetActive(false);
-		string text = state;
-		if (text == "Operate")
+		if (state == "Operate")
 		{
 			this.Viewer.OperationBtn.gameObject.SetActive(true);
 		}
 		else
 		{
-			if (text == "Accu")
+			if (state == "Accu")
 			{
 				this.Viewer.AccuOperationBtn.gameObject.SetActive(true);
 			}
 			else
 			{
-				if (text == "Reap")
+				if (state == "Reap")
 				{
 					this.Viewer.ReapBtn.gameObject.SetActive(true);
 				}
 				else
 				{
-					if (text == "Open")
+					if (state == "Open")
 					{
 						this.Viewer.OpenBtn.gameObject.SetActive(true);
 					}
@@ -316,29 +310,28 @@ public class M_BlackShipRoom : MonoBehaviour
 		Reflect.setField(dynamicObject, "EventNode", "BlackShop");
 		Reflect.setField(dynamicObject, "EventFrom", "UIBlackShopIndustry");
 		Reflect.setField(dynamicObject, "EventParam", this.LocationId);
-		string text = e.name;
-		if (text == "Operate")
+		if (e.name == "Operate")
 		{
 			Reflect.setField(dynamicObject, "EventThingsName", "ManageShow");
 			NotificationCenter.DefaultCenter().PostNotification(this, "main_on_event", dynamicObject);
 		}
 		else
 		{
-			if (text == "Accu")
+			if (e.name == "Accu")
 			{
 				Reflect.setField(dynamicObject, "EventThingsName", "UpSpeed");
 				NotificationCenter.DefaultCenter().PostNotification(this, "main_on_event", dynamicObject);
 			}
 			else
 			{
-				if (text == "Reap")
+				if (e.name == "Reap")
 				{
 					Reflect.setField(dynamicObject, "EventThingsName", "Gain");
 					NotificationCenter.DefaultCenter().PostNotification(this, "main_on_event", dynamicObject);
 				}
 				else
 				{
-					if (text == "Open")
+					if (e.name == "Open")
 					{
 						Reflect.setField(dynamicObject, "EventThingsName", "Open");
 						// Open also tells the shared messenger which room was chosen, before the
@@ -348,7 +341,7 @@ public class M_BlackShipRoom : MonoBehaviour
 					}
 					else
 					{
-						if (text == "IconClick")
+						if (e.name == "IconClick")
 						{
 							// The level hint is shown only for a locked room, that is, one that is
 							// unopened and greyed out.

@@ -53,41 +53,38 @@ public class M_BlackShipTraining : MonoBehaviour
 	}
 	private void LightSwitch (string state)
 	{
-		string i2 = state;
-		if (i2 == "On")
+		if (state == "On")
 		{
 			this.Viewer.RoomLightOn.color = Color.white;
 		}
-		else if (i2 == "Off")
+		else if (state == "Off")
 		{
 			this.Viewer.RoomLightOn.color = Color.white;
 		}
-		else if (i2 == "Lock")
+		else if (state == "Lock")
 		{
 			this.Viewer.RoomLightOn.color = Color.blue;
 		}
 	}
 	private void WorkSignSwitch (string state)
 	{
-		string i3 = state;
-		if (i3 == "On")
+		if (state == "On")
 		{
 			this.Viewer.WorkSign.SetActive(true);
 		}
-		else if (i3 == "Off")
+		else if (state == "Off")
 		{
 			this.Viewer.WorkSign.SetActive(false);
 		}
 	}
 	private void LockSwitch (string state)
 	{
-		string i4 = state;
-		if (i4 == "On")
+		if (state == "On")
 		{
 			this.Viewer.LockSign.SetActive(true);
 			this.Viewer.NormalName.SetActive(false);
 		}
-		else if (i4 == "Off")
+		else if (state == "Off")
 		{
 			this.Viewer.LockSign.SetActive(false);
 			this.Viewer.NormalName.SetActive(true);
@@ -95,8 +92,7 @@ public class M_BlackShipTraining : MonoBehaviour
 	}
 	private void on_click (MVCPassObject e)
 	{
-		string i5 = e.name;
-		if (i5 == "Reap")
+		if (e.name == "Reap")
 		{
 			this.Msger.PostNotification(this, "on_UITrainingInit");
 		}
