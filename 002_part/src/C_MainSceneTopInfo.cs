@@ -29,21 +29,15 @@ public class C_MainSceneTopInfo : ControlBase
 	{
 		if (_active)
 		{
-			int _init = 0;
-			UnityEngine.Vector3 localPos;
 			UnityEngine.Vector3 position = this.viewer.transform.localPosition;
-			position.x = ((float) _init );
-			localPos = position;
-			this.viewer.transform.localPosition = localPos;
+			position.x = 0f;
+			this.viewer.transform.localPosition = position;
 		}
 		else
 		{
-			int _init = 10000;
-			UnityEngine.Vector3 localPos1;
 			UnityEngine.Vector3 position = this.viewer.transform.localPosition;
-			position.x = ((float) _init );
-			localPos1 = position;
-			this.viewer.transform.localPosition = localPos1;
+			position.x = 10000f;
+			this.viewer.transform.localPosition = position;
 		}
 		
 		// The background object is toggled separately, because moving the view alone does not hide
