@@ -93,33 +93,32 @@ public class M_Grouppurchase : MonoBehaviour
 		{
 			obj = RuntimeServices.Coerce(obj, typeof(string));
 		}
-		string text = (string)obj;
-		object obj2 = Reflect.field(e.data, "EventParam");
-		string text2 = text;
+		string thingsName = (string)obj;
+		object eventParam = Reflect.field(e.data, "EventParam");
 		// "Show" is acknowledged but needs no work here; unknown names are ignored.
-		if (text2 == "HeroInit")
+		if (thingsName == "HeroInit")
 		{
-			SetHeroInfo(obj2);
+			SetHeroInfo(eventParam);
 		}
 		else
 		{
-			if (text2 == "Show")
+			if (thingsName == "Show")
 			{
 				return;
 			}
-			if (text2 == "RankInit")
+			if (thingsName == "RankInit")
 			{
 				// The flag is cleared either way, so an unrequested RankInit is dropped and the
 				// next one needs another click.
 				if (showRankList)
 				{
-					SetRankInfo(obj2);
+					SetRankInfo(eventParam);
 				}
 				showRankList = false;
 			}
-			else if (text2 == "PlayerInit")
+			else if (thingsName == "PlayerInit")
 			{
-				SetPlayerInfo(obj2);
+				SetPlayerInfo(eventParam);
 			}
 		}
 	}
