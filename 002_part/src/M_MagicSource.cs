@@ -157,10 +157,7 @@ public class M_MagicSource : MonoBehaviour
 		{
 			expPercentValue = Boo.Lang.Runtime.RuntimeServices.Coerce(expPercentValue, typeof(String));
 		}
-		string text = ((String)(expPercentValue));
-		UILabel expLine = this.Viewer.ExpLine;
-		string text1 = text;
-		expLine.text = text1;
+		this.Viewer.ExpLine.text = ((String)(expPercentValue));
 	}
 	
 	/// <summary>
