@@ -2,9 +2,6 @@ using System;
 using UnityEngine;
 using UnityEngine.Profiling;
 
-/// <summary>
-/// The class name differs from its file name.
-/// </summary>
 [Serializable]
 public class V_GangFightRewardItem : MonoBehaviour
 {
