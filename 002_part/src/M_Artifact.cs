@@ -128,11 +128,11 @@ public class M_Artifact : MonoBehaviour
                 // Fill ratio, e.g. 30 of 120 points gives a bar x-scale of 0.25.
                 v = MagicValue / (RuntimeServices.UnboxSingle((float)this.MaxMagicValue));
                 Viewer.curMagic.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("当前神兵点数：", Reflect.field(info, "MagicValue")), string.Empty);
-					(Viewer.bar).transform.localScale = new Vector3(v, (float) 1, (float) 1);
+					(Viewer.bar).transform.localScale = new Vector3(v, 1, 1);
 			}
 			else
 			{
-					(Viewer.bar).transform.localScale = new Vector3((float) 1, (float) 1, (float) 1);
+					(Viewer.bar).transform.localScale = new Vector3(1, 1, 1);
                     Viewer.curMagic.text = "该神器已达到最高等级";
 			}
 			Viewer.rock_num.text = RuntimeServices.op_Addition(Reflect.field(info, "ItemNum"), string.Empty);
@@ -254,10 +254,8 @@ public class M_Artifact : MonoBehaviour
 						Viewer.titlePanel.spriteName = "shangguSB_3";
 						int x = -230;
 						Vector3 p = (Viewer.kuangSprite).transform.localPosition;
-						float _x1;
-						p.x = (_x1= (float)x);
-						Vector3 _p1;
-						(Viewer.kuangSprite).transform.localPosition = (_p1= p);
+						p.x = x;
+						(Viewer.kuangSprite).transform.localPosition = p;
 						sendMessage(1, "Artifact", "UIArtifact", "ClickArtifact");
 						return;
 					}
@@ -269,10 +267,8 @@ public class M_Artifact : MonoBehaviour
 						Viewer.titlePanel.spriteName = "shangguSB_4";
 						int x1 = -76;
 						Vector3 p1 = (Viewer.kuangSprite).transform.localPosition;
-						float _x2;
-						p1.x = (_x2= (float)x1);
-						Vector3 _p2;
-						(Viewer.kuangSprite).transform.localPosition = (_p2= p1);
+						p1.x = x1;
+						(Viewer.kuangSprite).transform.localPosition = p1;
 						sendMessage(2, "Artifact", "UIArtifact", "ClickArtifact");
 						return;
 					}
@@ -284,10 +280,8 @@ public class M_Artifact : MonoBehaviour
 						Viewer.titlePanel.spriteName = "shangguSB_2";
 						int x2 = 80;
 						Vector3 p2 = (Viewer.kuangSprite).transform.localPosition;
-						float _x3;
-						p2.x = (_x3= (float)x2);
-						Vector3 _p3;
-						(Viewer.kuangSprite).transform.localPosition = (_p3= p2);
+						p2.x = x2;
+						(Viewer.kuangSprite).transform.localPosition = p2;
 						sendMessage(3, "Artifact", "UIArtifact", "ClickArtifact");
 						return;
 					}
@@ -299,10 +293,8 @@ public class M_Artifact : MonoBehaviour
 						Viewer.titlePanel.spriteName = "shangguSB_16";
 						int x3 = 234;
 						Vector3 p3 = (Viewer.kuangSprite).transform.localPosition;
-						float _x4;
-						p3.x = (_x4= (float)x3);
-						Vector3 _p4;
-						(Viewer.kuangSprite).transform.localPosition = (_p4= p3);
+						p3.x = x3;
+						(Viewer.kuangSprite).transform.localPosition = p3;
 							sendMessage(4, "Artifact", "UIArtifact", "ClickArtifact");
 						}
 				}
@@ -362,12 +354,12 @@ public class M_Artifact : MonoBehaviour
 		Viewer.rock_num.text = RuntimeServices.op_Addition(Reflect.field(info, "ItemNum"), string.Empty);
 		if (MaxMagicValue != 0)
 		{
-			(Viewer.bar).transform.localScale = new Vector3(v, (float) 1, (float) 1);
+			(Viewer.bar).transform.localScale = new Vector3(v, 1, 1);
 			Viewer.curMagic.text = RuntimeServices.op_Addition("当前神兵点数：", Reflect.field(info, "MagicValue"));
 		}
 		else
 		{
-			(Viewer.bar).transform.localScale = new Vector3((float) 1, (float) 1, (float) 1);
+			(Viewer.bar).transform.localScale = new Vector3(1, 1, 1);
             Viewer.curMagic.text = "该神器已达到最高等级";
 		}
 		arr1 = Reflect.field(info, "LevelStatue");
@@ -413,14 +405,14 @@ public class M_Artifact : MonoBehaviour
 			if (ballIndex[j] == 0)
 			
 			{
-				((Viewer.globeSprite[j])).color = new Color((float) 0, (float) 0, (float) 1);
+				((Viewer.globeSprite[j])).color = new Color(0, 0, 1);
 				widget.enabled = false;
 				ball_statu[j] = false;
 			}
 			else  if (ballIndex[j] == 1)
 			
 				{
-				((Viewer.globeSprite[j])).color = new Color((float) 1, (float) 1, (float) 1);
+				((Viewer.globeSprite[j])).color = new Color(1, 1, 1);
 				widget.enabled = true;
 				ball_statu[j] = true;
                 (Viewer.globeShine[j]).active = true;
@@ -428,7 +420,7 @@ public class M_Artifact : MonoBehaviour
 			else
 			
 				{
-				((Viewer.globeSprite[j])).color = new Color((float) 1, (float) 1, (float) 1);
+				((Viewer.globeSprite[j])).color = new Color(1, 1, 1);
 				widget.enabled = true;
 				ball_statu[j] = true;
 				(Viewer.globeShine[j]).active = false;
@@ -452,13 +444,13 @@ public class M_Artifact : MonoBehaviour
 		if (spar == 0)
 		
 			{
-			Viewer.sprite.color = new Color((float) 0, (float) 0, (float) 1);
+			Viewer.sprite.color = new Color(0, 0, 1);
 			widget.enabled = false;
 			Specialball_statu = false;
 		}
 		else if (spar == 1)
 				{
-			Viewer.sprite.color = new Color((float) 1, (float) 1, (float) 1);
+			Viewer.sprite.color = new Color(1, 1, 1);
 			widget.enabled = true;
 			Specialball_statu = true;
             (Viewer.globeShine[6]).active = true;
@@ -466,7 +458,7 @@ public class M_Artifact : MonoBehaviour
 		else
 		
 		{
-			Viewer.sprite.color = new Color((float) 1, (float) 1, (float) 1);
+			Viewer.sprite.color = new Color(1, 1, 1);
 			widget.enabled = true;
 			Specialball_statu = true;
 			(Viewer.globeShine[6]).active = false;
@@ -499,10 +491,8 @@ public class M_Artifact : MonoBehaviour
 			Viewer.titlePanel.spriteName = "shangguSB_3";
 			int x = -230;
 			Vector3 p = (Viewer.kuangSprite).transform.localPosition;
-			float _x1;
-			p.x = (_x1= (float)x);
-			Vector3 _p1;
-			(Viewer.kuangSprite).transform.localPosition = (_p1= p);
+			p.x = x;
+			(Viewer.kuangSprite).transform.localPosition = p;
 			Viewer.set_grey[0].ResetColor();
 			statue[0] = true;
 		}
@@ -514,10 +504,8 @@ public class M_Artifact : MonoBehaviour
 			Viewer.titlePanel.spriteName = "shangguSB_4";
 			int x1 = -76;
 			Vector3 p1 = (Viewer.kuangSprite).transform.localPosition;
-			float _x2;
-			p1.x = (_x2= (float)x1);
-			Vector3 _p2;
-			(Viewer.kuangSprite).transform.localPosition = (_p2= p1);
+			p1.x = x1;
+			(Viewer.kuangSprite).transform.localPosition = p1;
 			Viewer.set_grey[0].ResetColor();
 			Viewer.set_grey[1].ResetColor();
 			statue[0] = true;
@@ -531,10 +519,8 @@ public class M_Artifact : MonoBehaviour
 			Viewer.titlePanel.spriteName = "shangguSB_2";
 			int x2 = 80;
 			Vector3 p2 = (Viewer.kuangSprite).transform.localPosition;
-			float _x3;
-			p2.x = (_x3= (float)x2);
-			Vector3 _p3;
-			(Viewer.kuangSprite).transform.localPosition = (_p3= p2);
+			p2.x = x2;
+			(Viewer.kuangSprite).transform.localPosition = p2;
 			Viewer.set_grey[0].ResetColor();
 			Viewer.set_grey[1].ResetColor();
 			Viewer.set_grey[2].ResetColor();
@@ -550,10 +536,8 @@ public class M_Artifact : MonoBehaviour
 			Viewer.titlePanel.spriteName = "shangguSB_16";
 			int x3 = 234;
 			Vector3 p3 = (Viewer.kuangSprite).transform.localPosition;
-			float _x4;
-			p3.x = (_x4= (float)x3);
-			Vector3 _p4;
-			(Viewer.kuangSprite).transform.localPosition = (_p4= p3);
+			p3.x = x3;
+			(Viewer.kuangSprite).transform.localPosition = p3;
 			Viewer.set_grey[0].ResetColor();
 			Viewer.set_grey[1].ResetColor();
 			Viewer.set_grey[2].ResetColor();
